@@ -1,0 +1,34 @@
+using System.Windows.Forms;
+using Model.WareHouse;
+
+namespace Model.BillList.BarCode.TM
+{
+    public partial class ctBar_TM_Main : CommonAll.MyControl.CtPanel_Data_One
+    {
+        public ctBar_TM_Main()
+        {
+            InitializeComponent();
+
+
+            Frm_S_Goods Fpick_Sel = new Frm_S_Goods();
+            ctGoods.FSelect = Fpick_Sel;
+            ctGoods.u_InputFinsh += new CommonAll.MyControl.CtData.U_InputFinsh(ctGoods_u_InputFinsh);
+        }
+
+        private void ctGoods_u_InputFinsh(CommonAll.MyControl.CtData obj)
+        {
+            txtModel.CtValue = ctGoods.CtGetValue("c_GG");
+        }
+
+        public override void DataSave()
+        {
+            base.DataSave();
+        }
+
+        public override void DataLoad()
+        {
+            base.DataLoad();
+        }
+
+    }
+}
