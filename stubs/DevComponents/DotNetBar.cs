@@ -140,6 +140,7 @@ namespace DevComponents.DotNetBar.Controls
     }
 }
 
-namespace DevComponents.DotNetBar.Rendering { }
-namespace DevComponents.Editors { }
-namespace DevComponents.AdvTree { }
+// Namespaces that src/ names only in using lines: a namespace exists for the compiler only through a type in it.
+namespace DevComponents.DotNetBar.Rendering { internal static class NamespaceMarker { } }
+namespace DevComponents.Editors { internal static class NamespaceMarker { } }
+namespace DevComponents.AdvTree { internal static class NamespaceMarker { } }
