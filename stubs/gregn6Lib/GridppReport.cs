@@ -1,0 +1,174 @@
+// Stands in for Grid++Report 6 (gregn6Lib), a report renderer and printer, as src/Model/Print.cs drives it.
+// Instead of printing, each printed or previewed copy is appended as text to the file that appSettings
+// "PrintFile" names: a line saying print or preview, the template's first line (its name), then every
+// parameter, picture and detail record with its value. Printing runs Initialize, then FetchRecord, as Grid++ does.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Text;
+
+namespace gregn6Lib
+{
+    public delegate void _IGridppReportEvents_InitializeEventHandler();
+    public delegate void _IGridppReportEvents_FetchRecordEventHandler();
+
+    // How PrintEx lays out a page (the stand-in writes every copy the same way).
+    public enum GRPrintGenerateStyle { grpgsAll = 1, grpgsOnlyForm = 2, grpgsOnlyContent = 3 }
+
+    public interface GridppReport
+    {
+        event _IGridppReportEvents_InitializeEventHandler Initialize;
+        event _IGridppReportEvents_FetchRecordEventHandler FetchRecord;
+        IGRPrinter Printer { get; }
+        IGRDetailGrid DetailGrid { get; }
+        void LoadFromStr(string text);
+        IGRParameter ParameterByName(string name);
+        IGRField FieldByName(string name);
+        IGRControl ControlByName(string name);
+        void Print(bool showPrintDialog);
+        void PrintEx(GRPrintGenerateStyle style, bool showPrintDialog);
+        void PrintPreview(bool showModal);
+    }
+
+    public interface IGRPrinter
+    {
+        string PrinterName { get; set; }
+        bool PrinterSetupDialog();
+    }
+
+    public interface IGRParameter
+    {
+        string Name { get; }
+        string AsString { get; set; }
+    }
+
+    public interface IGRField
+    {
+        string Name { get; }
+        string AsString { get; set; }
+        object Value { get; set; }
+    }
+
+    public interface IGRControl
+    {
+        string Name { get; }
+        IGRPictureBox AsPictureBox { get; }
+    }
+
+    public interface IGRPictureBox
+    {
+        string ImageFile { get; set; }
+    }
+
+    public interface IGRDetailGrid
+    {
+        IGRRecordset Recordset { get; }
+    }
+
+    public interface IGRRecordset
+    {
+        int RecordCount { get; }
+        void Append();
+        void Post();
+    }
+
+    public class GridppReportClass : GridppReport, IGRDetailGrid, IGRRecordset
+    {
+        public event _IGridppReportEvents_InitializeEventHandler Initialize;
+        public event _IGridppReportEvents_FetchRecordEventHandler FetchRecord;
+
+        string title = "";
+        readonly Printer printer = new Printer();
+        readonly List<Item> parameters = new List<Item>();
+        readonly List<Item> controls = new List<Item>();
+        readonly List<Item> fields = new List<Item>();
+        readonly List<string> records = new List<string>();
+
+        public IGRPrinter Printer => printer;
+        public IGRDetailGrid DetailGrid => this;
+        public IGRRecordset Recordset => this;
+        public int RecordCount => records.Count;
+
+        // Loading a template drops the values of the one before.
+        public void LoadFromStr(string text)
+        {
+            title = (text ?? "").Split('\n')[0].Trim();
+            parameters.Clear();
+            controls.Clear();
+            fields.Clear();
+            records.Clear();
+        }
+
+        public IGRParameter ParameterByName(string name) => Get(parameters, name);
+        public IGRField FieldByName(string name) => Get(fields, name);
+        public IGRControl ControlByName(string name) => Get(controls, name);
+
+        static Item Get(List<Item> list, string name)
+        {
+            Item item = list.Find(i => string.Equals(i.Name, name, StringComparison.OrdinalIgnoreCase));
+            if (item == null) { item = new Item(name); list.Add(item); }
+            return item;
+        }
+
+        // A new detail record: its fields start empty.
+        public void Append()
+        {
+            foreach (Item f in fields) f.AsString = "";
+        }
+
+        public void Post()
+        {
+            List<string> values = new List<string>();
+            foreach (Item f in fields) values.Add(f.Name + " = " + OneLine(f.AsString));
+            records.Add(string.Join("; ", values));
+        }
+
+        public void Print(bool showPrintDialog) => Write("print, printer " + printer.PrinterName);
+        public void PrintEx(GRPrintGenerateStyle style, bool showPrintDialog) => Write("print, printer " + printer.PrinterName);
+        public void PrintPreview(bool showModal) => Write("preview");
+
+        void Write(string how)
+        {
+            string file = ConfigurationManager.AppSettings["PrintFile"];
+            if (string.IsNullOrEmpty(file)) throw new InvalidOperationException("appSettings PrintFile is not set");
+            records.Clear();
+            Initialize?.Invoke();
+            FetchRecord?.Invoke();
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("==== " + how + " ====");
+            sb.AppendLine(title);
+            foreach (Item p in parameters) sb.AppendLine(p.Name + " = " + OneLine(p.AsString));
+            foreach (Item c in controls) sb.AppendLine(c.Name + ".ImageFile = " + OneLine(c.ImageFile));
+            for (int i = 0; i < records.Count; i++) sb.AppendLine("record " + (i + 1) + ": " + records[i]);
+            File.AppendAllText(file, sb.ToString(), new UTF8Encoding(false));
+        }
+
+        // One value to a line: line breaks inside a value are written as \n.
+        static string OneLine(string s) => (s ?? "").Replace("\r\n", "\\n").Replace("\n", "\\n");
+
+        class Item : IGRParameter, IGRField, IGRControl, IGRPictureBox
+        {
+            public Item(string name) { Name = name; }
+            public string Name { get; }
+            public string AsString { get; set; } = "";
+            public object Value { get => AsString; set => AsString = value == null || value == DBNull.Value ? "" : value.ToString(); }
+            public IGRPictureBox AsPictureBox => this;
+            public string ImageFile { get; set; } = "";
+        }
+    }
+
+    // The printer: PrinterSetupDialog takes the printer that appSettings "PrinterName" names, without a dialog.
+    class Printer : IGRPrinter
+    {
+        public string PrinterName { get; set; } = "";
+
+        public bool PrinterSetupDialog()
+        {
+            string name = ConfigurationManager.AppSettings["PrinterName"];
+            if (string.IsNullOrEmpty(name)) return false;
+            PrinterName = name;
+            return true;
+        }
+    }
+}
