@@ -185,11 +185,11 @@ namespace Servers
                 else
                 {
                     DataRow h = ds.Tables[0].Rows[0];
-                    error = Lacks(n => h.Table.Columns.Contains(n) ? h[n].ToString() : null, HeaderNeeds, "表头");
+                    error = Lacks(n => h.Table.Columns.Contains(n) ? Convert.ToString(h[n], CultureInfo.InvariantCulture) : null, HeaderNeeds, "表头");
                     for (int i = 0; error == null && i < ds.Tables[1].Rows.Count; i++)
                     {
                         DataRow e = ds.Tables[1].Rows[i];
-                        error = Lacks(n => e.Table.Columns.Contains(n) ? e[n].ToString() : null, EntryNeeds, "表体第" + (i + 1) + "行");
+                        error = Lacks(n => e.Table.Columns.Contains(n) ? Convert.ToString(e[n], CultureInfo.InvariantCulture) : null, EntryNeeds, "表体第" + (i + 1) + "行");
                     }
                 }
                 if (error != null) { p[2] = error; return false; }
