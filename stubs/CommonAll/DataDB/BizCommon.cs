@@ -52,8 +52,8 @@ namespace CommonAll.DataDB
                     foreach (var dr in rows.Where(r => r.RowState != DataRowState.Deleted && r.Table.TableName.Trim('-') != ""))
                     {
                         long id = Id(dr["ID"]);
-                        map.TryGetValue(dr.Table.TableName, out string table);
-                        var cols = Columns(con, tr, table ?? dr.Table.TableName)
+                        string table = TSql.Name(map, dr.Table.TableName) ?? dr.Table.TableName;
+                        var cols = Columns(con, tr, table)
                             .Where(c => !c.Equals("ID", StringComparison.OrdinalIgnoreCase) && dr.Table.Columns.Contains(c) && (id != 0 || dr[c] != DBNull.Value)).ToList();
                         var cmd = new MySqlCommand("", con, tr);
                         for (int i = 0; i < cols.Count; i++) cmd.Parameters.AddWithValue("@p" + i, dr[cols[i]]);
@@ -98,17 +98,18 @@ namespace CommonAll.DataDB
             return con;
         }
 
-        // Tables, views and procedures of the database and of ZENLEREN_DDXT, by name case-insensitively (read once).
+        // Tables, views and procedures of the database and of ZENLEREN_DDXT, by name and by lower-case name (read once).
         static Dictionary<string, string> Names(MySqlConnection con, MySqlTransaction tr)
         {
             lock (columns)
             {
                 if (names != null) return names;
-                var map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                var map = new Dictionary<string, string>();
                 var cmd = new MySqlCommand(@"SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA IN (DATABASE(),'ZENLEREN_DDXT')
 UNION SELECT ROUTINE_NAME FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA IN (DATABASE(),'ZENLEREN_DDXT')", con, tr);
                 using (var r = cmd.ExecuteReader())
-                    while (r.Read()) if (!map.ContainsKey(r.GetString(0))) map.Add(r.GetString(0), r.GetString(0));
+                    while (r.Read()) map[r.GetString(0)] = r.GetString(0);
+                foreach (var n in map.Keys.ToList()) if (!map.ContainsKey(n.ToLowerInvariant())) map.Add(n.ToLowerInvariant(), n);
                 return names = map;
             }
         }

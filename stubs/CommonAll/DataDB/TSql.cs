@@ -17,7 +17,7 @@ namespace CommonAll.DataDB
             { "SELECT", "INSERT", "UPDATE", "DELETE", "DROP", "EXEC", "EXECUTE", "IF", "ELSE", "BEGIN", "END" };
 
         /// <summary>Rewrites a T-SQL batch (statements separated by line breaks, no ';') into a MariaDB batch.
-        /// names maps object names case-insensitively onto the tables, views and procedures that exist.</summary>
+        /// names holds the tables, views and procedures that exist, by name and by lower-case name (see Name).</summary>
         public static string Rewrite(string batch, IDictionary<string, string> names)
         {
             var lits = new List<string>();
@@ -43,7 +43,7 @@ namespace CommonAll.DataDB
             return Regex.Replace(sql, Lit, m => "'" + lits[int.Parse(m.Groups[1].Value)].Replace("\\", "\\\\").Replace("'", "''") + "'");
         }
 
-        // Takes the string literals out (into lits) and drops the -- comments (T-SQL allows "--SELECT").
+        // Takes the string literals out (into lits) and drops the -- comments (T-SQL allows "--SELECT") and any ';'.
         static string Mask(string s, List<string> lits)
         {
             var sb = new StringBuilder();
@@ -61,7 +61,7 @@ namespace CommonAll.DataDB
                 {
                     while (i + 1 < s.Length && s[i + 1] != '\n') i++;
                 }
-                else sb.Append(s[i]);
+                else sb.Append(s[i] == ';' ? '\n' : s[i]);   // statements are cut by Split
             }
             return sb.ToString();
         }
@@ -80,7 +80,8 @@ namespace CommonAll.DataDB
                 else if (w == ")") depth--;
                 else if (w == "CASE") cases++;
                 else if (w == "END" && cases > 0) { cases--; w = "END CASE"; }
-                bool cut = depth == 0 && StatementStart.Contains(w) && !(w == "ELSE" && cases > 0);
+                bool cut = depth == 0 && StatementStart.Contains(w) && !(w == "ELSE" && cases > 0)
+                    && !(w == "IF" && Regex.IsMatch(code.Substring(t.Index + 2), @"^\s*\("));   // MariaDB's IF(a,b,c)
                 if (cut && w == "SELECT" && (prev == "UNION" || prev == "ALL" || (first == "INSERT" && !insertSelect)))
                 {
                     cut = false;
@@ -97,6 +98,10 @@ namespace CommonAll.DataDB
             return units.Select(u => u.Trim()).Where(u => u.Length > 0).ToList();
         }
 
+        /// <summary>The object of that name: the one with exactly that name, else the one whose name differs only in case.</summary>
+        public static string Name(IDictionary<string, string> names, string name) =>
+            names.TryGetValue(name, out string n) || names.TryGetValue(name.ToLowerInvariant(), out n) ? n : null;
+
         static string FirstWord(string u) => Regex.Match(u, @"^\w+").Value.ToUpperInvariant();
 
         // Rewrites one statement (literals still taken out).
@@ -111,6 +116,8 @@ namespace CommonAll.DataDB
                 return "CREATE TEMPORARY TABLE " + m.Groups[2].Value + " AS " + m.Groups[1].Value;
             }, I | RegexOptions.Singleline);
             s = Regex.Replace(s, @"^DROP\s+TABLE\s+(tmp_\w+)", m => { temps.Remove(m.Groups[1].Value); return "DROP TEMPORARY TABLE " + m.Groups[1].Value; }, I);
+            // fn_Right_Office('u') is a table-valued function; here a view of (c_UserCode, c_Code)
+            s = Regex.Replace(s, @"\bfn_Right_Office\s*\(\s*(\u0001\d+\u0001)\s*\)", "(SELECT c_Code FROM fn_Right_Office WHERE c_UserCode = $1) AS R", I);
             s = Regex.Replace(s, @"\bDATEDIFF\s*\(\s*DAY\s*,\s*([^,()]+?)\s*,\s*([^,()]+?)\s*\)", "DATEDIFF($2,$1)", I);
             s = Regex.Replace(s, @"\bISNULL\s*\(", "IFNULL(", I);
             s = Regex.Replace(s, @"\bLEN\s*\(", "CHAR_LENGTH(", I);
@@ -131,7 +138,7 @@ namespace CommonAll.DataDB
             var exec = Regex.Match(s, @"^EXEC(?:UTE)?\s+([\w.]+)(.*)$", I | RegexOptions.Singleline);
             if (exec.Success) s = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value.Trim() + ")";
             // Table names are case sensitive in MariaDB on Linux, and so are table aliases.
-            s = Regex.Replace(s, @"(?<![\w#])[A-Za-z_]\w*", m => names.TryGetValue(m.Value, out string n) ? n : m.Value);
+            s = Regex.Replace(s, @"(?<![\w#])[A-Za-z_]\w*", m => Name(names, m.Value) ?? m.Value);
             var aliases = new Dictionary<string, string>(System.StringComparer.OrdinalIgnoreCase);
             foreach (Match m in Regex.Matches(s, @"(?:\b(?:FROM|JOIN)\s+[\w.]+|\))\s+(?:AS\s+)?([A-Za-z_]\w*)", I))
                 if (!aliases.ContainsKey(m.Groups[1].Value)) aliases.Add(m.Groups[1].Value, m.Groups[1].Value);
