@@ -247,4 +247,153 @@ BEGIN
   CALL P_Sys_DR_Goods(p_Xml, p_User, '');
 END$$
 
+-- ================================================================ F_List_BZDY: package labels
+-- p_Qty new package barcodes p_Prefix ('X-') + 8 digits.
+CREATE PROCEDURE P_Get_BarCode_Package(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
+BEGIN
+  CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 8);
+  SELECT c_BarCode AS c_BarCode_Package FROM tmp_BarCode ORDER BY seq;
+END$$
+
+-- Voids a package label document.
+CREATE PROCEDURE P_BarCode_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_BarCode_Package_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM T_BarCode_Package_Main WHERE c_Code = p_Code AND BillStatus = '作废') THEN
+    SELECT CONCAT('错误：单据', p_Code, '已作废!') AS c_Res;
+  ELSE
+    UPDATE T_BarCode_Package_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- Package label rows ('DJ': <c_Code> of documents; 'TM': <ID> of T_BarCode_Package_Detail); marks them printed.
+CREATE PROCEDURE P_Print_BarCode_Package(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+BEGIN
+  CALL P_Sys_XmlRows(p_Xml);
+  DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
+  CREATE TEMPORARY TABLE tmp_PrintID (ID INT PRIMARY KEY);
+  IF p_Type = 'TM' THEN
+    INSERT IGNORE INTO tmp_PrintID SELECT fn_Sys_ToNum(fn_Sys_XmlVal(x, 'ID')) FROM tmp_Xml;
+  ELSE
+    INSERT IGNORE INTO tmp_PrintID
+    SELECT D.ID FROM tmp_Xml AS X
+    INNER JOIN T_BarCode_Package_Detail AS D ON D.c_PCode = fn_Sys_XmlVal(X.x, 'c_Code');
+  END IF;
+  DELETE P FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_Package_Detail AS D ON P.ID = D.ID
+  INNER JOIN T_BarCode_Package_Main AS M ON D.c_PCode = M.c_Code
+  WHERE M.BillStatus = '作废';
+
+  SELECT M.c_Code, D.ID, 'package' AS c_Class, 1 AS i_ZS, D.c_BarCode_Package, IFNULL(M.c_Memo, '') AS c_Memo
+    , M.c_SupName, CAST(CONCAT_WS(' ', D.c_BarCode_Package, M.c_SupName, M.c_Memo) AS CHAR(400)) AS barcode2
+  FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_Package_Detail AS D ON P.ID = D.ID
+  INNER JOIN T_BarCode_Package_Main AS M ON D.c_PCode = M.c_Code
+  ORDER BY M.c_Code, D.ID;
+
+  UPDATE T_BarCode_Package_Detail AS D INNER JOIN tmp_PrintID AS P ON D.ID = P.ID SET D.IsPrint = 1;
+  UPDATE T_BarCode_Package_Main AS M
+  INNER JOIN (SELECT DISTINCT D.c_PCode FROM T_BarCode_Package_Detail AS D INNER JOIN tmp_PrintID AS P ON D.ID = P.ID) AS C
+    ON M.c_Code = C.c_PCode
+  SET M.IsPrint = 1;
+END$$
+
+-- ================================================================ F_List_CPRK: finished-goods receipts to U8
+-- The U8 EAI stock-in voucher (storein, vouchtype 10) of a receipt: table 1 the header, table 2 the lines
+-- (one per U8 goods code, quantity = barcodes scanned); or one table of error texts (c_Res).
+-- Warehouse and department are the creator's (B_SysUser by name); cdefine14 (define14) carries the receipt code.
+CREATE PROCEDURE P_CPRK_GetData(IN p_Code VARCHAR(50))
+BEGIN
+  DECLARE v_Man VARCHAR(100);
+  DROP TEMPORARY TABLE IF EXISTS tmp_Err;
+  CREATE TEMPORARY TABLE tmp_Err (c_Res VARCHAR(500));
+  SELECT MAX(c_CreateMan) INTO v_Man FROM T_CPRK_Main WHERE c_Code = p_Code;
+  IF NOT EXISTS (SELECT * FROM T_CPRK_Main WHERE c_Code = p_Code) THEN
+    INSERT INTO tmp_Err VALUES (CONCAT('单据', p_Code, '不存在!'));
+  ELSEIF EXISTS (SELECT * FROM T_CPRK_Main WHERE c_Code = p_Code AND BillStatus = '作废') THEN
+    INSERT INTO tmp_Err VALUES (CONCAT('单据', p_Code, '已作废!'));
+  ELSEIF EXISTS (SELECT * FROM V_UF_Rdrecord10 WHERE cdefine14 = p_Code) THEN
+    INSERT INTO tmp_Err SELECT CONCAT('单据', p_Code, '已生成用友入库单', MAX(cCode), '!') FROM V_UF_Rdrecord10 WHERE cdefine14 = p_Code;
+  ELSEIF NOT EXISTS (SELECT * FROM T_CPRK_Detail WHERE c_PCode = p_Code) THEN
+    INSERT INTO tmp_Err VALUES (CONCAT('单据', p_Code, '没有明细!'));
+  ELSE
+    INSERT INTO tmp_Err SELECT CONCAT('条码', c_BarCode, '没有用友存货编码!')
+    FROM T_CPRK_Detail WHERE c_PCode = p_Code AND IFNULL(c_GoodsCodeUF, '') = '';
+    INSERT INTO tmp_Err SELECT CONCAT('制单人', v_Man, '没有设置仓库!')
+    FROM DUAL WHERE NOT EXISTS (SELECT * FROM B_SysUser WHERE c_Name = v_Man AND IFNULL(c_WHCode, '') <> '');
+  END IF;
+  IF EXISTS (SELECT * FROM tmp_Err) THEN
+    SELECT c_Res FROM tmp_Err;
+  ELSE
+    SELECT A.c_Code AS id, '1' AS receiveflag, '10' AS vouchtype, '成品入库' AS businesstype, '库存' AS source
+      , U.c_WHCode AS warehousecode, DATE_FORMAT(A.CreateDate, '%Y-%m-%d') AS `date`, '' AS code
+      , IFNULL(U.c_DepCode, '') AS departmentcode, IFNULL(NULLIF(U.c_UFName, ''), A.c_CreateMan) AS maker
+      , '' AS memory, A.c_Code AS define14
+    FROM T_CPRK_Main AS A
+    INNER JOIN (SELECT * FROM B_SysUser WHERE c_Name = v_Man AND IFNULL(c_WHCode, '') <> '' LIMIT 1) AS U ON 1 = 1
+    WHERE A.c_Code = p_Code;
+    SELECT p_Code AS id, c_GoodsCodeUF AS inventorycode, COUNT(*) AS quantity
+    FROM T_CPRK_Detail WHERE c_PCode = p_Code
+    GROUP BY c_GoodsCodeUF ORDER BY c_GoodsCodeUF;
+  END IF;
+END$$
+
+-- Voids a finished-goods receipt that has not gone to U8.
+CREATE PROCEDURE P_CPRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_CPRK_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM V_UF_Rdrecord10 WHERE cdefine14 = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '已生成用友入库单!') AS c_Res;
+  ELSE
+    UPDATE T_CPRK_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- ================================================================ F_List_Package: packing
+CREATE PROCEDURE P_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_Package_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM T_Package_Main WHERE c_Code = p_Code AND BillStatus = '作废') THEN
+    SELECT CONCAT('错误：单据', p_Code, '已作废!') AS c_Res;
+  ELSE
+    UPDATE T_Package_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- ================================================================ F_List_PD, F_List_PD_New: stock taking (app database)
+-- Steps a document of table p_Table back one status (审核 -> 新建 -> 作废), or sets p_Status when given.
+CREATE PROCEDURE ZENLEREN_DDXT.PW_Status_New(IN p_Table VARCHAR(64), IN p_Code VARCHAR(50), IN p_Status VARCHAR(20)
+  , IN p_Memo VARCHAR(200), IN p_User VARCHAR(50))
+BEGIN
+  DECLARE v_New VARCHAR(20);
+  IF p_Table NOT REGEXP '^[A-Za-z0-9_]+$' THEN
+    SELECT CONCAT('错误：表', p_Table, '无效!') AS c_Res;
+  ELSE
+    SET @pw_Code = p_Code, @pw_Old = NULL;
+    SET @pw_Sql = CONCAT('SELECT MAX(BillStatus) INTO @pw_Old FROM ', p_Table, ' WHERE c_Code = ?');
+    PREPARE pw_Stmt FROM @pw_Sql;
+    EXECUTE pw_Stmt USING @pw_Code;
+    DEALLOCATE PREPARE pw_Stmt;
+    SET v_New = IF(p_Status <> '', p_Status, CASE @pw_Old WHEN '审核' THEN '新建' WHEN '新建' THEN '作废' END);
+    IF @pw_Old IS NULL THEN
+      SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+    ELSEIF v_New IS NULL THEN
+      SELECT CONCAT('错误：单据', p_Code, '状态为', @pw_Old, ',不能退回!') AS c_Res;
+    ELSE
+      SET @pw_New = v_New;
+      SET @pw_Sql = CONCAT('UPDATE ', p_Table, ' SET BillStatus = ? WHERE c_Code = ?');
+      PREPARE pw_Stmt FROM @pw_Sql;
+      EXECUTE pw_Stmt USING @pw_New, @pw_Code;
+      DEALLOCATE PREPARE pw_Stmt;
+      SELECT 'Y' AS c_Res;
+    END IF;
+  END IF;
+END$$
+
 DELIMITER ;
