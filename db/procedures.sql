@@ -396,4 +396,330 @@ BEGIN
   END IF;
 END$$
 
+-- ================================================================ F_List_OBMENEX: shower-room labels from CRM orders
+-- p_Qty new barcodes p_Prefix (goods code + yyMMdd) + 4 digits.
+CREATE PROCEDURE P_Get_BarCode_Goods_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
+BEGIN
+  CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 4);
+  SELECT c_BarCode AS c_BarCode_Goods FROM tmp_BarCode ORDER BY seq;
+END$$
+
+-- Excel import of shower-room label documents, class 淋浴房(新) or 淋浴房(小) (sheet columns: see P_Sys_DR_Goods).
+CREATE PROCEDURE P_Print_DR_Print_OBMENEX(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+BEGIN
+  CALL P_Sys_DR_Goods(p_Xml, p_User, 'OBMENEX');
+END$$
+
+-- ================================================================ F_List_SJ: stone-base labels
+-- Excel import of stone-base label documents, class 石基 (sheet columns: see P_Sys_DR_Goods).
+CREATE PROCEDURE P_Print_DR_Print_SJ(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+BEGIN
+  CALL P_Sys_DR_Goods(p_Xml, p_User, 'SJ');
+END$$
+
+-- ================================================================ F_List_GC: engineering labels
+-- Label rows of engineering documents ('DJ': <c_Code>; 'TM': <ID> of T_BarCode_Goods_Detail), one per barcode,
+-- with empty n1..n8, m1..m8, q1..q8 and xh that the client fills per box; table 2 = the packing lines of
+-- those documents (T_BarCode_Goods_Details). Marks the barcodes printed.
+CREATE PROCEDURE P_Print_BarCode_GC(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+BEGIN
+  CALL P_Sys_XmlRows(p_Xml);
+  DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
+  CREATE TEMPORARY TABLE tmp_PrintID (ID INT PRIMARY KEY);
+  IF p_Type = 'TM' THEN
+    INSERT IGNORE INTO tmp_PrintID SELECT fn_Sys_ToNum(fn_Sys_XmlVal(x, 'ID')) FROM tmp_Xml;
+  ELSE
+    INSERT IGNORE INTO tmp_PrintID
+    SELECT D.ID FROM tmp_Xml AS X
+    INNER JOIN T_BarCode_Goods_Detail AS D ON D.c_PCode = fn_Sys_XmlVal(X.x, 'c_Code');
+  END IF;
+  DELETE P FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_Goods_Detail AS D ON P.ID = D.ID
+  INNER JOIN T_BarCode_Goods_Main AS M ON D.c_PCode = M.c_Code
+  WHERE M.BillStatus = '作废';
+  DROP TEMPORARY TABLE IF EXISTS tmp_PrintCode;
+  CREATE TEMPORARY TABLE tmp_PrintCode (c_Code VARCHAR(50) PRIMARY KEY);
+  INSERT IGNORE INTO tmp_PrintCode
+  SELECT D.c_PCode FROM tmp_PrintID AS P INNER JOIN T_BarCode_Goods_Detail AS D ON P.ID = D.ID;
+
+  SELECT M.c_Code, D.ID, M.c_Class, M.i_ZS, M.i_BZJS, IFNULL(M.c_GoodsName, '') AS c_GoodsName
+    , IFNULL(M.c_XMName, '') AS c_XMName, IFNULL(M.c_HX, '') AS c_HX, IFNULL(M.c_DDH, '') AS c_DDH, D.c_BarCode_Goods
+    , CAST('' AS CHAR(200)) AS n1, CAST('' AS CHAR(200)) AS n2, CAST('' AS CHAR(200)) AS n3, CAST('' AS CHAR(200)) AS n4
+    , CAST('' AS CHAR(200)) AS n5, CAST('' AS CHAR(200)) AS n6, CAST('' AS CHAR(200)) AS n7, CAST('' AS CHAR(200)) AS n8
+    , CAST('' AS CHAR(200)) AS m1, CAST('' AS CHAR(200)) AS m2, CAST('' AS CHAR(200)) AS m3, CAST('' AS CHAR(200)) AS m4
+    , CAST('' AS CHAR(200)) AS m5, CAST('' AS CHAR(200)) AS m6, CAST('' AS CHAR(200)) AS m7, CAST('' AS CHAR(200)) AS m8
+    , CAST('' AS CHAR(50)) AS q1, CAST('' AS CHAR(50)) AS q2, CAST('' AS CHAR(50)) AS q3, CAST('' AS CHAR(50)) AS q4
+    , CAST('' AS CHAR(50)) AS q5, CAST('' AS CHAR(50)) AS q6, CAST('' AS CHAR(50)) AS q7, CAST('' AS CHAR(50)) AS q8
+    , CAST('' AS CHAR(50)) AS xh
+  FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_Goods_Detail AS D ON P.ID = D.ID
+  INNER JOIN T_BarCode_Goods_Main AS M ON D.c_PCode = M.c_Code
+  ORDER BY M.c_Code, D.ID;
+
+  SELECT B.c_PCode, B.i_XH, B.i_RowNo AS i_rowno, IFNULL(B.c_Name, '') AS c_Name, IFNULL(B.c_Model, '') AS c_Model
+    , IFNULL(B.c_Qty, '') AS c_Qty
+  FROM T_BarCode_Goods_Details AS B INNER JOIN tmp_PrintCode AS C ON B.c_PCode = C.c_Code
+  ORDER BY B.c_PCode, B.i_XH, B.i_RowNo;
+
+  UPDATE T_BarCode_Goods_Detail AS D INNER JOIN tmp_PrintID AS P ON D.ID = P.ID SET D.IsPrint = 1;
+  UPDATE T_BarCode_Goods_Main AS M INNER JOIN tmp_PrintCode AS C ON M.c_Code = C.c_Code SET M.IsPrint = 1;
+END$$
+
+-- Excel import of engineering label documents, class 工程 (sheet columns: see P_Sys_DR_Goods).
+CREATE PROCEDURE P_Print_DR_Print_GC(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+BEGIN
+  CALL P_Sys_DR_Goods(p_Xml, p_User, 'GC');
+END$$
+
+-- ================================================================ F_List_OBMENEX_RK: purchase receipts to U8
+-- Voids a purchase receipt of the app database that has not gone to U8.
+CREATE PROCEDURE P_CGRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM ZENLEREN_DDXT.T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM ZENLEREN_DDXT.V_UF_Rdrecord01 WHERE cdefine14 = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '已生成用友入库单!') AS c_Res;
+  ELSE
+    UPDATE ZENLEREN_DDXT.T_APP_OBMENEX_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- The U8 EAI stock-in voucher (storein, vouchtype 01 purchase) of a receipt scanned in the app: table 1 the
+-- header (vendor = the receipt's supplier, warehouse and department = the creator's), table 2 the lines per goods
+-- code: quantity = area of the shower-room / stone-base labels (as the receipt list counts it; 1 per barcode for
+-- other goods), cost = amount. A voided, unknown or already imported receipt gives both tables empty.
+CREATE PROCEDURE ZENLEREN_DDXT.P_CG_RK_GetData(IN p_Code VARCHAR(50))
+BEGIN
+  DECLARE v_OK INT DEFAULT 0;
+  SELECT COUNT(*) INTO v_OK FROM T_APP_OBMENEX_Main AS A
+  WHERE A.c_Code = p_Code AND A.BillStatus <> '作废'
+  AND NOT EXISTS (SELECT * FROM V_UF_Rdrecord01 WHERE cdefine14 = p_Code);
+
+  SELECT A.c_Code AS id, '1' AS receiveflag, '01' AS vouchtype, '普通采购' AS businesstype, '库存' AS source
+    , IFNULL(U.c_WHCode, '') AS warehousecode, DATE_FORMAT(A.CreateDate, '%Y-%m-%d') AS `date`, '' AS code
+    , IFNULL(U.c_DepCode, '') AS departmentcode, IFNULL(A.c_SupCode, '') AS vendorcode
+    , IFNULL(NULLIF(U.c_UFName, ''), IFNULL(U.c_Name, A.c_CreateMan)) AS maker, '' AS memory, A.c_Code AS define14
+  FROM T_APP_OBMENEX_Main AS A
+  LEFT JOIN ZENLEREN.B_SysUser AS U ON A.c_CreateMan = U.c_Code
+  WHERE A.c_Code = p_Code AND v_OK > 0;
+
+  SELECT p_Code AS id, B.c_GoodsCode AS inventorycode
+    , SUM(CASE WHEN E.c_Class LIKE '%淋浴房%' OR E.c_Class LIKE '%石基%' THEN IFNULL(E.i_MJ, 0) ELSE 1 END) AS quantity
+    , SUM(IFNULL(B.i_Money, 0)) AS cost
+  FROM T_APP_OBMENEX_Details AS B
+  LEFT JOIN ZENLEREN.T_BarCode_Goods_Detail AS D ON B.c_BarCode = D.c_BarCode_Goods AND IFNULL(D.i_IsNew, 0) = 1
+  LEFT JOIN ZENLEREN.T_BarCode_Goods_Main AS E ON D.c_PCode = E.c_Code
+  WHERE B.c_PCode = p_Code AND v_OK > 0
+  GROUP BY B.c_GoodsCode ORDER BY B.c_GoodsCode;
+END$$
+
+-- ================================================================ F_List_Bz: packaging master
+-- Excel import of packaging records (sheet columns 编码 名称1 名称2 规格 备注); a known 编码 is updated.
+-- Answers 'Y' or an error text (then nothing is imported).
+CREATE PROCEDURE P_DR_Bz(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+BEGIN
+  CALL P_Sys_XmlRows(p_Xml);
+  DROP TEMPORARY TABLE IF EXISTS tmp_DR;
+  CREATE TEMPORARY TABLE tmp_DR AS
+  SELECT i, CAST(fn_Sys_XmlVal(x, '编码') AS CHAR(50)) AS c_Code, CAST(fn_Sys_XmlVal(x, '名称1') AS CHAR(200)) AS c_Name1
+    , CAST(fn_Sys_XmlVal(x, '名称2') AS CHAR(200)) AS c_Name2, CAST(fn_Sys_XmlVal(x, '规格') AS CHAR(200)) AS c_Model
+    , CAST(fn_Sys_XmlVal(x, '备注') AS CHAR(255)) AS c_Memo
+  FROM tmp_Xml;
+  IF NOT EXISTS (SELECT * FROM tmp_DR) THEN
+    SELECT '错误：没有导入数据!' AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM tmp_DR WHERE c_Code = '') THEN
+    SELECT CONCAT('错误：第', MIN(i), '行没有编码!') AS c_Res FROM tmp_DR WHERE c_Code = '';
+  ELSE
+    UPDATE B_Info_Bz AS B INNER JOIN tmp_DR AS A ON B.c_Code = A.c_Code
+    SET B.c_Name1 = A.c_Name1, B.c_Name2 = A.c_Name2, B.c_Model = A.c_Model, B.c_Memo = A.c_Memo;
+    INSERT INTO B_Info_Bz (c_Code, c_Name1, c_Name2, c_Model, c_Memo, c_CreateMan, CreateDate, c_Status)
+    SELECT A.c_Code, A.c_Name1, A.c_Name2, A.c_Model, A.c_Memo, p_User, NOW(), '正常'
+    FROM tmp_DR AS A
+    WHERE A.i = (SELECT MIN(X.i) FROM tmp_DR AS X WHERE X.c_Code = A.c_Code)
+    AND NOT EXISTS (SELECT * FROM B_Info_Bz AS B WHERE B.c_Code = A.c_Code);
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- ================================================================ F_List_WJ: hardware labels
+-- p_Qty new barcodes for a hardware goods code (goods code + '-' + 6 digits), kept as a printed 五金 label document
+-- of the user; one label row each with the goods name and its national-standard and category texts (T_GB).
+CREATE PROCEDURE P_Get_BarCode_WJ(IN p_Goods VARCHAR(50), IN p_Qty VARCHAR(20), IN p_User VARCHAR(50))
+BEGIN
+  DECLARE v_Code VARCHAR(50);
+  DECLARE v_Goods VARCHAR(50);
+  SELECT MAX(c_Code) INTO v_Goods FROM V_Info_Goods WHERE c_GoodsCode = p_Goods OR c_Code = p_Goods;
+  CALL P_Sys_BarCodes(CONCAT(p_Goods, '-'), IF(v_Goods IS NULL, 0, CAST(p_Qty AS SIGNED)), 6);
+  IF EXISTS (SELECT * FROM tmp_BarCode) THEN
+    SET v_Code = fn_Sys_BillNo(DATE_FORMAT(NOW(), '%Y%m%d'), 6);
+    INSERT INTO T_BarCode_Goods_Main (c_Code, d_Date, CreateDate, c_CreateMan, BillStatus, IsPrint, c_Class
+      , c_GoodsCode, c_GoodsName, c_GoodsCodeUF, i_Qty, c_GG)
+    SELECT v_Code, NOW(), NOW(), IFNULL((SELECT MAX(c_Name) FROM B_SysUser WHERE c_Code = p_User), p_User), '新建', 1, '五金'
+      , p_Goods, IFNULL(G.c_GoodsName, G.c_Name), G.c_Code, (SELECT COUNT(*) FROM tmp_BarCode), G.c_GoodsModel
+    FROM V_Info_Goods AS G WHERE G.c_Code = v_Goods;
+    INSERT INTO T_BarCode_Goods_Detail (c_PCode, c_BarCode_Goods, IsPrint, i_IsNew)
+    SELECT v_Code, c_BarCode, 1, 0 FROM tmp_BarCode ORDER BY seq;
+  END IF;
+  SELECT p_Goods AS c_GoodsCode, IFNULL(G.c_GoodsName, G.c_Name) AS c_GoodsName, B.c_BarCode AS c_BarCode_Goods
+    , IFNULL(T.c_GB, '') AS c_GB, IFNULL(T.c_PL, '') AS c_PL
+  FROM tmp_BarCode AS B
+  INNER JOIN V_Info_Goods AS G ON G.c_Code = v_Goods
+  LEFT JOIN T_GB AS T ON T.c_GoodsCode = p_Goods
+  ORDER BY B.seq;
+END$$
+
+-- ================================================================ F_List_FY: shipping notes (app database)
+CREATE PROCEDURE ZENLEREN_DDXT.APP_FYD_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_APP_FYD_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM T_APP_FYD_Main WHERE c_Code = p_Code AND BillStatus = '作废') THEN
+    SELECT CONCAT('错误：单据', p_Code, '已作废!') AS c_Res;
+  ELSE
+    UPDATE T_APP_FYD_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- ================================================================ F_List_OBMENEX_U9: shower-room labels from U9 orders
+-- p_Qty barcode pairs: c_BarCode = p_Prefix + 4 digits, c_BarCode1 (second code) = p_Prefix1 + '-' + the same digits.
+CREATE PROCEDURE P_Get_BarCode_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Prefix1 VARCHAR(200), IN p_Qty VARCHAR(20))
+BEGIN
+  CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 4);
+  SELECT c_BarCode, CONCAT(p_Prefix1, '-', fn_Sys_Pad(n, 4)) AS c_BarCode1 FROM tmp_BarCode ORDER BY seq;
+END$$
+
+-- Package label rows of U9 shower-room documents ('DJ': <c_Code>; 'TM': <ID> of T_BarCode_OBMENEX_Detail3), one per
+-- package barcode, class LU9 (淋浴房) or SU9 (石基), i_ZS = copies of the line; marks them printed.
+-- LU9: nr1 customer, nr2 sales order, nr3 goods, nr4 model, nr5 special note, nr6 area per piece, nr7 office,
+-- nr8 address, nr9 supplier, nr10 package n-i; SU9: nr1..nr4 the same, nr5 area, nr6 address, nr7 package n-i.
+-- barcode1 = the package barcode, barcode2 = the second code of its goods barcode.
+CREATE PROCEDURE P_Print_BarCode_OBMENEX(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+BEGIN
+  CALL P_Sys_XmlRows(p_Xml);
+  DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
+  CREATE TEMPORARY TABLE tmp_PrintID (ID INT PRIMARY KEY);
+  IF p_Type = 'TM' THEN
+    INSERT IGNORE INTO tmp_PrintID SELECT fn_Sys_ToNum(fn_Sys_XmlVal(x, 'ID')) FROM tmp_Xml;
+  ELSE
+    INSERT IGNORE INTO tmp_PrintID
+    SELECT D.ID FROM tmp_Xml AS X
+    INNER JOIN T_BarCode_OBMENEX_Detail3 AS D ON D.c_PCode = fn_Sys_XmlVal(X.x, 'c_Code');
+  END IF;
+  DELETE P FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_OBMENEX_Detail3 AS D ON P.ID = D.ID
+  INNER JOIN T_BarCode_OBMENEX_Main AS M ON D.c_PCode = M.c_Code
+  WHERE M.BillStatus = '作废';
+
+  SELECT M.c_Code, D3.ID, IF(D1.c_Class = '石基', 'SU9', 'LU9') AS c_Class, D2.i_QtyZS AS i_ZS, '纵向' AS c_DYFX
+    , D1.c_GoodsName AS goodsname
+    , IFNULL(D1.c_CusName, '') AS nr1, IFNULL(D1.c_SOCode, '') AS nr2, IFNULL(D1.c_GoodsName, '') AS nr3
+    , IFNULL(D1.c_GoodsModel, '') AS nr4
+    , CAST(IF(D1.c_Class = '石基', fn_Sys_Dec(D1.i_MJ / NULLIF(D1.i_Qty1, 0)), IFNULL(D1.c_FB, '')) AS CHAR(500)) AS nr5
+    , CAST(IF(D1.c_Class = '石基', IF(IFNULL(D1.c_BSCAddress, '') <> '', D1.c_BSCAddress, IFNULL(D1.c_CusAddress, ''))
+        , fn_Sys_Dec(D1.i_MJ / NULLIF(D1.i_Qty1, 0))) AS CHAR(500)) AS nr6
+    , CAST(IF(D1.c_Class = '石基', CONCAT(D2.i_QtyBZ, '-', (SELECT COUNT(*) FROM T_BarCode_OBMENEX_Detail3 AS X
+        WHERE X.i_PID = D3.i_PID AND X.ID <= D3.ID)), IFNULL(D1.c_BSCName, '')) AS CHAR(500)) AS nr7
+    , CAST(IF(IFNULL(D1.c_BSCAddress, '') <> '', D1.c_BSCAddress, IFNULL(D1.c_CusAddress, '')) AS CHAR(500)) AS nr8
+    , IFNULL(D1.c_SupName, '') AS nr9
+    , CAST(CONCAT(D2.i_QtyBZ, '-', (SELECT COUNT(*) FROM T_BarCode_OBMENEX_Detail3 AS X
+        WHERE X.i_PID = D3.i_PID AND X.ID <= D3.ID)) AS CHAR(50)) AS nr10
+    , D3.c_BarCode AS barcode1, IFNULL(D2.c_BarCode1, '') AS barcode2
+  FROM tmp_PrintID AS P
+  INNER JOIN T_BarCode_OBMENEX_Detail3 AS D3 ON P.ID = D3.ID
+  INNER JOIN T_BarCode_OBMENEX_Detail2 AS D2 ON D3.i_PID = D2.ID
+  INNER JOIN T_BarCode_OBMENEX_Detail1 AS D1 ON D2.i_PID = D1.ID
+  INNER JOIN T_BarCode_OBMENEX_Main AS M ON D3.c_PCode = M.c_Code
+  ORDER BY M.c_Code, D1.ID, D2.ID, D3.ID;
+
+  UPDATE T_BarCode_OBMENEX_Detail3 AS D INNER JOIN tmp_PrintID AS P ON D.ID = P.ID SET D.IsPrint = 1;
+  UPDATE T_BarCode_OBMENEX_Main AS M
+  INNER JOIN (SELECT DISTINCT D.c_PCode FROM T_BarCode_OBMENEX_Detail3 AS D INNER JOIN tmp_PrintID AS P ON D.ID = P.ID) AS C
+    ON M.c_Code = C.c_PCode
+  SET M.IsPrint = 1;
+END$$
+
+-- ================================================================ F_List_OBMENEX_SM: scanned shower-room packages
+-- Submits a scan document: 新建 -> 提交; each goods barcode whose packages were scanned gets a line in
+-- T_APP_OBMENEX_Details (status 新建 = packed, ready for receipt). Answers 'Y' or an error text.
+CREATE PROCEDURE APP_LYFFH_Incept(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code AND BillStatus = '新建') THEN
+    SELECT CONCAT('错误：单据', p_Code, '不是新建状态!') AS c_Res;
+  ELSEIF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Detail AS B
+      INNER JOIN T_BarCode_OBMENEX_Detail3 AS C ON B.c_BarCode = C.c_BarCode WHERE B.c_PCode = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '没有扫描包装条码!') AS c_Res;
+  ELSE
+    INSERT INTO T_APP_OBMENEX_Details (c_PCode, c_BarCode, BillStatus)
+    SELECT DISTINCT p_Code, D2.c_BarCode, '新建'
+    FROM T_APP_OBMENEX_Detail AS B
+    INNER JOIN T_BarCode_OBMENEX_Detail3 AS D3 ON B.c_BarCode = D3.c_BarCode
+    INNER JOIN T_BarCode_OBMENEX_Detail2 AS D2 ON D3.i_PID = D2.ID
+    WHERE B.c_PCode = p_Code
+    AND NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Details AS X WHERE X.c_PCode = p_Code AND X.c_BarCode = D2.c_BarCode);
+    UPDATE T_APP_OBMENEX_Main SET BillStatus = '提交' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- Voids a scan document whose goods have not been received or shipped. Answers 'Y' or an error text.
+CREATE PROCEDURE APP_LYFFH_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+BEGIN
+  IF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
+    SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code AND BillStatus = '作废') THEN
+    SELECT CONCAT('错误：单据', p_Code, '已作废!') AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM T_APP_OBMENEX_Details WHERE c_PCode = p_Code AND BillStatus IN ('收货', '发货')) THEN
+    SELECT CONCAT('错误：单据', p_Code, '已收货,不能作废!') AS c_Res;
+  ELSE
+    UPDATE T_APP_OBMENEX_Main SET BillStatus = '作废' WHERE c_Code = p_Code;
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- ================================================================ F_List_OBMENEX_SH / _FH: receive and ship
+-- Moves the lines <ID> of T_APP_OBMENEX_Details from p_From to p_To (收货 or 发货) with date, user and warehouse.
+CREATE PROCEDURE P_Sys_LYF(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50), IN p_From VARCHAR(20)
+  , IN p_To VARCHAR(20))
+BEGIN
+  CALL P_Sys_XmlRows(p_Xml);
+  DROP TEMPORARY TABLE IF EXISTS tmp_LYF;
+  CREATE TEMPORARY TABLE tmp_LYF (ID INT PRIMARY KEY);
+  INSERT IGNORE INTO tmp_LYF SELECT fn_Sys_ToNum(fn_Sys_XmlVal(x, 'ID')) FROM tmp_Xml;
+  IF NOT EXISTS (SELECT * FROM tmp_LYF) THEN
+    SELECT '错误：没有选择条码!' AS c_Res;
+  ELSEIF EXISTS (SELECT * FROM tmp_LYF AS P
+      LEFT JOIN T_APP_OBMENEX_Details AS B ON P.ID = B.ID
+      LEFT JOIN T_APP_OBMENEX_Main AS A ON B.c_PCode = A.c_Code
+      WHERE B.ID IS NULL OR B.BillStatus <> p_From OR A.BillStatus <> '提交') THEN
+    SELECT CONCAT('错误：条码', IFNULL(MIN(B.c_BarCode), MIN(P.ID)), '不是', IF(p_From = '新建', '包装', p_From), '状态!') AS c_Res
+    FROM tmp_LYF AS P
+    LEFT JOIN T_APP_OBMENEX_Details AS B ON P.ID = B.ID
+    LEFT JOIN T_APP_OBMENEX_Main AS A ON B.c_PCode = A.c_Code
+    WHERE B.ID IS NULL OR B.BillStatus <> p_From OR A.BillStatus <> '提交';
+  ELSE
+    UPDATE T_APP_OBMENEX_Details AS B INNER JOIN tmp_LYF AS P ON B.ID = P.ID
+    SET B.BillStatus = p_To
+      , B.SHDate = IF(p_To = '收货', NOW(), B.SHDate), B.SHName = IF(p_To = '收货', p_User, B.SHName)
+      , B.FHDate = IF(p_To = '发货', NOW(), B.FHDate), B.FHName = IF(p_To = '发货', p_User, B.FHName)
+      , B.c_WHCode = IF(p_WH <> '', p_WH, B.c_WHCode);
+    SELECT 'Y' AS c_Res;
+  END IF;
+END$$
+
+-- 收货: packed lines (新建) of submitted documents -> 收货 into warehouse p_WH.
+CREATE PROCEDURE P_LYFSH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
+BEGIN
+  CALL P_Sys_LYF(p_Xml, p_User, p_WH, '新建', '收货');
+END$$
+
+-- 发货: received lines -> 发货 from warehouse p_WH.
+CREATE PROCEDURE P_LYFFH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
+BEGIN
+  CALL P_Sys_LYF(p_Xml, p_User, p_WH, '收货', '发货');
+END$$
+
 DELIMITER ;
