@@ -75,6 +75,7 @@ namespace CommonAll.GridTools
                     if (true.Equals(grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)) set.Add(row); else set.Remove(row);
                 };
                 grid.DataBindingComplete += (s, e) => ShowTicks(grid);
+                grid.Sorted += (s, e) => ShowTicks(grid);
             }
             grid.Columns[SelectColumn].DisplayIndex = 0;
             grid.Columns[SelectColumn].Visible = true;
