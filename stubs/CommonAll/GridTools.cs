@@ -119,11 +119,10 @@ namespace CommonAll.GridTools
         public static void StyleLoad(this DataGridView grid, string key)
         {
             if (grid == null || string.IsNullOrEmpty(key)) return;
-            object style = CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format(
-                "SELECT c_Style FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'", Sql(UserInfo.UserCode), Sql(key)));
-            if (style == null || style is DBNull) return;
+            string style = Convert.ToString(CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format(
+                "SELECT c_Style FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'", Sql(UserInfo.UserCode), Sql(key))));
             // one line per column: name|display index|width|visible
-            foreach (string line in style.ToString().Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
+            foreach (string line in style.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 string[] p = line.Trim().Split('|');
                 if (p.Length < 4 || !grid.Columns.Contains(p[0])) continue;

@@ -184,7 +184,7 @@ namespace CommonAll.MyControl
         public DateTimeType CtDateType { get; set; }
         public override object CtValue
         {
-            get { return dtp.Value; }
+            get { return dtp.Value.Date; }
             set
             {
                 DateTime d = BizDataConvert.ToDate(value);
