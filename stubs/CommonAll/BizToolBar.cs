@@ -97,7 +97,14 @@ namespace CommonAll.CommonFun
                 case "btnFileExport": case "单据导出": case "导入导出": case "DgvXlb":
                     return Export;
                 case "AddDataRow": case "单据插入行":
-                    return g => { DataView v = g.DataSource as DataView; if (v != null) { DataRowView r = v.AddNew(); r["ID"] = 0; r.EndEdit(); } };
+                    return g =>
+                    {
+                        DataView v = g.DataSource as DataView;
+                        if (v == null) return;
+                        DataRowView r = v.AddNew();
+                        if (v.Table.Columns.Contains("ID")) r["ID"] = 0;
+                        r.EndEdit();
+                    };
                 case "DeleteRow": case "Delete": case "单据删除行":
                     return DeleteRow;
                 case "EditDataRow": case "Modify": case "btEdit":
