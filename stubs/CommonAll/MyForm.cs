@@ -204,6 +204,7 @@ namespace CommonAll.MyForm
             panBt = Make.Panel("panBt", DockStyle.Bottom, 29);
             grdList = Make.Grid("grdList", GetType().FullName);
             grdList.MultiSelect = false;
+            grdList.ReadOnly = true;
             nPageNum = Make.Number("nPageNum", 8, 1);
             nPageNum.Visible = false;
             panMain.Controls.Add(grdList);
@@ -280,7 +281,6 @@ namespace CommonAll.MyForm
             panTop.Controls.Add(new Label { Text = "查  询", Location = new Point(12, 15), Width = 48 });
             panTop.Controls.Add(txtFilter);
             txtFilter.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; DataLoad(); } };
-            grdList.ReadOnly = true;
         }
 
         protected override void DataLoad()
@@ -320,6 +320,7 @@ namespace CommonAll.MyForm
             pan2 = Make.Panel("pan2", DockStyle.Bottom, 210);
             grdList1 = Make.Grid("grdList1", GetType().FullName);
             grdList2 = Make.Grid("grdList2", GetType().FullName);
+            grdList1.ReadOnly = grdList2.ReadOnly = true;
             labelX1 = new LabelX { Name = "labelX1", Text = "待选记录", Dock = DockStyle.Top, Height = 20 };
             labelX2 = new LabelX { Name = "labelX2", Text = "已选记录", Dock = DockStyle.Left, Width = 80 };
             lbCount = new LabelX { Name = "lbCount", Text = "0", Dock = DockStyle.Fill };
