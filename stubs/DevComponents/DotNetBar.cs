@@ -7,10 +7,10 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eColorSchemePart { None, PanelText, PanelBackground, PanelBackground2, PanelBorder, BarDockedBorder, BarBackground, BarBackground2, BarText, ItemText }
+    public enum eColorSchemePart { None, Bar2Background, Bar2Background2, PanelText, PanelBackground, PanelBackground2, PanelBorder, BarDockedBorder, BarBackground, BarBackground2, BarText, ItemText }
     public enum eBorderType { None, SingleLine, Etched }
     public enum eCornerType { Square, Rounded, Diagonal }
-    public enum eDotNetBarStyle { StyleManagerControlled, Office2007, Metro }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2010, Office2007, Metro }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
     public enum eButtonColor { Flat, OrangeWithBackground, BlueWithBackground }
 

@@ -131,5 +131,3 @@ UNION SELECT ROUTINE_NAME FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA 
     }
 }
 
-// Named only in a using line of src/ (src/DataDB/Model.BillList/BarCode/Goods_OBMENEX/Frm_S_Goods.cs:6).
-namespace CommonAll.DataDB.BIZ { internal static class NamespaceMarker { } }
