@@ -32,5 +32,23 @@ namespace Model.Properties {
                 return ((string)(this["Model_MSql_WebService_MySql"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.9:8888/import.asp")]
+        public string EaiUrl {
+            get {
+                return ((string)(this["EaiUrl"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8890/pic/")]
+        public string PicUrl {
+            get {
+                return ((string)(this["PicUrl"]));
+            }
+        }
     }
 }

@@ -82,7 +82,7 @@ WHERE c_Code = '{2}'
                 string Str = "";
                 if (FunCommon.wuf.Url.ToString() == "")
                 {
-                    xx.Eai.x.url = "http://203.0.113.9:8888/import.asp";
+                    xx.Eai.x.url = Model.Properties.Settings.Default.EaiUrl;
                     if (xx.Eai.x.Import(ds, MyRes.CGRK, "key", ref Str))
                     {
                         MessageBox.Show(Str);

@@ -67,7 +67,7 @@ namespace Model.BillList.CPRK
                 if (row == null) return;
 
 
-                xx.Eai.x.url = "http://203.0.113.9:8888/import.asp";
+                xx.Eai.x.url = Model.Properties.Settings.Default.EaiUrl;
                 string sqlcmd = "EXEC P_CPRK_GetData '{0}'";
                 sqlcmd = string.Format(sqlcmd, row["c_Code"].ToString().Replace("'", "''"));
                 string Err = "";
