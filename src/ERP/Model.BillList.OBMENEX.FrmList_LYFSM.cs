@@ -4,7 +4,7 @@ using System.Data;
 using CommonAll.MyForm;
 using CommonAll.CommonFun;
 using CommonAll.GridTools;
-using MyRes = Model.Properties.TR;
+using MyRes = Model.MyRes;
 using DevComponents.DotNetBar.Rendering;
 
 namespace Model.BillList.OBMENEX
@@ -352,7 +352,7 @@ DROP TABLE #T1
                     }
                 }
                 FunCommon.RefreshColumns(grdList);
-                BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
             catch (Exception)
             {
@@ -366,7 +366,7 @@ DROP TABLE #T1
         }
         private void btnIncept_Click(Object sender, EventArgs e)
         {
-            DataRow drr = BizCommon.GridSelectRow(grdList);
+            DataRow drr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (drr == null) return;
             if (BizMessage.ShowQuestion("确定【提交】" + drr["c_Code"].ToString() + "?"))
             {
@@ -376,7 +376,7 @@ DROP TABLE #T1
         }
         private void btnCancel_Click(Object sender, EventArgs e)
         {
-            DataRow drr = BizCommon.GridSelectRow(grdList);
+            DataRow drr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (drr == null) return;
             if (BizMessage.ShowQuestion("确定【作废】" + drr["c_Code"].ToString() + "?"))
             {

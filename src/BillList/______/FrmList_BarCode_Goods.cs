@@ -552,7 +552,7 @@ ORDER BY d_Date DESC
             }
             else
             {
-                Print p = new Goods_SJ.Print();
+                Print p = new Print();
                 p.Init();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -610,7 +610,7 @@ ORDER BY d_Date DESC
             }
             else
             {
-                Print p = new Goods_SJ.Print();
+                Print p = new Print();
                 p.Init();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
@@ -637,7 +637,7 @@ ORDER BY d_Date DESC
         {
             try
             {
-                Goods_SJ.Com_Excel excel = new Goods_SJ.Com_Excel();
+                Com_Excel excel = new Com_Excel();
                 DataSet dsDR = excel.Import();
 
                 if (dsDR == null || dsDR.Tables.Count == 0)

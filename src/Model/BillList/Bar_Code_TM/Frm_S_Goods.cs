@@ -86,7 +86,7 @@ WHERE ('{0}' = '' OR c_Code LIKE '%{0}%' OR c_Name LIKE '%{0}%')
 
             str = string.Format(str, this.ctFilter.CtValue.ToString().Replace("'", "''"));
 
-            DataSource = BizCommon.SQLSearch(str).Tables[0];
+            DataSource = CommonAll.DataDB.BizCommon.SQLSearch(str).Tables[0];
 
             grdList.DataSource = DataSource.DefaultView;
 

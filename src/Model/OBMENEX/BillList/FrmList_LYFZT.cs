@@ -213,7 +213,7 @@ DROP TABLE #T1
                     }
                 }
                 FunCommon.RefreshColumns(grdList);
-                BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
             catch (Exception)
             { }

@@ -55,7 +55,7 @@ SELECT TOP 1 * FROM B_Sup_OBMENEX WHERE c_Code = '{0}'
 ";
                 strSql = string.Format(strSql, (BillNo ?? string.Empty).Replace("'", "''"));
 
-                DataSource = BizCommon.SQLSearch(strSql);
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSql);
                 DataSource.Tables[0].TableName = "B_Sup_OBMENEX";
                 if (BillNo != string.Empty)
                 {
@@ -100,7 +100,7 @@ SELECT TOP 1 * FROM B_Sup_OBMENEX WHERE c_Code = '{0}'
                     DataSource.Tables[0].Rows[0]["c_Code"] = BillNo;
                 }
 
-                if (BizCommon.DataSave(DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 {
                 }
                 else { BizMessage.ShowInfoMessage("保存失败"); }

@@ -1,7 +1,6 @@
 using System;
 
 using System.Windows.Forms;
-using Model.Print;
 using CommonAll;
 using CommonAll.CommonFun;
 using System.Data;

@@ -81,7 +81,7 @@ ORDER BY c_Code
                 SQL = string.Format(SQL
                     , txtName.CtValue.ToString().Replace("'", "''"));
 
-                this.DataSource = BizCommon.SQLSearch(SQL).Tables[0];
+                this.DataSource = CommonAll.DataDB.BizCommon.SQLSearch(SQL).Tables[0];
                 grdList.DataSource = this.DataSource.DefaultView;
 
                 foreach (DataGridViewColumn gridcol in grdList.Columns)

@@ -54,7 +54,7 @@ SELECT TOP 1 * FROM B_Info_XM WHERE c_Code = '{0}'
 ";
 
                 SQl = string.Format(SQl, (BillNo ?? string.Empty).Replace("'", "''"));
-                this.DataSource = BizCommon.SQLSearch(SQl);
+                this.DataSource = CommonAll.DataDB.BizCommon.SQLSearch(SQl);
                 this.DataSource.Tables[0].TableName = "B_Info_XM";
 
                 //2.判断查询到的数据是否存在
@@ -104,7 +104,7 @@ SELECT TOP 1 * FROM B_Info_XM WHERE c_Code = '{0}'
                 }
 
                 //保存
-                if (BizCommon.DataSave(DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 {
                 }
                 else

@@ -269,7 +269,7 @@ DROP TABLE #T1
                     }
                 }
                 FunCommon.RefreshColumns(grdList1);
-                BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
             }
             catch (Exception)
             { }
@@ -322,7 +322,7 @@ DROP TABLE #T1
                 }
             }
             FunCommon.RefreshColumns(grdList2);
-            BizCommon.StyleLoad(grdList2, grdList2.Tag.ToString());
+            CommonAll.GridTools.BizCommon.StyleLoad(grdList2, grdList2.Tag.ToString());
         }
     }
 }

@@ -105,7 +105,7 @@ AND ('{4}' = '' OR c_ZYQName LIKE '%{4}%')
             }
 
             FunCommon.RefreshColumns(grdList);
-            BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
+            CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
         }
 
 

@@ -133,7 +133,7 @@ SELECT count(*) FROM T_BarCode_Goods_Details WHERE c_PCode = '{0}'
                           ";
                 strSql = string.Format(strSql, (BillNo ?? string.Empty).Replace("'", "''"));
 
-                DataSource = BizCommon.SQLSearch(strSql);
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSql);
                 DataSource.Tables[0].TableName = "T_BarCode_Goods_Details";
                 DataSource.Tables[1].TableName = "--";
                 DataSource.Tables[2].TableName = "---";
@@ -185,7 +185,7 @@ SELECT count(*) FROM T_BarCode_Goods_Details WHERE c_PCode = '{0}'
                     }
                 }
 
-                if (BizCommon.DataSave(DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 { }
                 else { BizMessage.ShowInfoMessage("保存失败"); }
 

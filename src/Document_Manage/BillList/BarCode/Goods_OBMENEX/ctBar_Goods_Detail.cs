@@ -43,7 +43,7 @@ namespace Model.BillList.BarCode.Goods_OBMENEX
 
         private void grdList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataRow dr = BizCommon.GridSelectRow(this.grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(this.grdList);
             if (dr == null) return;
             if (e.ColumnIndex > 0)
             {

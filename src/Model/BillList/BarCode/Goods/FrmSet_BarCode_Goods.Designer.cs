@@ -47,7 +47,7 @@ SELECT * FROM T_BarCode_Goods_Detail WHERE c_PCode = '{0}'
 
                 strSql = string.Format(strSql, (BillNo ?? "").Replace("'", "''"));
 
-                DataSource = BizCommon.SQLSearch(strSql);
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSql);
 
                 DataSource.Tables[0].TableName = "T_BarCode_Goods_Main";
                 DataSource.Tables[1].TableName = "T_BarCode_Goods_Detail";
@@ -108,7 +108,7 @@ END
 ";
                 strSql = string.Format(strSql, (BillNo ?? "").Replace("'", "''"));
 
-                if (BizCommon.SQLSearchObj(strSql) == "N")
+                if (CommonAll.DataDB.BizCommon.SQLSearchObj(strSql) == "N")
                 {
                     MessageBox.Show("错误：已经打印，不能修改!");
                     DataLoad();
@@ -190,7 +190,7 @@ END
                 }
 
                 //保存数据
-                if (BizCommon.DataSave(DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 {
                 }
                 else
@@ -250,7 +250,7 @@ END
             string strSql = @"EXEC P_Print_BarCode_Goods 'DJ','{0}'";
             strSql = string.Format(strSql, ds1.GetXml().Replace("'", "''"));
 
-            DataSet ds = BizCommon.SQLSearch(strSql);
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(strSql);
 
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {

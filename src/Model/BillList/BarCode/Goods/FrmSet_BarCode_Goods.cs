@@ -9,7 +9,6 @@ using CommonAll.UserSys;
 using CommonAll.MyControl;
 using CommonAll.MyForm;
 
-using Model.BillSource;
 
 namespace Model.BillList.BarCode.Goods
 {

@@ -50,7 +50,7 @@ AND ('{1}' = '' OR c_Name LIKE '%{1}%')
 ";
             strSql = string.Format(strSql, (m_class ?? "").Replace("'", "''"), Convert.ToString(txtName.CtValue).Replace("'", "''"));
 
-            DataSource = BizCommon.SQLSearch(strSql).Tables[0];
+            DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSql).Tables[0];
 
             grdList.DataSource = DataSource.DefaultView;
 

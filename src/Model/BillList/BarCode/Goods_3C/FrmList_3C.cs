@@ -7,7 +7,6 @@ using CommonAll.GridTools;
 using CommonAll.MyForm;
 using CommonAll.CommonFun;
 using DevComponents.DotNetBar;
-using Com_xsxy;
 using xx;
 
 namespace Model.BillList.BarCode.Goods_3C
@@ -258,7 +257,7 @@ AND ('{1}' = '' OR c_cpxh LIKE '%{1}%')
                 }
 
                 FunCommon.RefreshColumns(this.grdList);
-                BizCommon.AddColumnChk_IsSelect(this.grdList);
+                CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(this.grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
             }
             catch (Exception)

@@ -1,4 +1,3 @@
-using Model.SystemSet.CheckRight;
 using System.Windows.Forms;
 
 namespace Model.BillList.BarCode.Goods_GC

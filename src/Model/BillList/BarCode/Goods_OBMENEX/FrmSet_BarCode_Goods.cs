@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonAll.CommonFun;
-using Com_welremex;
 
 namespace Model.BillList.BarCode.Goods_OBMENEX
 {

@@ -123,7 +123,7 @@ namespace Model.BillList.BarCode.Package
             string strSql = @"EXEC P_Print_BarCode_Package 'DJ','{0}'";
             strSql = string.Format(strSql, dsPrint.GetXml().Replace("'", "''"));
 
-            DataSet ds = BizCommon.SQLSearch(strSql); 
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(strSql); 
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("获取打印数据失败!"); return;
@@ -147,7 +147,7 @@ SELECT * FROM T_BarCode_Package_Detail WHERE c_PCode = '{0}'
                           ";
 
                 strSql = string.Format(strSql, (this.BillNo ?? string.Empty).Replace("'", "''"));
-                this.DataSource = BizCommon.SQLSearch(strSql);
+                this.DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSql);
 
                 this.DataSource.Tables[0].TableName = "T_BarCode_Package_Main";
                 this.DataSource.Tables[1].TableName = "T_BarCode_Package_Detail"; 
@@ -189,7 +189,7 @@ BEGIN
 END
 ";
                 strSql = string.Format(strSql, (base.BillNo ?? string.Empty).Replace("'", "''"));
-                if (BizCommon.SQLSearchObj(strSql) == "N")
+                if (CommonAll.DataDB.BizCommon.SQLSearchObj(strSql) == "N")
                 {
                     MessageBox.Show("错误：已经打印，不能修改!");
                     this.DataLoad();
@@ -258,7 +258,7 @@ END
                     row["c_PCode"] = base.BillNo;
                 }
 
-                if (BizCommon.DataSave(base.DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(base.DataSource))
                 {
                 }
                 else

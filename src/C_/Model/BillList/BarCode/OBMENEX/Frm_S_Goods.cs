@@ -144,7 +144,7 @@ AND ('{4}' = '' OR a.pro_name LIKE '%{4}%')
                 }
             }
             FunCommon.RefreshColumns(grdList);
-            BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
+            CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
         }
 
         protected override void Dispose(bool disposing)

@@ -169,7 +169,7 @@ ORDER BY A.Code
 ";
             strSQL = string.Format(strSQL, txtS.CtValue.ToString().Replace("'", "''"));
 
-            DataSource = BizCommon.SQLSearch(strSQL).Tables[0];
+            DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSQL).Tables[0];
 
             grdList.DataSource = DataSource.DefaultView;
 

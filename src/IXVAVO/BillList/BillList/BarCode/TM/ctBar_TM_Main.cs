@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Model.WareHouse;
 
 namespace Model.BillList.BarCode.TM
 {

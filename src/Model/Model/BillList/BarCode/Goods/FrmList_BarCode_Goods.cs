@@ -377,7 +377,7 @@ ORDER BY d_Date DESC
             {
                 if (ds2.Tables[1].Rows.Count != 0)
                 {
-                    FrmList_Res res = new FrmList_Res();
+                    Goods_OBMENEX.FrmList_Res res = new Goods_OBMENEX.FrmList_Res();
                     res.ShowForm(ds2.Tables[1]);
                 }
                 this.DataLoad();

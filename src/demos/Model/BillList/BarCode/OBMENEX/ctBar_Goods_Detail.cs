@@ -130,7 +130,7 @@ namespace Model.BillList.BarCode.OBMENEX
         private void grdList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             //--不选中无意义--
-            DataRow dr = BizCommon.GridSelectRow(grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (dr == null) return;
             if (e.ColumnIndex <= 0) return;
             //--获取状态--

@@ -65,7 +65,7 @@ namespace Model.BillList.BarCode.OBMENEX
             string sql = "\r\nSELECT \r\nc.c_YSName\r\n,c.c_YSCode\r\n,C.c_ZYQName\r\n,C.c_ZYQCode\r\n,c.c_CSJName\r\n,c.c_CSJCode\r\n,c.c_TypeName\r\n,c.c_GG\r\nFROM V_Info_Goods as c \r\nwhere c_code = '{0}'\r\n";
             sql = string.Format(sql, ctGoods.CtGetValue("bus_code").ToString().Replace("'", "''"));
 
-            DataSet ds = BizCommon.SQLSearch(sql);
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("无此档案!");

@@ -121,7 +121,7 @@ namespace Model.BillList.BarCode.Goods_GC
                     }
                 }
                 FunCommon.RefreshColumns(grdList);
-                BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
             catch (Exception ex)
             {
