@@ -295,7 +295,7 @@ AND A.BillStatus IN ({6})
 DROP TABLE #T1
                 ";
                 strSql = string.Format(strSql
-                    , Convert.ToString(UserSys.UserInfo.UserCode).Replace("'", "''")
+                    , Convert.ToString(CommonAll.UserSys.UserInfo.UserCode).Replace("'", "''")
                     , ctDate.m_dtBegin.ToString("yyyy-MM-dd")
                     , ctDate.m_dtEnd.ToString("yyyy-MM-dd")
                     , txtCode.CtValue.ToString().Replace("'", "''")

@@ -71,7 +71,7 @@ namespace Model.BillList.CPRK
                 string sqlcmd = "EXEC P_CPRK_GetData '{0}'";
                 sqlcmd = string.Format(sqlcmd, row["c_Code"].ToString().Replace("'", "''"));
                 string Err = "";
-                DataSet ds = DataDB.BizCommon.SQLSearch(sqlcmd);
+                DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sqlcmd);
                 if (ds == null || ds.Tables.Count != 2)
                 {
                     foreach (DataRow r in ds.Tables[0].Rows)
@@ -142,13 +142,13 @@ AND A.BillStatus IN ({6})
                     , this.txtUF.CtValue.ToString().Replace("'", "''")
                     , this.txtBarCode.CtValue.ToString().Replace("'", "''")
                     , this.ctStatus.USQLIn
-                    , (UserSys.UserInfo.UserName ?? "").Replace("'", "''")
+                    , (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''")
                     );
 
 
 
 
-                DataSource = DataDB.BizCommon.SQLSearch(sqlcmd).Tables[0];
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(sqlcmd).Tables[0];
                 grdList.DataSource = DataSource.DefaultView;
                 foreach (DataGridViewColumn item in grdList.Columns)
                 {
@@ -210,7 +210,7 @@ AND A.BillStatus IN ({6})
 
             string sqlcmd = "DELETE FROM T_CPRK_Detail WHERE ID = {0}";
             sqlcmd = string.Format(sqlcmd,row["ID"].ToString());
-            DataDB.BizCommon.SQLSearchNo(sqlcmd);
+            CommonAll.DataDB.BizCommon.SQLSearchNo(sqlcmd);
             DataLoad();               
         }
         private void btnCancel_Click(object sender, EventArgs e)
@@ -221,8 +221,8 @@ AND A.BillStatus IN ({6})
             string sqlcmd = "EXEC P_CPRK_Cancel '{0}','{1}'";
             sqlcmd = sqlcmd.SQLFormat(
                                              row["c_Code"].ToString()
-                                            , UserSys.UserInfo.UserCode);
-            DataDB.BizCommon.SQLSearchNo(sqlcmd);
+                                            , CommonAll.UserSys.UserInfo.UserCode);
+            CommonAll.DataDB.BizCommon.SQLSearchNo(sqlcmd);
             DataLoad();               
         }
 

@@ -24,7 +24,7 @@ namespace Model.BillList.OBMENEX
             {
                 string sql = "EXEC APP_LYFFH_Cancel '{0}','{1}'";
                 sql = string.Format(sql, SqlText(code), SqlText(CommonAll.UserSys.UserInfo.UserCode));
-                string m_r = SqlData.x.getstring(sql);
+                string m_r = xx.SqlData.x.getstring(sql);
                 if (m_r == "Y")
                 {
                     MessageBox.Show("已作废!");
@@ -45,7 +45,7 @@ namespace Model.BillList.OBMENEX
             {
                 string sql = "EXEC APP_LYFFH_Incept '{0}','{1}'";
                 sql = string.Format(sql, SqlText(code), SqlText(CommonAll.UserSys.UserInfo.UserCode));
-                string m_r = SqlData.x.getstring(sql);
+                string m_r = xx.SqlData.x.getstring(sql);
                 if (m_r == "Y")
                 {
                     MessageBox.Show("已提交!");

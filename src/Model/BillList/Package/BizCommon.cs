@@ -12,8 +12,8 @@ namespace Model.BillList.Package
             try
             {
                 string sql = "EXEC P_Package_Cancel '{0}','{1}'";
-                sql = BizString.SQLFormat(sql, code, UserSys.UserInfo.UserCode);
-                DataSet Ds = DataDB.BizCommon.SQLSearch(sql);
+                sql = BizString.SQLFormat(sql, code, CommonAll.UserSys.UserInfo.UserCode);
+                DataSet Ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
                 String m_msg = string.Empty;
                 if (BizMessage.ShowReturn(Ds, ref m_msg))
                 {

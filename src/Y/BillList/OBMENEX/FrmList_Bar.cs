@@ -27,14 +27,14 @@ namespace Model.BillList.OBMENEX
         protected override void InitButton()
         {
             DevComponents.DotNetBar.ButtonItem btn = null;
-            btn = CommonFun.BizToolBar.AddButton(this.barMain, MyRes.刷新, "刷新");
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(this.barMain, MyRes.刷新, "刷新");
             btn.Click += new EventHandler(btnRef_Click);
 
-            btn = CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Modify, this.grdList);
-            btn = CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Delete, this.grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Modify, this.grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Delete, this.grdList);
 
-            btn = CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Preview, this.grdList);
-            btn = CommonFun.BizToolBar.AddButton(this.barMain, MyRes.退出, "退出");
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(this.barMain, ToolBarButtons.Preview, this.grdList);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(this.barMain, MyRes.退出, "退出");
             btn.Click += new EventHandler(btnExit_Click);
             
         }

@@ -52,7 +52,7 @@ namespace Model.BillList.OBMENEX
         #region 非菜单功能
         private void grdList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataRow dr = GridTools.BizCommon.GridSelectRow(this.grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(this.grdList);
             if (dr == null)
             { return; }
             if (e.ColumnIndex <= 0) return;

@@ -113,7 +113,7 @@ ORDER BY c_Code
                 }
    
                 FunCommon.RefreshColumns(grdList);
-                GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
 
             }
             catch (Exception)
@@ -141,7 +141,7 @@ ORDER BY c_Code
         /// </summary>
         private void grdList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataRow dr = GridTools.BizCommon.GridSelectRow(grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (dr == null)
                 return;
 
@@ -171,7 +171,7 @@ ORDER BY c_Code
         /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            DataRow dr = GridTools.BizCommon.GridSelectRow(grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (dr == null)
                 return;
 

@@ -220,7 +220,7 @@ DROP TABLE #T1
                                        ,txtXSCode.CtValue.ToString().Replace("'", "''")
                                        );
                 
-                DataSource = SqlData.x.getds(sql).Tables[0];
+                DataSource = xx.SqlData.x.getds(sql).Tables[0];
                 grdList1.DataSource = DataSource.DefaultView;
 
                 foreach (DataGridViewColumn column in grdList1.Columns)

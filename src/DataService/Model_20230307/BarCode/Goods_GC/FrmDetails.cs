@@ -37,7 +37,7 @@ namespace Model.BillList.BarCode.Goods_GC
             ButtonItem btnRef = CommonAll.CommonFun.BizToolBar.AddButton(bar, MyRes.刷新, "刷新");
             btnRef.Click += btnRef_Click;
             //保存
-            ButtonItem btnSave = CommonFun.BizToolBar.AddButton(bar, MyRes.保存, "保存");
+            ButtonItem btnSave = CommonAll.CommonFun.BizToolBar.AddButton(bar, MyRes.保存, "保存");
             btnSave.Click += btnSave_Click;
             // 导入
             var btnImport = BizToolBar.AddButton(barMain, MyRes.导入, "导入");

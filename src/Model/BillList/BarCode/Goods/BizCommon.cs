@@ -17,7 +17,7 @@ namespace Model.BillList.BarCode.Goods
             try
             {
                 string strsql = "EXEC P_BarCode_Goods_Cancel '{0}','{1}'";
-                strsql = BizString.SQLFormat(strsql, code, UserSys.UserInfo.UserCode);
+                strsql = BizString.SQLFormat(strsql, code, CommonAll.UserSys.UserInfo.UserCode);
 
                 DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(strsql);
                 string m_err = string.Empty;

@@ -63,8 +63,8 @@ namespace Model.BillList.BarCode.Goods_3C
             foreach (var item in RowList)
             {
                 vSql = "DELETE FROM T_3C_Goods WHERE ID = {0}";
-                vSql = string.Format(vSql, O.x.ToInt(item["ID"]));
-                SqlData.x.getno(vSql);
+                vSql = string.Format(vSql, xx.O.x.ToInt(item["ID"]));
+                xx.SqlData.x.getno(vSql);
             }
             DataLoad();
             MessageBox.Show("删除完成!");
@@ -129,7 +129,7 @@ namespace Model.BillList.BarCode.Goods_3C
                         newthis = item.Copy();
                         newthis.TableName = "Table1";
                         string sql = "SELECT TOP 0 * FROM T_3C_Goods";
-                        DataSet dsDetail__ = SqlData.x.getds(sql);
+                        DataSet dsDetail__ = xx.SqlData.x.getds(sql);
                         dsDetail__.Tables[0].TableName = "T_3C_Goods";
                         foreach (DataRow item__ in newthis.Rows)
                         {
@@ -146,7 +146,7 @@ namespace Model.BillList.BarCode.Goods_3C
                             r["c_cwgl"] = item__["除雾功率"].ToString();
                             dsDetail__.Tables[0].Rows.Add(r);
                         }
-                        if (SqlData.x.DataSave(dsDetail__))
+                        if (xx.SqlData.x.DataSave(dsDetail__))
                         {
                             DataLoad();
                             MessageBox.Show("保存成功!");

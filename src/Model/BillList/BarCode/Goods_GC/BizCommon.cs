@@ -15,8 +15,8 @@ namespace Model.BillList.BarCode.Goods_GC
             try
             {
                 string sql = "EXEC P_BarCode_Goods_Cancel '{0}','{1}'";
-                sql = BizString.SQLFormat(sql, code, UserSys.UserInfo.UserCode);
-                DataSet Ds = DataDB.BizCommon.SQLSearch(sql);
+                sql = BizString.SQLFormat(sql, code, CommonAll.UserSys.UserInfo.UserCode);
+                DataSet Ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
                 String m_msg = string.Empty;
                 if (BizMessage.ShowReturn(Ds, ref m_msg))
                 {
@@ -34,7 +34,7 @@ namespace Model.BillList.BarCode.Goods_GC
         {
             string sql = "EXEC P_Get_BarCode_Goods '{0}','{1}'";
             sql = string.Format(sql,(m_goodscode ?? "").Replace("'", "''"),m_qty);
-            DataSet  Ds = DataDB.BizCommon.SQLSearch(sql);
+            DataSet  Ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (Ds == null || Ds.Tables[0].Rows.Count == 0)
                 return null;
             else

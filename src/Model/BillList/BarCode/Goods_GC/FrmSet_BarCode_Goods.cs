@@ -26,7 +26,7 @@ namespace Model.BillList.BarCode.Goods_GC
 
             DevComponents.DotNetBar.ButtonItem btnSave = BizToolBar.AddButton(bar, MyRes.保存, "保存");
             btnSave.Click += new EventHandler(btnSave_Click);
-            btnSave.Enabled = UserSys.UserInfo.RightCheck("010101");
+            btnSave.Enabled = CommonAll.UserSys.UserInfo.RightCheck("010101");
 
             DevComponents.DotNetBar.ButtonItem btnDetails = BizToolBar.AddButton(bar, MyRes.目录, "装箱明细");
             btnDetails.Click += new System.EventHandler(this.btnDetails_Click);
@@ -39,7 +39,7 @@ namespace Model.BillList.BarCode.Goods_GC
 
             DevComponents.DotNetBar.ButtonItem btnCancel = BizToolBar.AddButton(bar, MyRes.弃审, "作废");
             btnCancel.Click += new EventHandler(btnCancel_Click);
-            btnCancel.Enabled = UserSys.UserInfo.RightCheck("010102");
+            btnCancel.Enabled = CommonAll.UserSys.UserInfo.RightCheck("010102");
         }
         #region DataControl Operate
         protected override void DataLoad()
@@ -52,7 +52,7 @@ SELECT TOP 1 * FROM T_BarCode_Goods_Main WHERE c_Code = '{0}'
 SELECT * FROM T_BarCode_Goods_Detail WHERE c_PCode = '{0}' 
                           ";
                 sql = string.Format(sql, (this.BillNo ?? "").Replace("'", "''"));
-                DataSource = DataDB.BizCommon.SQLSearch(sql);
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(sql);
                 DataSource.Tables[0].TableName = "T_BarCode_Goods_Main";
                 DataSource.Tables[1].TableName = "T_BarCode_Goods_Detail";
 
@@ -65,7 +65,7 @@ SELECT * FROM T_BarCode_Goods_Detail WHERE c_PCode = '{0}'
                 {
                     DataRow dr = DataSource.Tables[0].NewRow();
                     dr["ID"] = 0;
-                    dr["c_CreateMan"] = UserSys.UserInfo.UserName;
+                    dr["c_CreateMan"] = CommonAll.UserSys.UserInfo.UserName;
                     dr["d_Date"] = DateTime.Now;
                     dr["CreateDate"] = DateTime.Now;
                     dr["c_IsGB"] = "Y";
@@ -99,7 +99,7 @@ BEGIN
 END
 ";
                 sql = string.Format(sql, (this.BillNo ?? "").Replace("'", "''"));
-                if (DataDB.BizCommon.SQLSearchObj(sql) == "N")
+                if (CommonAll.DataDB.BizCommon.SQLSearchObj(sql) == "N")
                 {
                     MessageBox.Show("错误：已经打印，不能修改!");
                     DataLoad();
@@ -178,7 +178,7 @@ END
                 {
                     dr["c_PCode"] = BillNo;
                 }
-                if (DataDB.BizCommon.DataSave(DataSource))
+                if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 {
                 }
                 else
@@ -242,7 +242,7 @@ END
 
             string sql = "EXEC P_Print_BarCode_GC 'DJ','{0}'";            
             sql = string.Format(sql, Ds.GetXml().Replace("'", "''"));
-            DataSet ds = DataDB.BizCommon.SQLSearch(sql);
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("获取打印数据失败!");

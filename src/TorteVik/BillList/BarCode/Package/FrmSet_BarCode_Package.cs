@@ -162,7 +162,7 @@ SELECT * FROM T_BarCode_Package_Detail WHERE c_PCode = '{0}'
                 {//新增
                     DataRow newRow = this.DataSource.Tables[0].NewRow();
                     newRow["ID"] = 0;
-                    newRow["c_CreateMan"] = UserSys.UserInfo.UserName;
+                    newRow["c_CreateMan"] = CommonAll.UserSys.UserInfo.UserName;
                     newRow["d_Date"] = DateTime.Now;
                     newRow["CreateDate"] = DateTime.Now;
                     this.DataSource.Tables[0].Rows.Add(newRow); 

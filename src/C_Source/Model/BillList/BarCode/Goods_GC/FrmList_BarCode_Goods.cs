@@ -267,7 +267,7 @@ namespace Model.BillList.BarCode.Goods_GC
 
             buttonItem = BizToolBar.AddButton(barMain, MyRes.弃审, "作废");
             buttonItem.Click += this.btnCancel_Click;
-            buttonItem.Enabled = UserSys.UserInfo.RightCheck("010102");
+            buttonItem.Enabled = CommonAll.UserSys.UserInfo.RightCheck("010102");
         }
 
         protected override void DataLoad()
@@ -313,8 +313,8 @@ ORDER BY d_Date DESC
                             , txtCode.CtValue.ToString().Trim().Replace("'", "''")
                             , txtGoods.CtValue.ToString().Trim().Replace("'", "''")
                             , ctStatus.USQLIn
-                            , (UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
-                            , (UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
+                            , (CommonAll.UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
+                            , (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
                         };
                     bj = string.Format(bj, objs);
                 }
@@ -356,8 +356,8 @@ ORDER BY d_Date DESC
                             , txtCode.CtValue.ToString().Trim().Replace("'", "''")
                             , txtGoods.CtValue.ToString().Trim().Replace("'", "''")
                             , ctStatus.USQLIn
-                            , (UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
-                            , (UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
+                            , (CommonAll.UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
+                            , (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
                         };
                     bj = string.Format(bj, objs);
                 }
@@ -802,7 +802,7 @@ ORDER BY d_Date DESC
 
             #region 导入审核
             string bj = "EXEC P_Print_DR_Print_GC '{0}','{1}'";
-            bj = string.Format(bj, ds_in.GetXml().Replace("'", "''"), (UserSys.UserInfo.UserName ?? "").Replace("'", "''"));
+            bj = string.Format(bj, ds_in.GetXml().Replace("'", "''"), (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"));
             DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(bj);
             if (ds == null || ds.Tables.Count == 0)
             {
