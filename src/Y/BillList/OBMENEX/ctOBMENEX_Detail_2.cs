@@ -1,7 +1,6 @@
 using System;
 
 using System.Windows.Forms;
-using Model.Print;
 using CommonAll;
 using CommonAll.CommonFun;
 using System.Data;
@@ -53,7 +52,7 @@ namespace Model.BillList.OBMENEX
         #region 非菜单功能
         private void grdList_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            DataRow dr = GridTools.BizCommon.GridSelectRow(this.grdList);
+            DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(this.grdList);
             if (dr == null)
             { return; }
             if (e.ColumnIndex <= 0) return;

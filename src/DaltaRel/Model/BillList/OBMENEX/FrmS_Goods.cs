@@ -220,7 +220,7 @@ DROP TABLE #T1
                                        ,txtXSCode.CtValue.ToString().Replace("'", "''")
                                        );
                 
-                DataSource = SqlData.x.getds(sql).Tables[0];
+                DataSource = xx.SqlData.x.getds(sql).Tables[0];
                 grdList1.DataSource = DataSource.DefaultView;
 
                 foreach (DataGridViewColumn column in grdList1.Columns)
@@ -269,7 +269,7 @@ DROP TABLE #T1
                     }
                 }
                 FunCommon.RefreshColumns(grdList1);
-                BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
+                CommonAll.GridTools.BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
             }
             catch (Exception)
             { }
@@ -322,7 +322,7 @@ DROP TABLE #T1
                 }
             }
             FunCommon.RefreshColumns(grdList2);
-            BizCommon.StyleLoad(grdList2, grdList2.Tag.ToString());
+            CommonAll.GridTools.BizCommon.StyleLoad(grdList2, grdList2.Tag.ToString());
         }
     }
 }

@@ -7,7 +7,6 @@ using CommonAll.GridTools;
 using CommonAll.MyForm;
 using CommonAll.CommonFun;
 using DevComponents.DotNetBar;
-using Com_xsxy;
 using xx;
 
 namespace Model.BillList.BarCode.Goods_3C
@@ -64,8 +63,8 @@ namespace Model.BillList.BarCode.Goods_3C
             foreach (var item in RowList)
             {
                 vSql = "DELETE FROM T_3C_Goods WHERE ID = {0}";
-                vSql = string.Format(vSql, O.x.ToInt(item["ID"]));
-                SqlData.x.getno(vSql);
+                vSql = string.Format(vSql, xx.O.x.ToInt(item["ID"]));
+                xx.SqlData.x.getno(vSql);
             }
             DataLoad();
             MessageBox.Show("删除完成!");
@@ -130,7 +129,7 @@ namespace Model.BillList.BarCode.Goods_3C
                         newthis = item.Copy();
                         newthis.TableName = "Table1";
                         string sql = "SELECT TOP 0 * FROM T_3C_Goods";
-                        DataSet dsDetail__ = SqlData.x.getds(sql);
+                        DataSet dsDetail__ = xx.SqlData.x.getds(sql);
                         dsDetail__.Tables[0].TableName = "T_3C_Goods";
                         foreach (DataRow item__ in newthis.Rows)
                         {
@@ -147,7 +146,7 @@ namespace Model.BillList.BarCode.Goods_3C
                             r["c_cwgl"] = item__["除雾功率"].ToString();
                             dsDetail__.Tables[0].Rows.Add(r);
                         }
-                        if (SqlData.x.DataSave(dsDetail__))
+                        if (xx.SqlData.x.DataSave(dsDetail__))
                         {
                             DataLoad();
                             MessageBox.Show("保存成功!");
@@ -258,7 +257,7 @@ AND ('{1}' = '' OR c_cpxh LIKE '%{1}%')
                 }
 
                 FunCommon.RefreshColumns(this.grdList);
-                BizCommon.AddColumnChk_IsSelect(this.grdList);
+                CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(this.grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
             }
             catch (Exception)
