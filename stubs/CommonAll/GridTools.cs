@@ -119,7 +119,7 @@ namespace CommonAll.GridTools
         public static void StyleLoad(this DataGridView grid, string key)
         {
             if (grid == null || string.IsNullOrEmpty(key)) return;
-            string style = Convert.ToString(CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format(
+            string style = "" + (CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format(
                 "SELECT c_Style FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'", Sql(UserInfo.UserCode), Sql(key))));
             // one line per column: name|display index|width|visible
             foreach (string line in style.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
