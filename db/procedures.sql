@@ -8,7 +8,7 @@ DELIMITER $$
 
 -- ================================================================ helpers
 -- Cuts an XML argument into its <Table1> rows: temporary table tmp_Xml(i, x), one row per <Table1>...</Table1>.
-CREATE PROCEDURE P_Sys_XmlRows(IN p_Xml LONGTEXT)
+CREATE OR REPLACE PROCEDURE P_Sys_XmlRows(IN p_Xml LONGTEXT)
 BEGIN
   DECLARE p, q, k INT DEFAULT 0;
   DROP TEMPORARY TABLE IF EXISTS tmp_Xml;
@@ -27,7 +27,7 @@ BEGIN
 END$$
 
 -- Text of element p_Name of one <Table1> row ('' when absent), XML entities decoded.
-CREATE FUNCTION fn_Sys_XmlVal(p_Row TEXT, p_Name VARCHAR(100)) RETURNS VARCHAR(4000) DETERMINISTIC
+CREATE OR REPLACE FUNCTION fn_Sys_XmlVal(p_Row TEXT, p_Name VARCHAR(100)) RETURNS VARCHAR(4000) DETERMINISTIC
 BEGIN
   RETURN TRIM(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(
            IFNULL(ExtractValue(p_Row, CONCAT('/Table1/', p_Name)), ''),
@@ -35,20 +35,20 @@ BEGIN
 END$$
 
 -- n written with at least p_Width digits.
-CREATE FUNCTION fn_Sys_Pad(p_Num BIGINT, p_Width INT) RETURNS VARCHAR(30) DETERMINISTIC
+CREATE OR REPLACE FUNCTION fn_Sys_Pad(p_Num BIGINT, p_Width INT) RETURNS VARCHAR(30) DETERMINISTIC
 BEGIN
   RETURN IF(LENGTH(p_Num) >= p_Width, CAST(p_Num AS CHAR), LPAD(p_Num, p_Width, '0'));
 END$$
 
 -- Takes p_Qty numbers from the counter p_Key in Sys_BillNo (i_Num = last number given); p_First = the first.
-CREATE PROCEDURE P_Sys_Num(IN p_Key VARCHAR(100), IN p_Qty INT, OUT p_First INT)
+CREATE OR REPLACE PROCEDURE P_Sys_Num(IN p_Key VARCHAR(100), IN p_Qty INT, OUT p_First INT)
 BEGIN
   INSERT INTO Sys_BillNo (c_Key, i_Num) VALUES (p_Key, p_Qty) ON DUPLICATE KEY UPDATE i_Num = i_Num + p_Qty;
   SELECT i_Num - p_Qty + 1 INTO p_First FROM Sys_BillNo WHERE c_Key = p_Key;
 END$$
 
 -- Next document number of the kind the forms use: p_Prefix + p_Width digits (same counter as BizBillNo).
-CREATE FUNCTION fn_Sys_BillNo(p_Prefix VARCHAR(50), p_Width INT) RETURNS VARCHAR(80) NOT DETERMINISTIC MODIFIES SQL DATA
+CREATE OR REPLACE FUNCTION fn_Sys_BillNo(p_Prefix VARCHAR(50), p_Width INT) RETURNS VARCHAR(80) NOT DETERMINISTIC MODIFIES SQL DATA
 BEGIN
   DECLARE n INT;
   CALL P_Sys_Num(p_Prefix, 1, n);
@@ -56,7 +56,7 @@ BEGIN
 END$$
 
 -- p_Qty new barcodes p_Prefix + number (p_Width digits, counter per prefix) into tmp_BarCode(seq, c_BarCode).
-CREATE PROCEDURE P_Sys_BarCodes(IN p_Prefix VARCHAR(100), IN p_Qty INT, IN p_Width INT)
+CREATE OR REPLACE PROCEDURE P_Sys_BarCodes(IN p_Prefix VARCHAR(100), IN p_Qty INT, IN p_Width INT)
 BEGIN
   DECLARE n INT DEFAULT 0;
   DROP TEMPORARY TABLE IF EXISTS tmp_BarCode;
@@ -70,13 +70,13 @@ BEGIN
 END$$
 
 -- A number written as text (as Excel and GetXml give it); NULL when it is not one.
-CREATE FUNCTION fn_Sys_ToNum(p_Text VARCHAR(100)) RETURNS DECIMAL(18,3) DETERMINISTIC
+CREATE OR REPLACE FUNCTION fn_Sys_ToNum(p_Text VARCHAR(100)) RETURNS DECIMAL(18,3) DETERMINISTIC
 BEGIN
   RETURN IF(TRIM(p_Text) REGEXP '^[+-]?([0-9]+[.]?[0-9]*|[.][0-9]+)([eE][+-]?[0-9]+)?$', CAST(CAST(TRIM(p_Text) AS DOUBLE) AS DECIMAL(18,3)), NULL);
 END$$
 
 -- A decimal without trailing zeros ('' for NULL).
-CREATE FUNCTION fn_Sys_Dec(p_Num DECIMAL(18,3)) RETURNS VARCHAR(30) DETERMINISTIC
+CREATE OR REPLACE FUNCTION fn_Sys_Dec(p_Num DECIMAL(18,3)) RETURNS VARCHAR(30) DETERMINISTIC
 BEGIN
   RETURN IF(p_Num IS NULL, '', TRIM(TRAILING '.' FROM TRIM(TRAILING '0' FROM CAST(p_Num AS CHAR))));
 END$$
@@ -87,7 +87,7 @@ END$$
 -- 收货地址 顾客地址 打印方向 项目 房间户型 配件包数 总件数 备注.
 -- Answers 'Y' and the rows it could not take (goods code unknown, no class, quantity < 1) as (c_Code, i_Qty);
 -- or an error text.
-CREATE PROCEDURE P_Sys_DR_Goods(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_Kind VARCHAR(20))
+CREATE OR REPLACE PROCEDURE P_Sys_DR_Goods(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_Kind VARCHAR(20))
 BEGIN
   DECLARE k, n, v_Qty INT DEFAULT 0;
   DECLARE v_Code VARCHAR(50);
@@ -165,14 +165,14 @@ END$$
 
 -- ================================================================ F_List_BQDY: goods labels
 -- p_Qty new goods barcodes p_Prefix + 6 digits (the client stores them).
-CREATE PROCEDURE P_Get_BarCode_Goods(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
+CREATE OR REPLACE PROCEDURE P_Get_BarCode_Goods(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
 BEGIN
   CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 6);
   SELECT c_BarCode AS c_BarCode_Goods FROM tmp_BarCode ORDER BY seq;
 END$$
 
 -- Voids a goods label document.
-CREATE PROCEDURE P_BarCode_Goods_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_BarCode_Goods_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_BarCode_Goods_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -186,7 +186,7 @@ END$$
 
 -- Label rows of goods label documents ('DJ': <c_Code> of whole documents; 'TM': <ID> of T_BarCode_Goods_Detail),
 -- one per barcode, with the fields of the template chosen by c_Class (see Print.cs); marks them printed.
-CREATE PROCEDURE P_Print_BarCode_Goods(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+CREATE OR REPLACE PROCEDURE P_Print_BarCode_Goods(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
@@ -242,21 +242,21 @@ BEGIN
 END$$
 
 -- Excel import of goods label documents (sheet columns: see P_Sys_DR_Goods).
-CREATE PROCEDURE P_Print_DR_Print(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+CREATE OR REPLACE PROCEDURE P_Print_DR_Print(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
 BEGIN
   CALL P_Sys_DR_Goods(p_Xml, p_User, '');
 END$$
 
 -- ================================================================ F_List_BZDY: package labels
 -- p_Qty new package barcodes p_Prefix ('X-') + 8 digits.
-CREATE PROCEDURE P_Get_BarCode_Package(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
+CREATE OR REPLACE PROCEDURE P_Get_BarCode_Package(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
 BEGIN
   CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 8);
   SELECT c_BarCode AS c_BarCode_Package FROM tmp_BarCode ORDER BY seq;
 END$$
 
 -- Voids a package label document.
-CREATE PROCEDURE P_BarCode_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_BarCode_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_BarCode_Package_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -269,7 +269,7 @@ BEGIN
 END$$
 
 -- Package label rows ('DJ': <c_Code> of documents; 'TM': <ID> of T_BarCode_Package_Detail); marks them printed.
-CREATE PROCEDURE P_Print_BarCode_Package(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+CREATE OR REPLACE PROCEDURE P_Print_BarCode_Package(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
@@ -304,7 +304,7 @@ END$$
 -- The U8 EAI stock-in voucher (storein, vouchtype 10) of a receipt: table 1 the header, table 2 the lines
 -- (one per U8 goods code, quantity = barcodes scanned); or one table of error texts (c_Res).
 -- Warehouse and department are the creator's (B_SysUser by name); cdefine14 (define14) carries the receipt code.
-CREATE PROCEDURE P_CPRK_GetData(IN p_Code VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_CPRK_GetData(IN p_Code VARCHAR(50))
 BEGIN
   DECLARE v_Man VARCHAR(100);
   DROP TEMPORARY TABLE IF EXISTS tmp_Err;
@@ -341,7 +341,7 @@ BEGIN
 END$$
 
 -- Voids a finished-goods receipt that has not gone to U8.
-CREATE PROCEDURE P_CPRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_CPRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_CPRK_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -354,7 +354,7 @@ BEGIN
 END$$
 
 -- ================================================================ F_List_Package: packing
-CREATE PROCEDURE P_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_Package_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_Package_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -368,7 +368,7 @@ END$$
 
 -- ================================================================ F_List_PD, F_List_PD_New: stock taking (app database)
 -- Steps a document of table p_Table back one status (审核 -> 新建 -> 作废), or sets p_Status when given.
-CREATE PROCEDURE ZENLEREN_DDXT.PW_Status_New(IN p_Table VARCHAR(64), IN p_Code VARCHAR(50), IN p_Status VARCHAR(20)
+CREATE OR REPLACE PROCEDURE ZENLEREN_DDXT.PW_Status_New(IN p_Table VARCHAR(64), IN p_Code VARCHAR(50), IN p_Status VARCHAR(20)
   , IN p_Memo VARCHAR(200), IN p_User VARCHAR(50))
 BEGIN
   DECLARE v_New VARCHAR(20);
@@ -398,21 +398,21 @@ END$$
 
 -- ================================================================ F_List_OBMENEX: shower-room labels from CRM orders
 -- p_Qty new barcodes p_Prefix (goods code + yyMMdd) + 4 digits.
-CREATE PROCEDURE P_Get_BarCode_Goods_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
+CREATE OR REPLACE PROCEDURE P_Get_BarCode_Goods_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Qty VARCHAR(20))
 BEGIN
   CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 4);
   SELECT c_BarCode AS c_BarCode_Goods FROM tmp_BarCode ORDER BY seq;
 END$$
 
 -- Excel import of shower-room label documents, class 淋浴房(新) or 淋浴房(小) (sheet columns: see P_Sys_DR_Goods).
-CREATE PROCEDURE P_Print_DR_Print_OBMENEX(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+CREATE OR REPLACE PROCEDURE P_Print_DR_Print_OBMENEX(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
 BEGIN
   CALL P_Sys_DR_Goods(p_Xml, p_User, 'OBMENEX');
 END$$
 
 -- ================================================================ F_List_SJ: stone-base labels
 -- Excel import of stone-base label documents, class 石基 (sheet columns: see P_Sys_DR_Goods).
-CREATE PROCEDURE P_Print_DR_Print_SJ(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+CREATE OR REPLACE PROCEDURE P_Print_DR_Print_SJ(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
 BEGIN
   CALL P_Sys_DR_Goods(p_Xml, p_User, 'SJ');
 END$$
@@ -421,7 +421,7 @@ END$$
 -- Label rows of engineering documents ('DJ': <c_Code>; 'TM': <ID> of T_BarCode_Goods_Detail), one per barcode,
 -- with empty n1..n8, m1..m8, q1..q8 and xh that the client fills per box; table 2 = the packing lines of
 -- those documents (T_BarCode_Goods_Details). Marks the barcodes printed.
-CREATE PROCEDURE P_Print_BarCode_GC(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+CREATE OR REPLACE PROCEDURE P_Print_BarCode_GC(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
@@ -466,14 +466,14 @@ BEGIN
 END$$
 
 -- Excel import of engineering label documents, class 工程 (sheet columns: see P_Sys_DR_Goods).
-CREATE PROCEDURE P_Print_DR_Print_GC(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+CREATE OR REPLACE PROCEDURE P_Print_DR_Print_GC(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
 BEGIN
   CALL P_Sys_DR_Goods(p_Xml, p_User, 'GC');
 END$$
 
 -- ================================================================ F_List_OBMENEX_RK: purchase receipts to U8
 -- Voids a purchase receipt of the app database that has not gone to U8.
-CREATE PROCEDURE P_CGRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_CGRK_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM ZENLEREN_DDXT.T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -489,7 +489,7 @@ END$$
 -- header (vendor = the receipt's supplier, warehouse and department = the creator's), table 2 the lines per goods
 -- code: quantity = area of the shower-room / stone-base labels (as the receipt list counts it; 1 per barcode for
 -- other goods), cost = amount. A voided, unknown or already imported receipt gives both tables empty.
-CREATE PROCEDURE ZENLEREN_DDXT.P_CG_RK_GetData(IN p_Code VARCHAR(50))
+CREATE OR REPLACE PROCEDURE ZENLEREN_DDXT.P_CG_RK_GetData(IN p_Code VARCHAR(50))
 BEGIN
   DECLARE v_OK INT DEFAULT 0;
   SELECT COUNT(*) INTO v_OK FROM T_APP_OBMENEX_Main AS A
@@ -517,7 +517,7 @@ END$$
 -- ================================================================ F_List_Bz: packaging master
 -- Excel import of packaging records (sheet columns 编码 名称1 名称2 规格 备注); a known 编码 is updated.
 -- Answers 'Y' or an error text (then nothing is imported).
-CREATE PROCEDURE P_DR_Bz(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
+CREATE OR REPLACE PROCEDURE P_DR_Bz(IN p_Xml LONGTEXT, IN p_User VARCHAR(100))
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_DR;
@@ -545,7 +545,7 @@ END$$
 -- ================================================================ F_List_WJ: hardware labels
 -- p_Qty new barcodes for a hardware goods code (goods code + '-' + 6 digits), kept as a printed 五金 label document
 -- of the user; one label row each with the goods name and its national-standard and category texts (T_GB).
-CREATE PROCEDURE P_Get_BarCode_WJ(IN p_Goods VARCHAR(50), IN p_Qty VARCHAR(20), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_Get_BarCode_WJ(IN p_Goods VARCHAR(50), IN p_Qty VARCHAR(20), IN p_User VARCHAR(50))
 BEGIN
   DECLARE v_Code VARCHAR(50);
   DECLARE v_Goods VARCHAR(50);
@@ -570,7 +570,7 @@ BEGIN
 END$$
 
 -- ================================================================ F_List_FY: shipping notes (app database)
-CREATE PROCEDURE ZENLEREN_DDXT.APP_FYD_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE ZENLEREN_DDXT.APP_FYD_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_APP_FYD_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -584,7 +584,7 @@ END$$
 
 -- ================================================================ F_List_OBMENEX_U9: shower-room labels from U9 orders
 -- p_Qty barcode pairs: c_BarCode = p_Prefix + 4 digits, c_BarCode1 (second code) = p_Prefix1 + '-' + the same digits.
-CREATE PROCEDURE P_Get_BarCode_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Prefix1 VARCHAR(200), IN p_Qty VARCHAR(20))
+CREATE OR REPLACE PROCEDURE P_Get_BarCode_OBMENEX(IN p_Prefix VARCHAR(100), IN p_Prefix1 VARCHAR(200), IN p_Qty VARCHAR(20))
 BEGIN
   CALL P_Sys_BarCodes(p_Prefix, CAST(p_Qty AS SIGNED), 4);
   SELECT c_BarCode, CONCAT(p_Prefix1, '-', fn_Sys_Pad(n, 4)) AS c_BarCode1 FROM tmp_BarCode ORDER BY seq;
@@ -595,7 +595,7 @@ END$$
 -- LU9: nr1 customer, nr2 sales order, nr3 goods, nr4 model, nr5 special note, nr6 area per piece, nr7 office,
 -- nr8 address, nr9 supplier, nr10 package n-i; SU9: nr1..nr4 the same, nr5 area, nr6 address, nr7 package n-i.
 -- barcode1 = the package barcode, barcode2 = the second code of its goods barcode.
-CREATE PROCEDURE P_Print_BarCode_OBMENEX(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+CREATE OR REPLACE PROCEDURE P_Print_BarCode_OBMENEX(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
@@ -643,7 +643,7 @@ END$$
 -- ================================================================ F_List_OBMENEX_SM: scanned shower-room packages
 -- Submits a scan document: 新建 -> 提交; each goods barcode whose packages were scanned gets a line in
 -- T_APP_OBMENEX_Details (status 新建 = packed, ready for receipt). Answers 'Y' or an error text.
-CREATE PROCEDURE APP_LYFFH_Incept(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE APP_LYFFH_Incept(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -666,7 +666,7 @@ BEGIN
 END$$
 
 -- Voids a scan document whose goods have not been received or shipped. Answers 'Y' or an error text.
-CREATE PROCEDURE APP_LYFFH_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
+CREATE OR REPLACE PROCEDURE APP_LYFFH_Cancel(IN p_Code VARCHAR(50), IN p_User VARCHAR(50))
 BEGIN
   IF NOT EXISTS (SELECT * FROM T_APP_OBMENEX_Main WHERE c_Code = p_Code) THEN
     SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
@@ -682,7 +682,7 @@ END$$
 
 -- ================================================================ F_List_OBMENEX_SH / _FH: receive and ship
 -- Moves the lines <ID> of T_APP_OBMENEX_Details from p_From to p_To (收货 or 发货) with date, user and warehouse.
-CREATE PROCEDURE P_Sys_LYF(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50), IN p_From VARCHAR(20)
+CREATE OR REPLACE PROCEDURE P_Sys_LYF(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50), IN p_From VARCHAR(20)
   , IN p_To VARCHAR(20))
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
@@ -711,13 +711,13 @@ BEGIN
 END$$
 
 -- 收货: packed lines (新建) of submitted documents -> 收货 into warehouse p_WH.
-CREATE PROCEDURE P_LYFSH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_LYFSH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
 BEGIN
   CALL P_Sys_LYF(p_Xml, p_User, p_WH, '新建', '收货');
 END$$
 
 -- 发货: received lines -> 发货 from warehouse p_WH.
-CREATE PROCEDURE P_LYFFH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
+CREATE OR REPLACE PROCEDURE P_LYFFH(IN p_Xml LONGTEXT, IN p_User VARCHAR(100), IN p_WH VARCHAR(50))
 BEGIN
   CALL P_Sys_LYF(p_Xml, p_User, p_WH, '收货', '发货');
 END$$
