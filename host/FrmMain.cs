@@ -22,6 +22,7 @@ namespace Host
         {
             Text = "条码管理 - " + CommonAll.UserSys.UserInfo.UserName;
             IsMdiContainer = true;
+            Size = new System.Drawing.Size(1280, 800);
             WindowState = FormWindowState.Maximized;
             MenuStrip menu = new MenuStrip();
             ToolStripMenuItem root = new ToolStripMenuItem("模块");
