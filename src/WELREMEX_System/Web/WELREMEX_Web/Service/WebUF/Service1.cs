@@ -32,9 +32,12 @@ namespace Model.WebUF {
 			}
 		}
 
+		// An empty address (FrmList_CGRK then posts through the U8 EAI) is kept as it is: Mono's base.Url refuses it.
+		private string url = "";
+
 		public new string Url {
 			get {
-				return base.Url;
+				return url;
 			}
 			set {
 				if ((((this.IsLocalFileSystemWebService(base.Url) == true) 
@@ -42,7 +45,8 @@ namespace Model.WebUF {
 							&& (this.IsLocalFileSystemWebService(value) == false))) {
 					base.UseDefaultCredentials = false;
 				}
-				base.Url = value;
+				url = value ?? "";
+				if (url != "") base.Url = url;
 			}
 		}
 
