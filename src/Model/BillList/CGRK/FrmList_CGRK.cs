@@ -283,7 +283,7 @@ drop table #t2
             DataRow dr = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (dr == null) return;
 
-            string SQL = "DELETE FROM T_CGRK_Detail WHERE ID = {0}";
+            string SQL = "DELETE FROM DDXT.ZENLEREN_DDXT.dbo.T_APP_OBMENEX_Details WHERE ID = {0}";
             SQL = string.Format(SQL, dr["ID"].ToString());
             CommonAll.DataDB.BizCommon.SQLSearchNo(SQL);
             DataLoad();
