@@ -93,6 +93,10 @@ namespace CommonAll.CommonFun
                         if (cur != null) rows.Add(cur);
                         Grid.SetTicks(g, (r, on) => on || rows.Contains(r));
                     };
+                case "打印": case "Print": case "btnPrint":
+                    return g => PrintGrid(g, "print");
+                case "打印预览": case "PrintPreview": case "PrintBrow": case "Preview": case "btPreview":
+                    return g => PrintGrid(g, "preview");
                 case "Export": case "ExportAll_Btn": case "ToExcel": case "ExcelOut": case "Out": case "导出": case "导出Excel表":
                 case "btnFileExport": case "单据导出": case "导入导出": case "DgvXlb":
                     return Export;
@@ -241,6 +245,23 @@ namespace CommonAll.CommonFun
                     if (!r.IsNewRow) sb.AppendLine(string.Join(",", cols.Select(c => Csv(Convert.ToString(r.Cells[c.Index].FormattedValue)))));
                 File.WriteAllText(dlg.FileName, sb.ToString(), new UTF8Encoding(true));
             }
+        }
+
+        /// <summary>
+        /// The grid print: as the Grid++ stand-in does, appends what would print (a line saying print or preview, the
+        /// form's caption, the visible columns, the rows shown) as text to the file that appSettings "PrintFile" names.
+        /// </summary>
+        private static void PrintGrid(DataGridView g, string how)
+        {
+            List<DataGridViewColumn> cols = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn && c.Name == Grid.SelectColumn))
+                .OrderBy(c => c.DisplayIndex).ToList();
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("==== grid " + how + " ====");
+            sb.AppendLine(g.FindForm() == null ? "" : g.FindForm().Text);
+            sb.AppendLine(string.Join("\t", cols.Select(c => c.HeaderText)));
+            foreach (DataGridViewRow r in g.Rows)
+                if (!r.IsNewRow && r.Visible) sb.AppendLine(string.Join("\t", cols.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue))));
+            File.AppendAllText(System.Configuration.ConfigurationManager.AppSettings["PrintFile"], sb.ToString(), new UTF8Encoding(false));
         }
 
         private static string Csv(string s)
