@@ -42,6 +42,7 @@ namespace Model.BaseInfo.SysUser
         {
             if (this.BillNo == "" )
             {
+                if (this.ctMain.txtCode.CtValue.ToString() == "") { MessageBox.Show("账号未填写!"); return; }
                 this.BillNo = this.ctMain.txtCode.CtValue.ToString();
                 this.DataSource.Tables[0].Rows[0]["c_Code"] = this.BillNo;
             }
