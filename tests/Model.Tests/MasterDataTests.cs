@@ -186,6 +186,39 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
         }
 
         [Fact]
+        public void XlListNewEdit()
+        {
+            Ui.Exec("DELETE FROM B_Info_XL WHERE c_Name LIKE 'T13%'");
+            Form list = Ui.Open("F_List_XL");
+            Set(list, "txtName1", "T13");
+            NewAndEdit(list, "c_Name", "T13经典", new System.Action<Form>[]
+            {
+                f => { Set(f, "txtName1", "T13经典"); Pick(f, "ctClass", "c_Name", "浴缸", true); },
+                f => { Set(f, "txtName1", "T13时尚"); Pick(f, "ctClass", "c_Name", "五金", true); },
+            }, f => Pick(f, "ctClass", "c_Name", "淋浴房(新)", true));
+            Assert.Equal(new[] { "T13经典", "T13时尚" }, Column(list, "c_Name"));
+            Assert.Equal(new[] { "淋浴房(新)", "五金" }, Column(list, "c_Class"));
+            Assert.All(Column(list, "c_Code"), c => Assert.Matches("^XL[0-9]{8}$", c));
+            Ui.Run(() => list.Close());
+        }
+
+        [Fact]
+        public void SupObmenexListNewEdit()
+        {
+            Ui.Exec("DELETE FROM B_Sup_OBMENEX WHERE c_Code LIKE 'T13%'");
+            Form list = Ui.Open("F_List_SupOBMENEX");
+            Set(list, "txtName", "T13");
+            NewAndEdit(list, "c_Code", "T13L2", new[] { "T13L2", "T13L1" }.Select(code => (System.Action<Form>)(f =>
+            {
+                Set(f, "txtCode", code);
+                Set(f, "txtName", "淋浴房厂" + code);
+            })).ToArray(), f => Set(f, "txtName", "新淋浴房厂"));
+            Assert.Equal(new[] { "T13L1", "T13L2" }, Column(list, "c_Code"));
+            Assert.Equal(new[] { "淋浴房厂T13L1", "新淋浴房厂" }, Column(list, "c_Name"));
+            Ui.Run(() => list.Close());
+        }
+
+        [Fact]
         public void BscListNewEdit()
         {
             Ui.Exec("DELETE FROM B_U9_BSC WHERE c_Code LIKE 'T13%'");
