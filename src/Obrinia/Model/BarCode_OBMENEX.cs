@@ -347,8 +347,8 @@ ORDER BY A.CreateDate DESC
 ";
                     strSql = string.Format(strSql,
                     CommonAll.UserSys.UserInfo.UserCode,
-                    ctDate.m_dtBegin,
-                    ctDate.m_dtEnd,
+                    ctDate.m_dtBegin.ToString("yyyy-MM-dd"),
+                    ctDate.m_dtEnd.ToString("yyyy-MM-dd"),
                     txtCode.CtValue.ToString().Replace("'", "''")
                     );
                 }
@@ -383,8 +383,8 @@ ORDER BY A.CreateDate DESC
 ";
                     strSql = string.Format(strSql,
                     CommonAll.UserSys.UserInfo.UserCode,
-                    ctDate.m_dtBegin,
-                    ctDate.m_dtEnd,
+                    ctDate.m_dtBegin.ToString("yyyy-MM-dd"),
+                    ctDate.m_dtEnd.ToString("yyyy-MM-dd"),
                     txtCode.CtValue.ToString().Replace("'", "''"),
                     txtGoods.CtValue.ToString().Replace("'", "''"),
                     txtBarCode.CtValue.ToString().Replace("'", "''"),
