@@ -1,0 +1,178 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Model.BillList.OBMENEX;
+using Xunit;
+
+namespace Model.Tests
+{
+    /// <summary>
+    /// Shower-room flow from U9: barcode documents from U9 purchase-order lines (F_List_OBMENEX_U9), the app's scan
+    /// documents (F_List_OBMENEX_SM), receipt (F_List_OBMENEX_SH), shipment (F_List_OBMENEX_FH) and status (F_List_OBMENEX_ZT).
+    /// Input: U9 order T14PO001 of supplier T14SUP (mapped to welremex): line 10 shower room x2 (type A02), line 20 stone base x1.
+    /// </summary>
+    public class ShowerRoomTests
+    {
+        static void Seed()
+        {
+            Ui.Exec(@"DELETE FROM T_BarCode_OBMENEX_Main WHERE c_Code IN (SELECT c_PCode FROM T_BarCode_OBMENEX_Detail1 WHERE i_PurDID IN (914011,914012))
+DELETE FROM T_BarCode_OBMENEX_Detail2 WHERE c_PCode IN (SELECT c_PCode FROM T_BarCode_OBMENEX_Detail1 WHERE i_PurDID IN (914011,914012))
+DELETE FROM T_BarCode_OBMENEX_Detail3 WHERE c_PCode IN (SELECT c_PCode FROM T_BarCode_OBMENEX_Detail1 WHERE i_PurDID IN (914011,914012))
+DELETE FROM T_BarCode_OBMENEX_Detail1 WHERE i_PurDID IN (914011,914012)
+DELETE FROM T_APP_OBMENEX_Main WHERE c_Code LIKE 'T14APP%'
+DELETE FROM T_APP_OBMENEX_Detail WHERE c_PCode LIKE 'T14APP%'
+DELETE FROM T_APP_OBMENEX_Details WHERE c_PCode LIKE 'T14APP%'
+DELETE FROM B_SysItem WHERE c_ItemCode = 'T14SUP'
+INSERT INTO B_SysItem (c_User, c_Type, c_ItemCode, c_ItemName) VALUES ('welremex', '03', 'T14SUP', '测试供应商')
+DELETE FROM V_U9_PM_PurchaseOrder WHERE ID = 914001
+INSERT INTO V_U9_PM_PurchaseOrder VALUES (914001, NOW(), 'T14PO001', 'T14SUP', '测试供应商')
+DELETE FROM V_U9_PM_POLine WHERE ID IN (914011,914012)
+INSERT INTO V_U9_PM_POLine VALUES (914011, 914001, 10, 'T14G1', '淋浴房A', 2, 2, '3.6', '914021'), (914012, 914001, 20, 'T14G2', '石基B', 1, 1, '', '914022')
+DELETE FROM V_U9_SM_SOLine WHERE ID IN (914021,914022)
+INSERT INTO V_U9_SM_SOLine VALUES (914021, 914031, 10, '[LF-900]左开门', 'A02', 'P001', 1000, 914041), (914022, 914031, 20, '无', 'A01', '', 300, 914041)
+DELETE FROM V_U9_CBO_TaxSchedule WHERE ID = 914041
+INSERT INTO V_U9_CBO_TaxSchedule VALUES (914041, 'VAT13')
+DELETE FROM V_U9_SM_SO WHERE ID = 914031
+INSERT INTO V_U9_SM_SO VALUES (914031, 'T14SO001', 914051, '市', '区', '省')
+DELETE FROM V_U9_CBO_Customer WHERE ID = 914051
+INSERT INTO V_U9_CBO_Customer VALUES (914051, 'T14CUS', '测试客户', 'T14BSC')
+DELETE FROM B_U9_BSC WHERE c_Code = 'T14BSC'
+INSERT INTO B_U9_BSC (c_Code, c_Name, c_IsZF, c_Address) VALUES ('T14BSC', '测试办事处', 'N', '办事处地址')
+DELETE FROM V_U9_CBO_Wh WHERE ID = 914061
+INSERT INTO V_U9_CBO_Wh VALUES (914061, 'T14WH')
+DELETE FROM V_U9_CBO_Wh_Trl WHERE ID = 914061
+INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
+        }
+
+        [Fact]
+        public void U9_OrderLinesPickedBarcodesGeneratedAndPrinted()
+        {
+            Seed();
+            Form list = Ui.Open("F_List_OBMENEX_U9");
+            Ui.Click(list, "新建");
+            FrmSet_OBMENEX set = Ui.Run(() => Application.OpenForms.OfType<FrmSet_OBMENEX>().Last());
+            DataGridView d1 = Ui.Run(() => set.ctDetail1.grdList);
+
+            // 选择存货: the order lines of T14PO001 in FrmS_Goods, both taken; class 淋浴房 in FrmClass
+            Ui.OnDialog(f =>
+            {
+                Enter(f, "txtCGCode", "T14PO001");
+                DataGridView g = Ui.All<DataGridView>(f).First(x => x.Name == "grdList1");
+                foreach (DataGridViewRow r in g.Rows) r.Selected = true;
+                Button(f, "选择");
+                Button(f, "确定");
+            });
+            Ui.OnDialog(f => ((Button)f.Controls["btnOK"]).PerformClick());
+            Ui.Click(set.ctDetail1, "选择存货");
+            Assert.Equal(new[] { "T14G1", "T14G2" }, Ui.Run(() => set.ctDetail1.DataSource.Rows.Cast<DataRow>().Select(r => r["c_GoodsCode"].ToString()).ToArray()));
+
+            // line 2 is a stone base: ticked, double-click on 打印分类, 石基 in FrmClass
+            Tick(d1, r => r["c_GoodsCode"].ToString() == "T14G2");
+            Ui.OnDialog(f => { Ui.All<CheckBox>(f).First(c => c.Name == "rb2").Checked = true; ((Button)f.Controls["btnOK"]).PerformClick(); });
+            DoubleClick(d1, "c_Class", 1);
+
+            // no package count: refused (the document is saved on the way)
+            Ui.Messages.Clear();
+            Own(set, "生成条码");
+            Assert.Contains("请填写包装数量!", Ui.Messages);
+            string code = Ui.Run(() => set.BillNo);
+            Assert.Matches("^OBMENEX" + DateTime.Now.ToString("yyyyMMdd") + @"\d{3}$", code);
+
+            // package counts through the main panel: 2 for the ticked line 1, then 1 for line 2
+            Tick(d1, r => r["c_GoodsCode"].ToString() == "T14G1");
+            Enter(set.ctMain, "txtBZS", "2");
+            Tick(d1, r => r["c_GoodsCode"].ToString() == "T14G2");
+            Enter(set.ctMain, "txtBZS", "1");
+            Ui.Messages.Clear();
+            Own(set, "生成条码");
+            Assert.Contains("生成成功!", Ui.Messages);
+
+            string day = DateTime.Now.ToString("yyMMdd");
+            DataTable d2 = Ui.Sql("SELECT B.c_GoodsCode, C.c_BarCode, C.c_BarCode1, C.i_QtyBZ FROM T_BarCode_OBMENEX_Detail1 AS B INNER JOIN T_BarCode_OBMENEX_Detail2 AS C ON B.ID = C.i_PID WHERE B.c_PCode = '" + code + "' ORDER BY C.ID");
+            Assert.Equal(3, d2.Rows.Count);
+            Assert.Matches("^T14G1" + day + @"\d{4}$", d2.Rows[0]["c_BarCode"].ToString());
+            Assert.StartsWith("P001-T14G1-" + day + "-", d2.Rows[0]["c_BarCode1"].ToString());
+            Assert.StartsWith("T14G2-" + day + "-", d2.Rows[2]["c_BarCode1"].ToString());
+            string[] packs = Ui.Sql("SELECT c_BarCode FROM T_BarCode_OBMENEX_Detail3 WHERE c_PCode = '" + code + "' ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+            Assert.Equal(new[] { d2.Rows[0][1] + "-2-1", d2.Rows[0][1] + "-2-2", d2.Rows[1][1] + "-2-1", d2.Rows[1][1] + "-2-2", d2.Rows[2][1].ToString() }, packs);
+            Assert.Equal("Y", Ui.Sql("SELECT c_IsTM FROM T_BarCode_OBMENEX_Main WHERE c_Code = '" + code + "'").Rows[0][0]);
+
+            // a document with barcodes is not changed any more
+            Ui.Messages.Clear();
+            Own(set, "保存");
+            Assert.Contains("错误：已生成条码，不能修改!", Ui.Messages);
+
+            // 打印: 5 package labels, 2 copies each
+            string printed = Printed(() => Own(set, "打印"));
+            Assert.Equal(10, Regex.Matches(printed, "==== print").Count);
+            Assert.Contains(packs[4], printed);
+            Assert.Equal("1", Ui.Sql("SELECT MIN(IsPrint) FROM T_BarCode_OBMENEX_Detail3 WHERE c_PCode = '" + code + "'").Rows[0][0].ToString());
+            Ui.Run(() => set.Close());
+
+            // the list: the document, then its package barcodes; one label printed again
+            Enter(list, "txtCode", code);
+            Assert.Equal(1, Ui.Run(() => Ui.Find<DataGridView>(list, "grdList").Rows.Count));
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
+            DataGridView grd = Ui.Find<DataGridView>(list, "grdList");
+            Assert.Equal(5, Ui.Run(() => grd.Rows.Count));
+            Tick(grd, r => r["c_BarCode"].ToString() == packs[0]);
+            printed = Printed(() => Ui.Click(list, "条码打印"));
+            Assert.Equal(2, Regex.Matches(printed, "==== print").Count);
+            Assert.Contains(packs[0], printed);
+            Assert.DoesNotContain(packs[1], printed);
+        }
+
+        // ---------------------------------------------------------------- helpers
+        /// <summary>Types text into the data control name of owner and presses Enter (its u_InputFinsh).</summary>
+        static void Enter(Control owner, string name, string text)
+        {
+            Ui.Run(() =>
+            {
+                TextBox t = Ui.All<TextBox>(Ui.All<Control>(owner).First(c => c.Name == name)).First();
+                t.Text = text;
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(t, new object[] { new KeyEventArgs(Keys.Enter) });
+            });
+        }
+
+        /// <summary>Clicks a button of the form's own toolbar (its panels have toolbars too).</summary>
+        static void Own(Form f, string caption)
+        {
+            Ui.Run(() => f.Controls.OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick());
+        }
+
+        /// <summary>Clicks a toolbar button of a dialog (already on the UI thread).</summary>
+        static void Button(Form f, string caption)
+        {
+            Ui.All<ToolStrip>(f).SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick();
+        }
+
+        /// <summary>Ticks (IsSelect) exactly the rows of the grid that match.</summary>
+        static void Tick(DataGridView g, Func<DataRow, bool> match)
+        {
+            Ui.Run(() =>
+            {
+                foreach (DataGridViewRow r in g.Rows)
+                    r.Cells["IsSelect"].Value = match(((DataRowView)r.DataBoundItem).Row);
+            });
+        }
+
+        static void DoubleClick(DataGridView g, string column, int row)
+        {
+            Ui.Run(() => typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g,
+                new object[] { new DataGridViewCellMouseEventArgs(g.Columns[column].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) }));
+        }
+
+        /// <summary>What the print stand-in wrote while the action ran.</summary>
+        static string Printed(Action a)
+        {
+            long start = File.Exists("print-out.txt") ? new FileInfo("print-out.txt").Length : 0;
+            a();
+            byte[] all = File.Exists("print-out.txt") ? File.ReadAllBytes("print-out.txt") : new byte[0];
+            return System.Text.Encoding.UTF8.GetString(all, (int)start, all.Length - (int)start);
+        }
+    }
+}
