@@ -213,7 +213,7 @@ DROP TABLE #T1
                 sql = string.Format(sql,("" + UserInfo.UserCode).Replace("'", "''")
                                        ,this.ctDate.m_dtBegin.ToString("yyyy-MM-dd")
                                        ,this.ctDate.m_dtEnd.ToString("yyyy-MM-dd")
-                                       ,ctBSC.CtValue.ToString().Replace("'", "''")
+                                       ,ctBSC.CtText.ToString().Replace("'", "''")
                                        ,txtCus.CtValue.ToString().Replace("'", "''")
                                        ,txtGoods.CtValue.ToString().Replace("'", "''")
                                        ,txtCGCode.CtValue.ToString().Replace("'", "''")
