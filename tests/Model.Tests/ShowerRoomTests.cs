@@ -57,17 +57,23 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             FrmSet_OBMENEX set = Ui.Run(() => Application.OpenForms.OfType<FrmSet_OBMENEX>().Last());
             DataGridView d1 = Ui.Run(() => set.ctDetail1.grdList);
 
-            // 选择存货: the order lines of T14PO001 in FrmS_Goods, both taken; class 淋浴房 in FrmClass
+            // 选择存货: the order lines of T14PO001 of office T14BSC in FrmS_Goods, both taken; class 淋浴房 in FrmClass
+            int listed = 0;
             Ui.OnDialog(f =>
             {
+                CommonAll.MyControl.CtData_Select bsc = Ui.All<CommonAll.MyControl.CtData_Select>(f).First(c => c.Name == "ctBSC");
+                bsc.CtDataRow = Ui.Sql("SELECT * FROM B_U9_BSC WHERE c_Code = 'T14BSC'").Rows[0];
+                bsc.CtLoad();
                 Enter(f, "txtCGCode", "T14PO001");
                 DataGridView g = Ui.All<DataGridView>(f).First(x => x.Name == "grdList1");
+                listed = g.Rows.Count;
                 foreach (DataGridViewRow r in g.Rows) r.Selected = true;
                 Button(f, "选择");
                 Button(f, "确定");
             });
             Ui.OnDialog(f => ((Button)f.Controls["btnOK"]).PerformClick());
             Ui.Click(set.ctDetail1, "选择存货");
+            Assert.Equal(2, listed);
             Assert.Equal(new[] { "T14G1", "T14G2" }, Ui.Run(() => set.ctDetail1.DataSource.Rows.Cast<DataRow>().Select(r => r["c_GoodsCode"].ToString()).ToArray()));
 
             // line 2 is a stone base: ticked, double-click on 打印分类, 石基 in FrmClass
