@@ -132,6 +132,105 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             Assert.DoesNotContain(packs[1], printed);
         }
 
+        /// <summary>
+        /// A generated document T14DOC1 (line 1: goods barcodes T14BC1, T14BC2 in 2 packages each; line 2: T14BC3 in one)
+        /// and two scan documents of the app: T14APP1 (packages of T14BC1 and T14BC3), T14APP2 (one package of T14BC2).
+        /// </summary>
+        static void Scanned()
+        {
+            Seed();
+            Ui.Exec(@"INSERT INTO T_BarCode_OBMENEX_Main (c_Code, c_CreateCode, c_CreateName, d_Date, CreateDate, c_IsTM) VALUES ('T14DOC1', 'welremex', 'welremex', NOW(), NOW(), 'Y')
+INSERT INTO T_BarCode_OBMENEX_Detail1 (c_PCode, c_PurCode, c_SupCode, c_SupName, i_PurDID, c_GoodsCode, c_GoodsName, i_Qty1, i_MJ, i_QtyBZ, i_QtyZS, c_SOCode, c_CusName, c_BSCName, c_Class)
+VALUES ('T14DOC1', 'T14PO001', 'T14SUP', '测试供应商', 914011, 'T14G1', '淋浴房A', 2, 3.6, 2, 2, 'T14SO001', '测试客户', '测试办事处', '淋浴房'),
+('T14DOC1', 'T14PO001', 'T14SUP', '测试供应商', 914012, 'T14G2', '石基B', 1, 0, 1, 2, 'T14SO001', '测试客户', '测试办事处', '石基')
+INSERT INTO T_BarCode_OBMENEX_Detail2 (c_PCode, i_PID, c_BarCode, c_BarCode1, i_QtyBZ, i_QtyZS)
+SELECT 'T14DOC1', ID, CONCAT('T14BC', i_PurDID - 914010), CONCAT('Q', i_PurDID - 914010), i_QtyBZ, 2 FROM T_BarCode_OBMENEX_Detail1 WHERE c_PCode = 'T14DOC1'
+UPDATE T_BarCode_OBMENEX_Detail2 SET c_BarCode = 'T14BC3' WHERE c_BarCode = 'T14BC2'
+INSERT INTO T_BarCode_OBMENEX_Detail2 (c_PCode, i_PID, c_BarCode, c_BarCode1, i_QtyBZ, i_QtyZS)
+SELECT 'T14DOC1', ID, 'T14BC2', 'Q2', 2, 2 FROM T_BarCode_OBMENEX_Detail1 WHERE i_PurDID = 914011
+INSERT INTO T_BarCode_OBMENEX_Detail3 (c_PCode, i_PID, c_BarCode)
+SELECT 'T14DOC1', D.ID, CONCAT(D.c_BarCode, N.s) FROM T_BarCode_OBMENEX_Detail2 AS D
+INNER JOIN (SELECT '-2-1' AS s, 2 AS z UNION ALL SELECT '-2-2', 2 UNION ALL SELECT '', 1) AS N ON D.i_QtyBZ = N.z WHERE D.c_PCode = 'T14DOC1'
+INSERT INTO T_APP_OBMENEX_Main (c_Code, CreateDate, c_CreateMan, BillStatus) VALUES ('T14APP1', NOW(), 'welremex', '新建'), ('T14APP2', NOW(), 'welremex', '新建')
+INSERT INTO T_APP_OBMENEX_Detail (c_PCode, c_BarCode) VALUES ('T14APP1', 'T14BC1-2-1'), ('T14APP1', 'T14BC1-2-2'), ('T14APP1', 'T14BC3'), ('T14APP2', 'T14BC2-2-1')");
+        }
+
+        static string Status(string barcode)
+        {
+            DataTable t = Ui.Sql("SELECT CONCAT(BillStatus, '/', IFNULL(SHName, ''), '/', IFNULL(FHName, ''), '/', IFNULL(c_WHCode, '')) FROM T_APP_OBMENEX_Details WHERE c_BarCode = '" + barcode + "'");
+            return t.Rows.Count == 0 ? null : t.Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void SM_ScanDocumentSubmittedAnotherVoided()
+        {
+            Scanned();
+            Form frm = Ui.Open("F_List_OBMENEX_SM");
+            DataGridView grd = Ui.Find<DataGridView>(frm, "grdList");
+            Enter(frm, "txtCode", "T14APP");
+            Assert.Equal(4, Ui.Run(() => grd.Rows.Count));
+
+            Current(grd, r => r["c_Code"].ToString() == "T14APP1");
+            Ui.Click(frm, "提交");
+            Assert.Equal(new[] { "确定【提交】T14APP1?", "已提交!" }, Ui.Messages);
+            Assert.Equal("新建///", Status("T14BC1"));
+            Assert.Equal("新建///", Status("T14BC3"));
+            Assert.Null(Status("T14BC2"));
+
+            Ui.Messages.Clear();
+            Current(grd, r => r["c_Code"].ToString() == "T14APP2");
+            Ui.Click(frm, "作废");
+            Assert.Equal(new[] { "确定【作废】T14APP2?", "已作废!" }, Ui.Messages);
+            Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM T_APP_OBMENEX_Main WHERE c_Code = 'T14APP2'").Rows[0][0]);
+            Assert.Equal(0, Ui.Run(() => grd.Rows.Count));   // only 新建 is listed
+        }
+
+        [Fact]
+        public void SH_FH_ReceivedIntoWarehouseThenShipped()
+        {
+            Scanned();
+            Ui.Exec("EXEC APP_LYFFH_Incept 'T14APP1','welremex'");
+            Form sh = Ui.Open("F_List_OBMENEX_SH");
+            DataGridView grd = Ui.Find<DataGridView>(sh, "grdList");
+            Enter(sh, "txtCode", "T14APP1");
+            Assert.Equal(new[] { "包装", "包装" }, Ui.Run(() => grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["BillStatus"].Value.ToString()).ToArray()));
+
+            Tick(grd, r => r["c_BarCode"].ToString() == "T14BC1");
+            Ui.OnDialog(PickWarehouse);
+            Ui.Click(sh, "收货");
+            Assert.Equal(new[] { "成功!" }, Ui.Messages);
+            Assert.Equal("收货/welremex//T14WH", Status("T14BC1"));
+            Assert.Equal("新建///", Status("T14BC3"));
+            Assert.Equal(1, Ui.Run(() => grd.Rows.Count));   // only 包装 is listed
+
+            Form fh = Ui.Open("F_List_OBMENEX_FH");
+            grd = Ui.Find<DataGridView>(fh, "grdList");
+            Enter(fh, "txtCode", "T14APP1");
+            Assert.Equal(new[] { "T14BC1" }, Ui.Run(() => grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["c_BarCode"].Value.ToString()).ToArray()));
+            Tick(grd, r => true);
+            Ui.OnDialog(PickWarehouse);
+            Ui.Click(fh, "发货");
+            Assert.Equal(new[] { "成功!" }, Ui.Messages);
+            Assert.Equal("发货/welremex/welremex/T14WH", Status("T14BC1"));
+            Assert.Equal(0, Ui.Run(() => grd.Rows.Count));
+        }
+
+        [Fact]
+        public void ZT_EachUnitWhereItStands()
+        {
+            Scanned();
+            Ui.Exec(@"EXEC APP_LYFFH_Incept 'T14APP1','welremex'
+UPDATE T_APP_OBMENEX_Details SET BillStatus = '发货', SHName = '甲', SHDate = NOW(), FHName = '乙', FHDate = NOW() WHERE c_BarCode = 'T14BC1'
+UPDATE T_APP_OBMENEX_Details SET BillStatus = '收货', SHName = '甲', SHDate = NOW() WHERE c_BarCode = 'T14BC3'");
+            Form frm = Ui.Open("F_List_OBMENEX_ZT");
+            DataGridView grd = Ui.Find<DataGridView>(frm, "grdList");
+            Enter(frm, "txtCode", "T14APP");
+            Assert.Equal(new[] { "T14BC1 发货 甲 乙", "T14BC3 收货 甲 " }, Ui.Run(() => grd.Rows.Cast<DataGridViewRow>()
+                .Select(r => string.Join(" ", new[] { "c_BarCode", "BillStatus", "SHName", "FHName" }.Select(c => r.Cells[c].Value.ToString()))).OrderBy(x => x).ToArray()));
+            Enter(frm, "txtBarCode", "T14BC3");
+            Assert.Equal(1, Ui.Run(() => grd.Rows.Count));
+        }
+
         // ---------------------------------------------------------------- helpers
         /// <summary>Types text into the data control name of owner and presses Enter (its u_InputFinsh).</summary>
         static void Enter(Control owner, string name, string text)
@@ -148,6 +247,24 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
         static void Own(Form f, string caption)
         {
             Ui.Run(() => f.Controls.OfType<ToolStrip>().SelectMany(b => b.Items.Cast<ToolStripItem>()).First(i => i.Text == caption).PerformClick());
+        }
+
+        /// <summary>Picks warehouse T14WH in FrmS_WH (searched by its code).</summary>
+        static void PickWarehouse(Form f)
+        {
+            Enter(f, "txtS", "T14WH");
+            DataGridView g = Ui.All<DataGridView>(f).First();
+            g.CurrentCell = g.Rows[0].Cells["c_Name"];
+            Button(f, "确定");
+        }
+
+        static void Current(DataGridView g, Func<DataRow, bool> match)
+        {
+            Ui.Run(() =>
+            {
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => match(((DataRowView)r.DataBoundItem).Row));
+                g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            });
         }
 
         /// <summary>Clicks a toolbar button of a dialog (already on the UI thread).</summary>
