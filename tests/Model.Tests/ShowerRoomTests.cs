@@ -231,6 +231,36 @@ UPDATE T_APP_OBMENEX_Details SET BillStatus = '收货', SHName = '甲', SHDate =
             Assert.Equal(1, Ui.Run(() => grd.Rows.Count));
         }
 
+        [Fact]
+        public void ReceivedUnitNotReceivedAgain_DocumentWithReceivedUnitsNotVoided()
+        {
+            Scanned();
+            Ui.Exec("EXEC APP_LYFFH_Incept 'T14APP1','welremex'");
+            string id = Ui.Sql("SELECT ID FROM T_APP_OBMENEX_Details WHERE c_BarCode = 'T14BC1'").Rows[0][0].ToString();
+            Assert.Equal("Y", xx.SqlData.x.getstring("EXEC P_LYFSH '<NewDataSet><Table1><ID>" + id + "</ID></Table1></NewDataSet>','甲','T14WH'"));
+
+            Form sh = Ui.Open("F_List_OBMENEX_SH");
+            Ui.Run(() => Ui.All<CheckBox>(sh).First(c => c.Name == "chk收货").Checked = true);
+            Enter(sh, "txtCode", "T14APP1");
+            DataGridView grd = Ui.Find<DataGridView>(sh, "grdList");
+            Assert.Equal(2, Ui.Run(() => grd.Rows.Count));
+            Tick(grd, r => r["c_BarCode"].ToString() == "T14BC1");
+            Ui.OnDialog(PickWarehouse);
+            Ui.Click(sh, "收货");
+            Assert.Equal(new[] { "错误：条码T14BC1不是包装状态!" }, Ui.Messages);
+            Assert.Equal("收货/甲//T14WH", Status("T14BC1"));
+
+            Form sm = Ui.Open("F_List_OBMENEX_SM");
+            Ui.Run(() => Ui.All<CheckBox>(sm).First(c => c.Name == "chk提交").Checked = true);
+            Enter(sm, "txtCode", "T14APP1");
+            Current(Ui.Find<DataGridView>(sm, "grdList"), r => true);
+            Ui.Click(sm, "作废");
+            Assert.Equal("错误：单据T14APP1已收货,不能作废!", Ui.Messages.Last());
+            Ui.Click(sm, "提交");
+            Assert.Equal("错误：单据T14APP1不是新建状态!", Ui.Messages.Last());
+            Assert.Equal("提交", Ui.Sql("SELECT BillStatus FROM T_APP_OBMENEX_Main WHERE c_Code = 'T14APP1'").Rows[0][0]);
+        }
+
         // ---------------------------------------------------------------- helpers
         /// <summary>Types text into the data control name of owner and presses Enter (its u_InputFinsh).</summary>
         static void Enter(Control owner, string name, string text)
