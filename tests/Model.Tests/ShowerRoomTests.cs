@@ -122,6 +122,12 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             // the list: the document, then its package barcodes; one label printed again
             Enter(list, "txtCode", code);
             Assert.Equal(1, Ui.Run(() => Ui.Find<DataGridView>(list, "grdList").Rows.Count));
+            Current(Ui.Find<DataGridView>(list, "grdList"), r => true);
+            Ui.Click(list, "修改");
+            set = Ui.Run(() => Application.OpenForms.OfType<FrmSet_OBMENEX>().Last());
+            Assert.Equal(code, Ui.Run(() => set.BillNo));
+            Assert.Equal(3, Ui.Run(() => set.DataSource.Tables["T_BarCode_OBMENEX_Detail2"].Rows.Count));
+            Ui.Run(() => set.Close());
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             DataGridView grd = Ui.Find<DataGridView>(list, "grdList");
             Assert.Equal(5, Ui.Run(() => grd.Rows.Count));
