@@ -211,9 +211,9 @@ DROP TABLE #T1
                 }
 
                 sql = string.Format(sql,("" + UserInfo.UserCode).Replace("'", "''")
-                                       ,this.ctDate.m_dtBegin
-                                       ,this.ctDate.m_dtEnd
-                                       ,ctBSC.CtValue.ToString().Replace("'", "''")
+                                       ,this.ctDate.m_dtBegin.ToString("yyyy-MM-dd")
+                                       ,this.ctDate.m_dtEnd.ToString("yyyy-MM-dd")
+                                       ,ctBSC.CtText.ToString().Replace("'", "''")
                                        ,txtCus.CtValue.ToString().Replace("'", "''")
                                        ,txtGoods.CtValue.ToString().Replace("'", "''")
                                        ,txtCGCode.CtValue.ToString().Replace("'", "''")
