@@ -84,7 +84,7 @@ namespace Model.BillList.BarCode.Goods_3C
                 }
                 else
                 {
-                    int p = dialog.FileName.LastIndexOf("\\") + 1;
+                    int p = dialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (p < 0)
                     {
                         MessageBox.Show("路径错误。");
