@@ -36,6 +36,41 @@ namespace Model.Tests
             Ui.Run(() => f.Close());
         }
 
+        [Fact]
+        public void ThreeCGoodsAreImportedListedPrintedAndDeleted()
+        {
+            Ui.Exec("DELETE FROM T_3C_Goods WHERE c_cpmc LIKE 'PLT3C%'");
+            Form f = Ui.Open("F_List_3C");
+            string file = TempFile("3c.xlsx");
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.Click(f, "导入模板下载");
+            Sheet(file, new[] { "PLT3C镜甲", "M-1", "220V~", "50Hz", "0.5A", "IPX4", "0.9", "20W", "30W" },
+                        new[] { "PLT3C镜乙", "M-2", "220V~", "50Hz", "0.3A", "IPX4", "0.9", "12W", "0" });
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.Click(f, "导入");
+            Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
+            Assert.Equal(2, Ui.Sql("SELECT * FROM T_3C_Goods WHERE c_cpmc LIKE 'PLT3C%' AND c_eddy = '220V~'").Rows.Count);
+
+            Ui.Run(() => { Ui.Find<CtData_Txt>(f, "txtCode").CtValue = "PLT3C"; Ui.Find<CtData_Txt>(f, "txtQty").CtValue = 2; });
+            Ui.Click(f, "刷新");
+            DataGridView g = Ui.Find<DataGridView>(f, "grdList");
+            Assert.Equal(2, Ui.Run(() => g.Rows.Count));
+            Tick(g, r => true);
+            string[] labels = Printed(() => ClickLast(f, "打印"));   // the first 打印 is the grid's own
+            Assert.Equal(new[] { "M-1", "M-1", "M-2", "M-2" }, labels.Select(l => Value(l, "cpxh")));
+            Assert.Equal(new[] { "除雾功率：", "30W" }, new[] { Value(labels[0], "bt"), Value(labels[0], "cwgl") });
+            Assert.Equal(new[] { "", "" }, new[] { Value(labels[2], "bt"), Value(labels[2], "cwgl") });
+            Assert.Contains("Grid++Report template: _3C", labels[0]);
+
+            Tick(g, r => r["c_cpxh"].ToString() == "M-2");
+            Ui.Messages.Clear();
+            Ui.Click(f, "删除数据");
+            Assert.Equal(new[] { "确定删除数据?", "删除完成!" }, Ui.Messages);
+            Assert.Equal("M-1", Ui.Sql("SELECT c_cpxh FROM T_3C_Goods WHERE c_cpmc LIKE 'PLT3C%'").Rows.Cast<DataRow>().Single()[0]);
+            Assert.Equal(1, Ui.Run(() => g.Rows.Count));
+            Ui.Run(() => f.Close());
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static void Goods(string code, string name, string gg, string classCode)
@@ -53,6 +88,47 @@ namespace Model.Tests
             DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == value));
             g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Ui.Click(d, "确定");
+        }
+
+        /// <summary>Clicks the last toolbar button with this caption (where the framework's button of that name comes first).</summary>
+        static void ClickLast(Form f, string caption)
+        {
+            Ui.Run(() => Ui.All<ToolStrip>(f).SelectMany(b => b.Items.Cast<ToolStripItem>()).Last(i => i.Text == caption).PerformClick());
+        }
+
+        /// <summary>Tick exactly the grid rows for which the test holds (through the tick column, as the user does).</summary>
+        static void Tick(DataGridView g, Func<DataRow, bool> on)
+        {
+            Ui.Run(() =>
+            {
+                foreach (DataGridViewRow r in g.Rows)
+                    r.Cells["IsSelect"].Value = on(((DataRowView)r.DataBoundItem).Row);
+            });
+        }
+
+        static string TempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "plt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        /// <summary>Writes the rows below the title row of the first sheet of the workbook (a template the screen wrote).</summary>
+        static void Sheet(string file, params string[][] rows)
+        {
+            using (ClosedXML.Excel.XLWorkbook wb = new ClosedXML.Excel.XLWorkbook(file))
+            {
+                for (int i = 0; i < rows.Length; i++)
+                    for (int j = 0; j < rows[i].Length; j++) wb.Worksheet(1).Cell(i + 2, j + 1).Value = rows[i][j];
+                wb.Save();
+            }
+        }
+
+        /// <summary>In a file dialog: types the full path and presses Open / Save.</summary>
+        static void FileChosen(Form d, string path)
+        {
+            Ui.All<ComboBox>(d).First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Ui.All<Button>(d).First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
         }
 
         /// <summary>Enter in a data control: its u_InputFinsh.</summary>
