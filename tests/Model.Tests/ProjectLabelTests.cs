@@ -71,6 +71,62 @@ namespace Model.Tests
             Ui.Run(() => f.Close());
         }
 
+        [Fact]
+        public void HardwareLabelsCarryStandardCategoryPictureAndNewBarcodes()
+        {
+            Ui.StartServers();
+            Goods("PLTWJ1", "合页甲", "4寸", "90201");
+            Goods("PLTWJ2", "拉手乙", "128mm", "90202");
+            Goods("PLTWJ3", "台盆丙", "600", "10101");
+            Ui.Exec("DELETE FROM T_GB WHERE c_GoodsCode LIKE 'PLTWJ%'; DELETE FROM Sys_BillNo WHERE c_Key LIKE 'TM:PLTWJ%';"
+                + " DELETE D FROM T_BarCode_Goods_Detail D INNER JOIN T_BarCode_Goods_Main M ON D.c_PCode = M.c_Code WHERE M.c_GoodsCode LIKE 'PLTWJ%';"
+                + " DELETE FROM T_BarCode_Goods_Main WHERE c_GoodsCode LIKE 'PLTWJ%'");
+            Form f = Ui.Open("F_List_WJ");
+            Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtCode").CtValue = "PLTWJ");
+            Ui.Click(f, "刷新");
+            DataGridView g = Ui.Find<DataGridView>(f, "grdList");
+            Assert.Equal(new[] { "PLTWJ1", "PLTWJ2" }, Ui.Run(() => Rows(g).Select(r => r["c_GoodsCode"].ToString()).OrderBy(c => c).ToArray()));
+            Tick(g, r => true);
+            Ui.OnDialog(d => Input(d, "GB/T 9999-2020"));
+            Ui.Click(f, "国标");
+            Tick(g, r => r["c_GoodsCode"].ToString() == "PLTWJ1");
+            Ui.OnDialog(d => Input(d, "门用五金"));
+            Ui.Click(f, "品类");
+            Assert.Equal(new[] { "操作完成!", "操作完成!" }, Ui.Messages);
+            Assert.Equal("PLTWJ1 GB/T 9999-2020 门用五金;PLTWJ2 GB/T 9999-2020 ", string.Join(";", Ui.Sql(
+                "SELECT CONCAT(c_GoodsCode,' ',c_GB,' ',IFNULL(c_PL,'')) FROM T_GB WHERE c_GoodsCode LIKE 'PLTWJ%' ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0])));
+
+            // 上传图片: the picture of the current row goes to the picture server
+            string jpg = TempFile("wj1.jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(8, 8)) bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Current(g, "PLTWJ1");
+            Form up = null;
+            Ui.OnDialog(d => { up = d; Ui.All<CtData_Txt>(d).First(c => c.Name == "txtFile").CtValue = jpg; d.DialogResult = DialogResult.Cancel; });
+            Ui.Click(f, "上传图片");
+            Ui.Click(up, "上传");   // its own handler, once its modal loop is over (message boxes are answered outside it)
+            Assert.Equal("上传成功!", Ui.Messages.Last());
+            Assert.Equal(File.ReadAllBytes(jpg), new System.Net.WebClient().DownloadData(FunCommon.dl_url + "PLTWJ1.jpg"));
+
+            // 打印: two new barcodes per ticked goods, each printed 打印张数 times; goods without a picture are skipped
+            Tick(g, r => true);
+            Ui.Messages.Clear();
+            Ui.OnDialog(d => Input(d, "2"));
+            string[] labels = Printed(() => Ui.Click(f, "打印"));
+            Assert.Equal(new[] { "PLTWJ2无图片!" }, Ui.Messages);
+            Assert.Equal(new[] { "PLTWJ1-000001", "PLTWJ1-000001", "PLTWJ1-000002", "PLTWJ1-000002" }, labels.Select(l => Value(l, "barcode1")));
+            Assert.Equal(@"BLPN99999000002\n物料编码:PLTWJ1\n物料名称:合页甲", Value(labels[3], "barcode2"));
+            Assert.Equal(new[] { "合页甲", "GB/T 9999-2020", "门用五金" }, new[] { Value(labels[0], "c_Name"), Value(labels[0], "c_gb"), Value(labels[0], "c_pl") });
+            Assert.EndsWith("PLTWJ1.jpg", Value(labels[0], "pic2.ImageFile"));
+            Assert.Equal("五金 2 1", string.Join(" ", Ui.Sql("SELECT c_Class, i_Qty, IsPrint FROM T_BarCode_Goods_Main WHERE c_GoodsCode = 'PLTWJ1'").Rows[0].ItemArray));
+
+            // 预览: the current row with a sample barcode
+            Current(g, "PLTWJ2");
+            labels = Printed(() => Ui.Click(f, "预览"));
+            Assert.StartsWith("preview", labels.Single());
+            Assert.Equal(new[] { "123-321", "拉手乙", "" }, new[] { Value(labels[0], "barcode1"), Value(labels[0], "c_Name"), Value(labels[0], "c_pl") });
+            Ui.Run(() => f.Close());
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static void Goods(string code, string name, string gg, string classCode)
@@ -88,6 +144,26 @@ namespace Model.Tests
             DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == value));
             g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Ui.Click(d, "确定");
+        }
+
+        static DataRow[] Rows(DataGridView g)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row).ToArray();
+        }
+
+        /// <summary>Makes the grid row whose c_GoodsCode is code the current one.</summary>
+        static void Current(DataGridView g, string code)
+        {
+            Ui.Run(() => g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem).Row["c_GoodsCode"].ToString() == code)
+                .Cells.Cast<DataGridViewCell>().First(c => c.Visible));
+        }
+
+        /// <summary>Answers the input box (BizInput) with the text.</summary>
+        static void Input(Form d, string text)
+        {
+            Control editor = Ui.All<Control>(d).First(c => c is TextBox || c is NumericUpDown);
+            if (editor is NumericUpDown) ((NumericUpDown)editor).Value = int.Parse(text); else editor.Text = text;
+            Ui.All<Button>(d).First(b => b.Text == "确定").PerformClick();
         }
 
         /// <summary>Clicks the last toolbar button with this caption (where the framework's button of that name comes first).</summary>
