@@ -104,7 +104,7 @@ namespace Model.BillList.BarCode.Goods_GC
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 if (dialog.FileName.Trim().Length <= 0) { MessageBox.Show("请选择路径。"); return; }
-                int index = dialog.FileName.LastIndexOf("\\") + 1;
+                int index = dialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                 if (index < 0) { MessageBox.Show("路径错误。"); return; }
                 string path = dialog.FileName.Substring(0, index);
                 if (!System.IO.Directory.Exists(path)) { MessageBox.Show("路径不存在，请检查。"); return; }
