@@ -143,7 +143,7 @@ SELECT count(*) FROM T_BarCode_Goods_Details WHERE c_PCode = '{0}'
                 ctDetail.DataLoad();
                 if (DataSource.Tables[1].Rows.Count > 0)
                 {
-                    ctMain.txtXS.CtValue = (DataSource.Tables[1].Rows[0][0].ToString()).ToInt();
+                    ctMain.txtXS.CtValue = DataSource.Tables[1].Rows.Count;
                 }
                 if (DataSource.Tables[2].Rows.Count > 0)
                 {
