@@ -127,6 +127,50 @@ namespace Model.Tests
             Ui.Run(() => f.Close());
         }
 
+        [Fact]
+        public void ProjectDocumentIsMadeFromCrmLinePackedAndPrintedPerBox()
+        {
+            GcInput();
+            Form list = Ui.Open("F_List_GC");
+            Form f = Opened(() => Ui.Click(list, "新建"));
+            Ui.OnDialog(d => PickRow(d, null, "PLT项目甲"));
+            Ui.Run(() => Ui.Find<CtData_Select>(f, "ctXM").Pick());
+            Ui.OnDialog(d => PickRow(d, "txtCode", "PLTDD1"));
+            Ui.Run(() => Ui.Find<CtData_Select>(f, "ctGoods").Pick());
+            Assert.Equal(new object[] { "三室两厅", "PLTDD1", "2" }, Ui.Run(() => new[] { "txtHX", "txtDDH", "txtQty" }.Select(n => Ui.Find<CtData_Txt>(f, n).CtValue).ToArray()));
+            Ui.Click(f, "保存");
+            Assert.Equal(new[] { "请录入包装件数!" }, Ui.Messages);
+            Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtBZJS").CtValue = 2);
+            Ui.Click(f, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)f).BillNo);
+            Assert.Equal("工程 PLTGC1 工程柜甲 2 2 2 PLT项目甲 三室两厅 PLTDD1 0", string.Join(" ", Ui.Sql("SELECT c_Class,c_GoodsCode,c_GoodsName,i_Qty,i_BZJS,i_ZS,c_XMName,c_HX,c_DDH,IsPrint FROM T_BarCode_Goods_Main WHERE c_Code='" + code + "'").Rows[0].ItemArray));
+            Assert.Equal("PLTGC1-000001,PLTGC1-000002", string.Join(",", Ui.Sql("SELECT c_BarCode_Goods FROM T_BarCode_Goods_Detail WHERE c_PCode='" + code + "' ORDER BY 1").Rows.Cast<DataRow>().Select(r => r[0])));
+
+            // 装箱明细: the contents of each box, imported from the form's own template
+            Form det = Later(() => Ui.Click(f, "装箱明细"));
+            string file = TempFile("zx.xlsx");
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.Click(det, "装箱明细模板");
+            Sheet(file, new[] { "1", "柜体", "800*600", "1" }, new[] { "1", "台面", "800", "1" }, new[] { "2", "五金包", "", "2" });
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.Click(det, "导入");
+            Assert.Equal("1 1 柜体;1 2 台面;2 1 五金包", string.Join(";", Ui.Sql("SELECT CONCAT(i_XH,' ',i_RowNo,' ',c_Name) FROM T_BarCode_Goods_Details WHERE c_PCode='" + code + "' ORDER BY i_XH,i_RowNo").Rows.Cast<DataRow>().Select(r => r[0])));
+            Assert.Equal(new object[] { "2", "3" }, Ui.Run(() => new[] { "txtXS", "txtHS" }.Select(n => Ui.Find<CtData_Txt>(det, n).CtValue).ToArray()));
+
+            // 打印: each barcode, one label per box, 打印张数 copies each
+            string[] labels = Printed(() => Ui.Click(f, "打印"));
+            Assert.Equal(8, labels.Length);
+            Assert.Equal(new[] { "2-1", "2-1", "2-2", "2-2" }, labels.Take(4).Select(l => Value(l, "xh")));
+            Assert.Equal(new[] { "柜体", "台面", "五金包" }, new[] { Value(labels[0], "n1"), Value(labels[0], "n2"), Value(labels[2], "n1") });
+            Assert.Equal(new[] { "PLTGC1-000001", "PLT项目甲", "三室两厅", "PLTDD1", "2" }, new[] { "barcode", "xm", "hx", "dd", "js" }.Select(n => Value(labels[0], n)));
+            Assert.Equal("PLTGC1-000002", Value(labels[7], "barcode"));
+            Assert.Equal(1, Convert.ToInt32(Ui.Sql("SELECT IsPrint FROM T_BarCode_Goods_Main WHERE c_Code='" + code + "'").Rows[0][0]));
+            Ui.Messages.Clear();
+            Ui.Click(f, "保存");
+            Assert.Equal(new[] { "错误：已经打印，不能修改!" }, Ui.Messages);
+            Ui.Run(() => { f.Close(); list.Close(); });
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static void Goods(string code, string name, string gg, string classCode)
@@ -134,16 +178,48 @@ namespace Model.Tests
             Ui.Exec(string.Format("DELETE FROM V_Info_Goods WHERE c_Code='{0}'; INSERT INTO V_Info_Goods(c_Code,c_Name,c_GG,c_GoodsCode,c_GoodsName,c_GoodsModel,c_ClassCode) VALUES('{0}','{1}','{2}','{0}','{1}','{2}','{3}')", code, name, gg, classCode));
         }
 
-        /// <summary>In a select form: types the filter, presses Enter, makes the row holding value current and picks it.</summary>
+        /// <summary>In a select form: types the filter (if any), presses Enter, makes the row holding value current and picks it.</summary>
         static void PickRow(Form d, string filter, string value)
         {
-            CtData_Txt txt = Ui.All<CtData_Txt>(d).First(c => c.Name == filter);
-            txt.CtValue = value;
-            Enter(txt);
+            if (filter != null)
+            {
+                CtData_Txt txt = Ui.All<CtData_Txt>(d).First(c => c.Name == filter);
+                txt.CtValue = value;
+                Enter(txt);
+            }
             DataGridView g = Ui.All<DataGridView>(d).First(x => x.Name == "grdList");
             DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => x.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == value));
             g.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
             Ui.Click(d, "确定");
+        }
+
+        /// <summary>Input of the project labels: a project, a CRM order line (through the MySQL service) and its goods.</summary>
+        static void GcInput()
+        {
+            Ui.StartServers();
+            Goods("PLTGC1", "工程柜甲", "800", "");
+            Ui.Exec("DELETE FROM B_Info_XM WHERE c_Code='PLTXM1'; INSERT INTO B_Info_XM(c_Code,c_Name,c_HX) VALUES('PLTXM1','PLT项目甲','三室两厅');"
+                + " DELETE FROM CRM.ms_order_line WHERE order_code='PLTDD1'; INSERT INTO CRM.ms_order_line(order_code,bus_code,pro_name,num) VALUES('PLTDD1','PLTGC1','工程柜甲',2);"
+                + " DELETE FROM Sys_BillNo WHERE c_Key='TM:PLTGC1-'; DELETE FROM T_BarCode_Goods_Details WHERE c_PCode IN (SELECT c_Code FROM T_BarCode_Goods_Main WHERE c_GoodsCode='PLTGC1');"
+                + " DELETE FROM T_BarCode_Goods_Detail WHERE c_PCode IN (SELECT c_Code FROM T_BarCode_Goods_Main WHERE c_GoodsCode='PLTGC1'); DELETE FROM T_BarCode_Goods_Main WHERE c_GoodsCode='PLTGC1'");
+        }
+
+        /// <summary>The form the action opened (not modal).</summary>
+        static Form Opened(Action a)
+        {
+            List<Form> before = Ui.Run(() => Application.OpenForms.Cast<Form>().ToList());
+            a();
+            return Ui.Run(() => Application.OpenForms.Cast<Form>().Last(x => !before.Contains(x)));
+        }
+
+        /// <summary>The modal form the action opened, closed at once: its own buttons are then clicked outside its modal loop,
+        /// where the dialogs they open in turn are answered (Ui answers the first modal form only).</summary>
+        static Form Later(Action a)
+        {
+            Form got = null;
+            Ui.OnDialog(d => { got = d; d.DialogResult = DialogResult.Cancel; });
+            a();
+            return got;
         }
 
         static DataRow[] Rows(DataGridView g)
