@@ -841,7 +841,7 @@ ORDER BY d_Date DESC
             {
                 if (saveFileDialog1.FileName.Trim().Length > 0)
                 {
-                    int startIndex = saveFileDialog1.FileName.LastIndexOf(@"\") + 1;
+                    int startIndex = saveFileDialog1.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (startIndex < 0)
                     {
                         MessageBox.Show("路径错误。");
