@@ -171,6 +171,57 @@ namespace Model.Tests
             Ui.Run(() => { f.Close(); list.Close(); });
         }
 
+        [Fact]
+        public void ProjectListImportsCopiesPrintsBarcodesAndVoids()
+        {
+            GcInput();
+            Form list = Ui.Open("F_List_GC");
+            string file = TempFile("gc.xlsx");
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.Click(list, "导入模板下载");
+            Sheet(file, new[] { "PLTGC1", "PLTDD2", "PLT项目甲", "", "1", "3", "", "", "1", "导入甲" },
+                        new[] { "PLTNONE", "PLTDD3", "", "", "2", "1", "", "", "", "" });
+            string[] refused = null;
+            Ui.OnDialog(d => FileChosen(d, file));
+            Ui.OnDialog(d => { refused = Ui.All<DataGridView>(d).First().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["c_Code"].Value + " " + r.Cells["i_Qty"].Value).ToArray(); d.Close(); });
+            Ui.Click(list, "导入");
+            Assert.Equal(new[] { "PLTNONE 2" }, refused);
+            Ui.Run(() => Ui.Find<CtData_Txt>(list, "txtGoods").CtValue = "工程柜甲");
+            Ui.Click(list, "刷新");
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            string imported = Ui.Run(() => Rows(g).Single()["c_Code"].ToString());
+            Assert.Equal("工程 1 3 1 三室两厅 PLTDD2 导入甲", string.Join(" ", Ui.Sql("SELECT c_Class,i_Qty,i_BZJS,i_ZS,c_HX,c_DDH,c_Memo FROM T_BarCode_Goods_Main WHERE c_Code='" + imported + "'").Rows[0].ItemArray));
+
+            // 复制: a new document with the same contents and new barcodes
+            Ui.Run(() => g.CurrentCell = g.Rows[0].Cells["c_Code"]);
+            Form copy = Opened(() => Ui.Click(list, "复制"));
+            Ui.Click(copy, "保存");
+            string copied = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)copy).BillNo);
+            Assert.NotEqual(imported, copied);
+            Assert.Equal("3 导入甲 0 PLTGC1-000002", string.Join(" ", Ui.Sql("SELECT M.i_BZJS,M.c_Memo,M.IsPrint,D.c_BarCode_Goods FROM T_BarCode_Goods_Main M JOIN T_BarCode_Goods_Detail D ON D.c_PCode=M.c_Code WHERE M.c_Code='" + copied + "'").Rows[0].ItemArray));
+
+            // 条码打印 of one barcode: a label per box; the printed barcode leaves the 未打印 list
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
+            Ui.Click(list, "刷新");
+            Tick(g, r => r["c_Code"].ToString() == imported);
+            string[] labels = Printed(() => Ui.Click(list, "条码打印"));
+            Assert.Equal(new[] { "3-1", "3-2", "3-3" }, labels.Select(l => Value(l, "xh")));
+            Assert.All(labels, l => Assert.Equal("PLTGC1-000001", Value(l, "barcode")));
+            Assert.Equal(new[] { copied }, Ui.Run(() => Rows(g).Select(r => r["c_Code"].ToString()).ToArray()));
+
+            // 作废 from the list; voiding it again from its form is refused
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbDJ").Checked = true);
+            Ui.Click(list, "刷新");
+            Tick(g, r => r["c_Code"].ToString() == copied);
+            Ui.Messages.Clear();
+            Ui.Click(list, "作废");
+            Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM T_BarCode_Goods_Main WHERE c_Code='" + copied + "'").Rows[0][0]);
+            Assert.Empty(Ui.Run(() => Rows(g)));   // the other one is printed
+            Ui.Click(copy, "作废");
+            Assert.Equal(new[] { "操作完成!", "确认作废?", "错误：单据" + copied + "已作废!" }, Ui.Messages);
+            Ui.Run(() => { copy.Close(); list.Close(); });
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static void Goods(string code, string name, string gg, string classCode)
