@@ -222,6 +222,37 @@ namespace Model.Tests
             Ui.Run(() => { copy.Close(); list.Close(); });
         }
 
+        [Fact]
+        public void ProjectDocumentNeedsGoodsAndSavingBeforeBoxesOrPrintAndBoxesHoldEightLines()
+        {
+            GcInput();
+            Form list = Ui.Open("F_List_GC");
+            Form f = Opened(() => Ui.Click(list, "新建"));
+            foreach (string b in new[] { "保存", "装箱明细", "打印" }) Ui.Click(f, b);
+            Assert.Equal(new[] { "请选择存货!", "错误：单据未保存！", "错误：单据未保存！" }, Ui.Messages);
+            Assert.Empty(Ui.Sql("SELECT * FROM T_BarCode_Goods_Main WHERE c_GoodsCode='PLTGC1'").Rows);
+
+            Ui.OnDialog(d => PickRow(d, "txtCode", "PLTDD1"));
+            Ui.Run(() => { Ui.Find<CtData_Select>(f, "ctGoods").Pick(); Ui.Find<CtData_Txt>(f, "txtBZJS").CtValue = 1; });
+            Ui.Click(f, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)f).BillNo);
+            Form det = Later(() => Ui.Click(f, "装箱明细"));
+            Ui.Messages.Clear();
+            Ui.Click(det, "新增");
+            Assert.Equal(new[] { "请填写装箱序号!" }, Ui.Messages);
+            Func<DataTable> lines = () => Ui.Run(() => Ui.All<CtPanel_Data_More_1>(det).First().DataSource);
+            Ui.Run(() => Ui.Find<CtData_Txt>(det, "txtXH").CtValue = 1);
+            Ui.Click(det, "新增");
+            Assert.Equal(Enumerable.Range(1, 8), Ui.Run(() => lines().Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["i_RowNo"])).ToArray()));
+            Ui.Run(() => { lines().Rows[0]["c_Name"] = "柜体"; lines().Rows[0]["c_Qty"] = "1"; });
+            Ui.Click(det, "保存");
+            Assert.Equal("1 1 柜体 1", string.Join(";", Ui.Sql("SELECT CONCAT(i_XH,' ',i_RowNo,' ',c_Name,' ',c_Qty) FROM T_BarCode_Goods_Details WHERE c_PCode='" + code + "'").Rows.Cast<DataRow>().Select(r => r[0])));
+            Ui.Run(() => lines().Rows[0]["c_Qty"] = "2");   // an edit of a saved line
+            Ui.Click(det, "保存");
+            Assert.Equal("2", Ui.Sql("SELECT c_Qty FROM T_BarCode_Goods_Details WHERE c_PCode='" + code + "'").Rows[0][0]);
+            Ui.Run(() => { f.Close(); list.Close(); });
+        }
+
         // ---------------------------------------------------------------- helpers
 
         static void Goods(string code, string name, string gg, string classCode)
