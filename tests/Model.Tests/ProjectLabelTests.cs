@@ -63,6 +63,9 @@ namespace Model.Tests
             Assert.Contains("Grid++Report template: _3C", labels[0]);
 
             Tick(g, r => r["c_cpxh"].ToString() == "M-2");
+            Ui.Answer = DialogResult.No;
+            try { Ui.Click(f, "删除数据"); } finally { Ui.Answer = DialogResult.Yes; }
+            Assert.Equal(2, Ui.Sql("SELECT * FROM T_3C_Goods WHERE c_cpmc LIKE 'PLT3C%'").Rows.Count);
             Ui.Messages.Clear();
             Ui.Click(f, "删除数据");
             Assert.Equal(new[] { "确定删除数据?", "删除完成!" }, Ui.Messages);
