@@ -104,7 +104,7 @@ namespace Model.BillList.BarCode.Goods_GC
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 if (dialog.FileName.Trim().Length <= 0) { MessageBox.Show("请选择路径。"); return; }
-                int index = dialog.FileName.LastIndexOf("\\") + 1;
+                int index = dialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                 if (index < 0) { MessageBox.Show("路径错误。"); return; }
                 string path = dialog.FileName.Substring(0, index);
                 if (!System.IO.Directory.Exists(path)) { MessageBox.Show("路径不存在，请检查。"); return; }
@@ -143,7 +143,7 @@ SELECT count(*) FROM T_BarCode_Goods_Details WHERE c_PCode = '{0}'
                 ctDetail.DataLoad();
                 if (DataSource.Tables[1].Rows.Count > 0)
                 {
-                    ctMain.txtXS.CtValue = (DataSource.Tables[1].Rows[0][0].ToString()).ToInt();
+                    ctMain.txtXS.CtValue = DataSource.Tables[1].Rows.Count;
                 }
                 if (DataSource.Tables[2].Rows.Count > 0)
                 {
