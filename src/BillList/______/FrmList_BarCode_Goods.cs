@@ -720,7 +720,7 @@ ORDER BY d_Date DESC
                 }
                 else
                 {
-                    var length = strFileName.LastIndexOf("\\") + 1;
+                    var length = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (length < 0)
                     {
                         MessageBox.Show("路径错误。");

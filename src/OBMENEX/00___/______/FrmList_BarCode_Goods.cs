@@ -445,7 +445,7 @@ ORDER BY d_Date DESC
             {
                 if (df.FileName.Trim().Length > 0)
                 {
-                    int length = df.FileName.LastIndexOf("\\") + 1;
+                    int length = df.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (length >= 0)
                     {
                         // 目标文件夹

@@ -405,7 +405,7 @@ ORDER BY d_Date DESC
                     return;
                 }
 
-                int lastI = fDialog.FileName.LastIndexOf("\\") + 1;
+                int lastI = fDialog.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                 if (lastI < 0)
                 {
                     System.Windows.Forms.MessageBox.Show("路径错误。");

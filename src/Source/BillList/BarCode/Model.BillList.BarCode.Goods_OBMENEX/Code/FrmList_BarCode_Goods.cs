@@ -478,7 +478,7 @@ ORDER BY d_Date DESC
             {
                 if (saveEcxel.FileName.Trim().Length > 0)
                 {
-                    int length = saveEcxel.FileName.LastIndexOf("\\") + 1;
+                    int length = saveEcxel.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (length < 0)
                     {
                         MessageBox.Show("路径错误。");
