@@ -1,0 +1,263 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CommonAll.MyControl;
+using Xunit;
+
+namespace Model.Tests
+{
+    /// <summary>Goods labels: F_List_BQDY, F_List_OBMENEX, F_List_OBMENEX_S, F_List_SJ (T_BarCode_Goods_Main/Detail).</summary>
+    public class GoodsLabelTests
+    {
+        static GoodsLabelTests()
+        {
+            Ui.Exec(@"DELETE FROM T_BarCode_Goods_Detail WHERE c_PCode IN (SELECT c_Code FROM T_BarCode_Goods_Main WHERE c_GoodsCode LIKE '%T9G%');
+DELETE FROM T_BarCode_Goods_Main WHERE c_GoodsCode LIKE '%T9G%';
+DELETE FROM V_Info_Goods WHERE c_Code LIKE '%T9G%';
+INSERT INTO V_Info_Goods(c_Code,c_Name,c_TypeName,c_YSCode,c_YSName,c_CSJCode,c_CSJName,c_XL,c_GG) VALUES
+('T9G001','测试座便器A','连体','01','白色','300','300mm','T9系列','700*400'),
+('T9G002','测试座便器B','连体','02','象牙白','400','400mm','T9系列','710*410'),
+('921T9G1','测试淋浴房A','一字形','03','银色','','','T9系列','900*1900'),
+('921T9G2','测试石基B','石基','04','黑色','','','T9系列','1200*900');
+DELETE FROM CRM.ms_order_line WHERE order_code LIKE 'T9CRM%';
+DELETE FROM CRM.ms_order WHERE code LIKE 'T9CRM%';
+INSERT INTO CRM.ms_order(code,addr_name,address,consignee,consignee_tel) VALUES ('T9CRM1','杭州办','杭州市测试路1号','张三','13800000000');
+INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,remark,markup_remark,line) VALUES
+('T9CRM1',NOW(),'921T9G1','测试淋浴房A',2,'加急','备注一','淋浴房'),
+('T9CRM1',NOW(),'921T9G2','测试石基B',3,'轻放','备注二','淋浴房')");
+        }
+
+        // F_List_BQDY: a new document (class, goods, 2 labels) gets its barcodes on save; the list finds it and
+        // 整单打印 prints each label (zenleren_barcode_zbq, twice as Print does for 座便器) and marks it printed.
+        [Fact]
+        public void Bqdy_NewDocumentIsListedAndPrinted()
+        {
+            Form list = Ui.Open("F_List_BQDY");
+            string code = NewGoodsDoc(list, "座便器", "T9G001", 2);
+            DataTable d = Ui.Sql("SELECT M.c_Class, M.c_YSName, M.c_YSL, D.c_BarCode_Goods FROM T_BarCode_Goods_Main M JOIN T_BarCode_Goods_Detail D ON D.c_PCode = M.c_Code WHERE M.c_Code = '" + code + "' ORDER BY D.ID");
+            Assert.Equal(2, d.Rows.Count);
+            Assert.Equal(new object[] { "座便器", "白色", "二级" }, d.Rows[0].ItemArray.Take(3));
+            string[] bars = d.Rows.Cast<DataRow>().Select(r => r["c_BarCode_Goods"].ToString()).ToArray();
+            Assert.All(bars, b => Assert.Matches("^T9G001-[0-9]{6}$", b));
+
+            Filter(list, code);
+            Assert.Single(Rows(list).Rows);
+            Ui.Click(list, "全选");
+            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            Assert.Equal(4, Count(printed, "zenleren_barcode_zbq"));
+            Assert.Equal(2, Count(printed, "barcode1 = " + bars[1]));
+            Assert.Contains("nr9 = 二级", printed);
+            Assert.Equal("1", Ui.Sql("SELECT IsPrint FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0][0].ToString());
+            Assert.Empty(Rows(list).Rows);   // the list shows 未打印 only
+        }
+
+        // 条码打印 prints only the ticked barcode, and only in the 条码 view; a printed document refuses to be changed; 作废 voids it.
+        [Fact]
+        public void Bqdy_BarcodePrintThenEditRefusedAndVoid()
+        {
+            Form list = Ui.Open("F_List_BQDY");
+            string code = NewGoodsDoc(list, "浴缸", "T9G002", 2);
+            Filter(list, code);
+            Ui.Click(list, "全选");
+            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
+            Ui.Click(list, "刷新");
+            DataTable rows = Rows(list);
+            Assert.Equal(2, rows.Rows.Count);
+            Tick(list, 1);
+            string printed = Printed(() => Ui.Click(list, "条码打印"));
+            Assert.Equal(2, Count(printed, "barcode1 = " + rows.Rows[1]["c_BarCode_Goods"]));
+            Assert.DoesNotContain("barcode1 = " + rows.Rows[0]["c_BarCode_Goods"], printed);
+            Assert.Equal("0,1", string.Join(",", Ui.Sql("SELECT IsPrint FROM T_BarCode_Goods_Detail WHERE c_PCode = '" + code + "' ORDER BY IsPrint").Rows.Cast<DataRow>().Select(r => r[0])));
+
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbDJ").Checked = true);
+            Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
+            Form set = Opened(() => Ui.Click(list, "修改"));
+            Set(set, "txtQty", 1);
+            Ui.Click(set, "保存");
+            Assert.Contains("错误：已经打印，不能修改!", Ui.Messages);
+            Assert.Equal(2, Ui.Sql("SELECT c_BarCode_Goods FROM T_BarCode_Goods_Detail WHERE c_PCode = '" + code + "'").Rows.Count);
+            Ui.Click(set, "作废");
+            Assert.Contains("确认作废?", Ui.Messages);
+            Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0][0]);
+            Ui.Click(set, "作废");
+            Assert.Contains("错误：单据" + code + "已作废!", Ui.Messages);
+            Ui.Click(list, "刷新");
+            Assert.Empty(Rows(list).Rows);
+        }
+
+        // Lowering the label count of an unprinted document replaces its barcodes by a new full set; 复制 makes a new document.
+        [Fact]
+        public void Bqdy_FewerLabelsAndCopy()
+        {
+            Form list = Ui.Open("F_List_BQDY");
+            string code = NewGoodsDoc(list, "台盆", "T9G002", 3);
+            string[] before = Bars(code);
+            Filter(list, code);
+            Form set = Opened(() => Ui.Click(list, "修改"));
+            Set(set, "txtQty", 1);
+            Ui.Click(set, "保存");
+            string[] after = Bars(code);
+            Assert.Single(after);
+            Assert.DoesNotContain(after[0], before);
+
+            Form copy = Opened(() => Ui.Click(list, "复制"));
+            Ui.Click(copy, "保存");
+            string code2 = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)copy).BillNo);
+            Assert.NotEqual(code, code2);
+            Assert.Equal("台盆,T9G002,1", string.Join(",", Ui.Sql("SELECT c_Class, c_GoodsCode, i_Qty FROM T_BarCode_Goods_Main WHERE c_Code = '" + code2 + "'").Rows[0].ItemArray));
+            Assert.Single(Bars(code2));
+        }
+
+        // CRM选择: an order line read through WebService_MySql fills order number, address, remark, count and goods.
+        [Fact]
+        public void Bqdy_CrmOrderLineFillsTheDocument()
+        {
+            Ui.StartServers();
+            Form list = Ui.Open("F_List_BQDY");
+            Form set = Opened(() => Ui.Click(list, "新建"));
+            Pick(set, "ctClass", Choose("c_Name", "淋浴房(新)", false));
+            Pick(set, "ctCRM", f => { Set(f, "txtCode", "T9CRM1"); Choose("bus_code", "921T9G1")(f); });
+            Assert.Equal("测试淋浴房A", Ui.Run(() => Ui.Find<CtData_Select>(set, "ctGoods").CtText));
+            Ui.Click(set, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
+            Assert.Equal("T9CRM1,杭州市测试路1号,备注一,921T9G1,银色,2", string.Join(",", Ui.Sql(
+                "SELECT c_CodeCRM, c_SHDZ, c_Memo, c_GoodsCode, c_YSName, i_Qty FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0].ItemArray));
+            Assert.Equal(2, Bars(code).Length);
+        }
+
+        // 导入模板下载 then 导入 of the filled template: a document per known goods line (with its barcodes), unknown goods shown in FrmList_Res.
+        [Theory]
+        [InlineData("F_List_BQDY", "座便器", "T9G001", "T9G001-")]
+        public void ImportMakesDocumentsAndShowsUnknownGoods(string menu, string cls, string goods, string barPrefix)
+        {
+            Form list = Ui.Open(menu);
+            string path = Path.GetFullPath("t9-" + menu + ".xlsx");
+            File.Delete(path);
+            Ui.OnDialog(FileDialog(path));
+            Ui.Click(list, "导入模板下载");
+            string mark = "T9导入" + DateTime.Now.Ticks;
+            using (var wb = new ClosedXML.Excel.XLWorkbook(path))
+            {
+                var ws = wb.Worksheet(1);
+                Action<int, string, object> put = (row, head, v) =>
+                {
+                    var c = ws.Row(1).CellsUsed().FirstOrDefault(x => x.GetString() == head);
+                    if (c != null) ws.Cell(row, c.Address.ColumnNumber).Value = v.ToString();
+                };
+                put(2, "存货编码", goods); put(2, "分类", cls); put(2, "数量", 2); put(2, "备注", mark);
+                put(3, "存货编码", "T9GXXX"); put(3, "分类", cls); put(3, "数量", 1);
+                wb.Save();
+            }
+            DataTable res = null;
+            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(f => { res = ((DataView)Ui.Find<DataGridView>(f, "grdList").DataSource).Table; f.Close(); });
+            Ui.Click(list, "导入");
+            Assert.Equal("T9GXXX:1", string.Join(";", res.Rows.Cast<DataRow>().Select(r => r["c_Code"] + ":" + r["i_Qty"])));
+            DataRow doc = Ui.Sql("SELECT c_Code, c_Class, c_CreateMan FROM T_BarCode_Goods_Main WHERE c_Memo = '" + mark + "'").Rows[0];
+            Assert.Equal(cls + ",welremex", doc["c_Class"] + "," + doc["c_CreateMan"]);
+            Assert.All(Bars(doc["c_Code"].ToString()), b => Assert.StartsWith(barPrefix, b));
+            Assert.Equal(2, Bars(doc["c_Code"].ToString()).Length);
+            Assert.Contains(doc["c_Code"].ToString(), Rows(list).Rows.Cast<DataRow>().Select(r => r["c_Code"].ToString()));
+        }
+
+        #region helpers
+        // 新建 on the list, then category, goods (picked through the screen's pickers) and label count; 保存. The new document's code.
+        static string NewGoodsDoc(Form list, string cls, string goods, int qty)
+        {
+            Form set = Opened(() => Ui.Click(list, "新建"));
+            if (cls != null) Pick(set, "ctClass", Choose("c_Name", cls, false));
+            Pick(set, "ctGoods", Choose("c_Code", goods));
+            Set(set, "txtQty", qty);
+            Ui.Click(set, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
+            Assert.NotEqual("", code);
+            Ui.Run(() => set.Close());
+            return code;
+        }
+
+        static string[] Bars(string code)
+        {
+            return Ui.Sql("SELECT c_BarCode_Goods FROM T_BarCode_Goods_Detail WHERE c_PCode = '" + code + "' ORDER BY ID").Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
+        }
+
+        static void Filter(Form list, string code)
+        {
+            Set(list, "txtCode", code);
+            Ui.Click(list, "刷新");
+        }
+
+        static DataTable Rows(Form list)
+        {
+            return Ui.Run(() => ((DataView)Ui.Find<DataGridView>(list, "grdList").DataSource).Table);
+        }
+
+        static void Tick(Form list, params int[] rows)
+        {
+            Ui.Run(() => { foreach (int i in rows) Ui.Find<DataGridView>(list, "grdList").Rows[i].Cells["IsSelect"].Value = true; });
+        }
+
+        static void Set(Control owner, string name, object value)
+        {
+            Ui.Run(() => Ui.Find<CtData>(owner, name).CtValue = value);
+        }
+
+        // The form that the action opens.
+        static Form Opened(Action a)
+        {
+            return Ui.Run(() =>
+            {
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                Ui.Messages.Clear();
+                a();
+                return Application.OpenForms.Cast<Form>().Last(f => !before.Contains(f));
+            });
+        }
+
+        static void Pick(Control owner, string name, Action<Form> handler)
+        {
+            Ui.OnDialog(handler);
+            Ui.Run(() => Ui.Find<CtData_Select>(owner, name).Pick());
+        }
+
+        // In a picker: load it (its own DataLoad, as Enter in a filter does) unless it loads itself, put the
+        // cursor on the row whose column holds the value, 确定.
+        static Action<Form> Choose(string column, string value, bool load = true)
+        {
+            return f =>
+            {
+                if (load) f.GetType().GetMethod("DataLoad", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, null);
+                DataGridView g = Ui.Find<DataGridView>(f, "grdList");
+                DataGridViewRow row = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(((DataRowView)r.DataBoundItem)[column]) == value);
+                g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Ui.Click(f, "确定");
+            };
+        }
+
+        // Mono's file dialog: types the path as the file name and presses Save / Open.
+        static Action<Form> FileDialog(string path)
+        {
+            return f =>
+            {
+                Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        // What the print stand-in wrote while the action ran.
+        static string Printed(Action a)
+        {
+            File.Delete("print-out.txt");
+            a();
+            return File.Exists("print-out.txt") ? File.ReadAllText("print-out.txt") : "";
+        }
+
+        static int Count(string text, string line)
+        {
+            return text.Split('\n').Count(l => l.Trim() == line || l.Trim() == "Grid++Report template: " + line);
+        }
+        #endregion
+    }
+}
