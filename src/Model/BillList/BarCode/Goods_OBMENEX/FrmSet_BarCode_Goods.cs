@@ -132,7 +132,7 @@ END
                 {
                     foreach (DataRow dr in DataSource.Tables[1].Rows)
                     { dr["ID"] = "-" + dr["ID"].ToString(); }
-                    dtQty = null;
+                    dtQty = BizCommon.Get_BarCode_Goods_OBMENEX(m_goodscode, BizDataConvert.ToInt(ctMain.txtQty.CtValue));
                 }
                 else if (m_qty == 0)
                 { dtQty = null; }
