@@ -354,7 +354,7 @@ ORDER BY d_Date DESC
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
             List<DataRow> list = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (list == null || list.Count == 0) return;
+            if (list == null || list.Count == 0 || !rbTM.Checked) return;
 
             DataSet ds0 = new DataSet();
             DataTable dt0 = new DataTable();
