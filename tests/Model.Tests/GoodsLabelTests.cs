@@ -128,9 +128,66 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Equal(2, Bars(code).Length);
         }
 
+        // F_List_OBMENEX: a shower-room document (class 淋浴房(新) by default) gets dated barcodes marked new; the form
+        // prints every package of every barcode ("N-i" in nr10) i_ZS times, landscape on obmenex1; the list prints i_ZS per barcode.
+        [Fact]
+        public void Obmenex_NewDocumentPrintsEveryPackage()
+        {
+            Form list = Ui.Open("F_List_OBMENEX");
+            Form set = Opened(() => Ui.Click(list, "新建"));
+            Pick(set, "ctGoods", Choose("c_Code", "921T9G1"));
+            Set(set, "txtQty", 2);
+            Set(set, "txtBZJS", 2);
+            Set(set, "txtZS", 2);
+            Set(set, "txtDYFX", "横向");
+            Ui.Click(set, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
+            Assert.Equal("淋浴房(新),银色,2,1", string.Join(",", Ui.Sql("SELECT M.c_Class, M.c_YSName, M.i_ZS, MIN(D.i_IsNew) FROM T_BarCode_Goods_Main M JOIN T_BarCode_Goods_Detail D ON D.c_PCode = M.c_Code WHERE M.c_Code = '" + code + "' GROUP BY M.c_Code").Rows[0].ItemArray));
+            string[] bars = Bars(code);
+            Assert.All(bars, b => Assert.Matches("^921T9G1" + DateTime.Now.ToString("yyMMdd") + "[0-9]{4}$", b));
+
+            string printed = Printed(() => Ui.Click(set, "打印"));
+            Assert.Equal(8, Count(printed, "obmenex1"));
+            Assert.Equal(2, Count(printed, "nr10 = 2-2", "barcode1 = " + bars[1]));
+            Filter(list, code);
+            Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
+            Ui.Click(list, "刷新");
+            Tick(list, 0);
+            printed = Printed(() => Ui.Click(list, "整单打印"));
+            Assert.Equal(4, Count(printed, "obmenex1"));
+            Assert.Equal(2, Count(printed, "barcode1 = " + bars[0]));
+        }
+
+        // Fewer labels on a shower-room document: a new full set; 条码打印 does nothing in the 单据 view, prints the ticked barcode in the 条码 view.
+        [Fact]
+        public void Obmenex_FewerLabelsAndBarcodePrint()
+        {
+            Form list = Ui.Open("F_List_OBMENEX");
+            string code = NewGoodsDoc(list, null, "921T9G1", 3);
+            string[] before = Bars(code);
+            Filter(list, code);
+            Form set = Opened(() => Ui.Click(list, "修改"));
+            Set(set, "txtQty", 1);
+            Ui.Click(set, "保存");
+            Assert.DoesNotContain("条码生成错误,请重新生成!", Ui.Messages);
+            string[] after = Bars(code);
+            Assert.Single(after);
+            Assert.DoesNotContain(after[0], before);
+
+            Tick(list, 0);
+            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
+            Ui.Click(list, "刷新");
+            Tick(list, 0);
+            string printed = Printed(() => Ui.Click(list, "条码打印"));
+            Assert.Equal(1, Count(printed, "barcode1 = " + after[0]));
+            Assert.Equal(1, Count(printed, "obmenex"));
+        }
+
         // 导入模板下载 then 导入 of the filled template: a document per known goods line (with its barcodes), unknown goods shown in FrmList_Res.
         [Theory]
         [InlineData("F_List_BQDY", "座便器", "T9G001", "T9G001-")]
+        [InlineData("F_List_OBMENEX", "淋浴房(小)", "921T9G1", "921T9G1")]
         public void ImportMakesDocumentsAndShowsUnknownGoods(string menu, string cls, string goods, string barPrefix)
         {
             Form list = Ui.Open(menu);
@@ -154,7 +211,8 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             DataTable res = null;
             Ui.OnDialog(FileDialog(path));
             Ui.OnDialog(f => { res = ((DataView)Ui.Find<DataGridView>(f, "grdList").DataSource).Table; f.Close(); });
-            Ui.Click(list, "导入");
+            // the screen's own 导入 (OBMENEX's toolbar also has the grid's)
+            Ui.Run(() => Ui.All<ToolStrip>(list).SelectMany(b => b.Items.Cast<ToolStripItem>()).Last(i => i.Text == "导入").PerformClick());
             Assert.Equal("T9GXXX:1", string.Join(";", res.Rows.Cast<DataRow>().Select(r => r["c_Code"] + ":" + r["i_Qty"])));
             DataRow doc = Ui.Sql("SELECT c_Code, c_Class, c_CreateMan FROM T_BarCode_Goods_Main WHERE c_Memo = '" + mark + "'").Rows[0];
             Assert.Equal(cls + ",welremex", doc["c_Class"] + "," + doc["c_CreateMan"]);
@@ -254,9 +312,11 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             return File.Exists("print-out.txt") ? File.ReadAllText("print-out.txt") : "";
         }
 
-        static int Count(string text, string line)
+        // The printed labels that hold every line (a template name stands for its line).
+        static int Count(string printed, params string[] lines)
         {
-            return text.Split('\n').Count(l => l.Trim() == line || l.Trim() == "Grid++Report template: " + line);
+            return printed.Split(new[] { "==== " }, StringSplitOptions.RemoveEmptyEntries)
+                .Count(l => lines.All(x => l.Contains("\n" + x + "\n") || l.Contains("\nGrid++Report template: " + x + "\n")));
         }
         #endregion
     }
