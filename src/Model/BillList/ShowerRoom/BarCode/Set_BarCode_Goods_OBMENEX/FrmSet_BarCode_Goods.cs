@@ -147,7 +147,7 @@ END
                         //删除,只操作绑定数据
                         dNew["ID"] = "-" + dNew["ID"].ToString();
                     }
-                    tmpNewTable = null;
+                    tmpNewTable = BizCommon.Get_BarCode_Goods_OBMENEX(条码数据, BizDataConvert.ToInt(this.ctMain.txtQty.CtValue));
                 }
                 else if (newQty == 0)
                 {
