@@ -321,7 +321,7 @@ ORDER BY d_Date DESC
         {
             List<DataRow> drSelect_List = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
 
-            if (drSelect_List == null || drSelect_List.Count == 0) return;
+            if (drSelect_List == null || drSelect_List.Count == 0 || !this.rbTM.Checked) return;
 
             DataSet myDataSet = new DataSet();
             DataTable myDataTable = new DataTable();
