@@ -177,7 +177,7 @@ END
                     {
                         r["ID"] = "-" + r["ID"].ToString();
                     }
-                    dt = null;
+                    dt = BizCommon.Get_BarCode_Goods_OBMENEX(strPrefix, CommonAll.CommonFun.BizDataConvert.ToInt(ctMain.txtQty.CtValue));
                 }
                 else if (iNewQty == 0)
                 {
