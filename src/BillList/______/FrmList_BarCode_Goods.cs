@@ -307,7 +307,7 @@ SELECT c_Code
 FROM T_BarCode_Goods_Main AS A  WITH(NOLOCK)
 LEFT JOIN #T1 AS B ON A.c_CreateMan = B.c_ItemName
 WHERE BillStatus = '新建'
-AND A.c_Class IN ('obterex')
+AND A.c_Class IN ('石基')
 AND (A.c_CreateMan = '{6}' OR B.c_ItemName IS NOT NULL)
 AND DATEDIFF(DAY,'{0}',d_Date)>=0
 AND DATEDIFF(DAY,d_Date,'{1}')>=0
@@ -347,7 +347,7 @@ FROM T_BarCode_Goods_Main AS A WITH(NOLOCK)
 INNER JOIN T_BarCode_Goods_Detail AS B WITH(NOLOCK) ON A.c_Code = B.c_PCode
 LEFT JOIN #T1 AS C ON A.c_CreateMan = C.c_ItemName
 WHERE BillStatus = '新建'
-AND A.c_Class IN ('obterex')
+AND A.c_Class IN ('石基')
 AND (A.c_CreateMan = '{6}' OR C.c_ItemName IS NOT NULL)
 AND DATEDIFF(DAY,'{0}',A.d_Date)>=0
 AND DATEDIFF(DAY,A.d_Date,'{1}')>=0
@@ -558,7 +558,7 @@ ORDER BY d_Date DESC
                 {
                     DataRow drSource = dr;
 
-                    if (drSource["c_Class"].ToString().Contains("obterex"))
+                    if (drSource["c_Class"].ToString().Contains("石基"))
                     {
                         for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drSource["i_ZS"]); i++)
                         {
@@ -616,7 +616,7 @@ ORDER BY d_Date DESC
                 {
                     DataRow drSource = dr;
 
-                    if (drSource["c_Class"].ToString().Contains("obterex"))
+                    if (drSource["c_Class"].ToString().Contains("石基"))
                     {
                         for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drSource["i_ZS"]); i++)
                         {

@@ -29,7 +29,7 @@ namespace Model.BillList.BarCode.Goods_SJ
             System.Data.DataTable da = new System.Data.DataTable();
             da.Columns.Add("c_Name", typeof(string));
             System.Data.DataRow dr = da.NewRow();
-            da.Rows.Add("obterex");
+            da.Rows.Add("石基");
             DataSource = da;
 
 
