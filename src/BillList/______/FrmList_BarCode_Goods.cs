@@ -578,7 +578,7 @@ ORDER BY d_Date DESC
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
             List<DataRow> drList = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (drList == null || drList.Count == 0) return;
+            if (drList == null || drList.Count == 0 || !rbTM.Checked) return;
 
             DataSet dsXml = new DataSet();
             DataTable dtXml = new DataTable();
