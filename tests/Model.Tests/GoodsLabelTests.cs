@@ -158,12 +158,62 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Equal(2, Count(printed, "barcode1 = " + bars[0]));
         }
 
-        // Fewer labels on a shower-room document: a new full set; 条码打印 does nothing in the 单据 view, prints the ticked barcode in the 条码 view.
+        // F_List_OBMENEX_S: the goods come from a CRM shower-room order line (WebService_MySql) with its order, ship-to,
+        // addresses and remark; the saved document lists and prints its barcodes on obmenex with those fields.
         [Fact]
-        public void Obmenex_FewerLabelsAndBarcodePrint()
+        public void ObmenexS_CrmOrderLineMakesDocument()
         {
-            Form list = Ui.Open("F_List_OBMENEX");
-            string code = NewGoodsDoc(list, null, "921T9G1", 3);
+            Ui.StartServers();
+            Form list = Ui.Open("F_List_OBMENEX_S");
+            string code = NewGoodsDoc(list, null, "921T9G1", 2, "bus_code");
+            Assert.Equal("淋浴房(新),921T9G1,银色,T9CRM1,杭州办,杭州市测试路1号,张三 13800000000,加急", string.Join(",", Ui.Sql(
+                "SELECT c_Class, c_GoodsCode, c_YSName, c_CodeCRM, c_FW, c_SHDZ, c_GKDZ, c_Memo FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0].ItemArray));
+            string[] bars = Bars(code);
+            Assert.Equal(2, bars.Length);
+            Filter(list, code);
+            Tick(list, 0);
+            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            Assert.Equal(1, Count(printed, "obmenex", "barcode1 = " + bars[1], "nr6 = T9CRM1", "nr7 = 杭州办"));
+            Assert.Equal(2, Count(printed, "obmenex"));
+        }
+
+        // F_List_SJ: a stone-base document (class 石基) from a CRM order line shows in the stone-base list and prints on
+        // the sj template, from the form and from the list.
+        [Fact]
+        public void Sj_CrmOrderLineMakesListedDocument()
+        {
+            Ui.StartServers();
+            Form list = Ui.Open("F_List_SJ");
+            Form set = Opened(() => Ui.Click(list, "新建"));
+            Pick(set, "ctGoods", Choose("bus_code", "921T9G2"));
+            Set(set, "txtQty", 2);
+            Set(set, "txtZS", 2);
+            Ui.Click(set, "保存");
+            string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
+            Assert.Equal("石基,921T9G2,T9CRM1,杭州市测试路1号,轻放,2", string.Join(",", Ui.Sql(
+                "SELECT c_Class, c_GoodsCode, c_CodeCRM, c_SHDZ, c_Memo, i_ZS FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0].ItemArray));
+            string[] bars = Bars(code);
+            Assert.All(bars, b => Assert.StartsWith("921T9G2" + DateTime.Now.ToString("yyMMdd"), b));
+            Assert.Equal(4, Count(Printed(() => Ui.Click(set, "打印")), "sj"));
+            Filter(list, code);
+            Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
+            Ui.Click(list, "刷新");
+            Assert.Single(Rows(list).Rows);
+            Tick(list, 0);
+            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            Assert.Equal(2, Count(printed, "sj", "barcode1 = " + bars[0], "nr4 = T9CRM1", "nr6 = 杭州市测试路1号"));
+        }
+
+        // Fewer labels on a document: a new full set; 条码打印 does nothing in the 单据 view, prints the ticked barcode in the 条码 view.
+        [Theory]
+        [InlineData("F_List_OBMENEX", "c_Code", "921T9G1", "obmenex")]
+        [InlineData("F_List_OBMENEX_S", "bus_code", "921T9G1", "obmenex")]
+        [InlineData("F_List_SJ", "bus_code", "921T9G2", "sj")]
+        public void FewerLabelsAndBarcodePrint(string menu, string column, string goods, string template)
+        {
+            Ui.StartServers();
+            Form list = Ui.Open(menu);
+            string code = NewGoodsDoc(list, null, goods, 3, column);
             string[] before = Bars(code);
             Filter(list, code);
             Form set = Opened(() => Ui.Click(list, "修改"));
@@ -180,14 +230,16 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Ui.Click(list, "刷新");
             Tick(list, 0);
             string printed = Printed(() => Ui.Click(list, "条码打印"));
-            Assert.Equal(1, Count(printed, "barcode1 = " + after[0]));
-            Assert.Equal(1, Count(printed, "obmenex"));
+            Assert.Equal(1, Count(printed, template, "barcode1 = " + after[0]));
+            Assert.Equal(1, Count(printed, template));
         }
 
         // 导入模板下载 then 导入 of the filled template: a document per known goods line (with its barcodes), unknown goods shown in FrmList_Res.
         [Theory]
         [InlineData("F_List_BQDY", "座便器", "T9G001", "T9G001-")]
         [InlineData("F_List_OBMENEX", "淋浴房(小)", "921T9G1", "921T9G1")]
+        [InlineData("F_List_OBMENEX_S", "淋浴房(新)", "921T9G1", "921T9G1")]
+        [InlineData("F_List_SJ", "石基", "921T9G2", "921T9G2")]
         public void ImportMakesDocumentsAndShowsUnknownGoods(string menu, string cls, string goods, string barPrefix)
         {
             Form list = Ui.Open(menu);
@@ -223,11 +275,11 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
 
         #region helpers
         // 新建 on the list, then category, goods (picked through the screen's pickers) and label count; 保存. The new document's code.
-        static string NewGoodsDoc(Form list, string cls, string goods, int qty)
+        static string NewGoodsDoc(Form list, string cls, string goods, int qty, string column = "c_Code")
         {
             Form set = Opened(() => Ui.Click(list, "新建"));
             if (cls != null) Pick(set, "ctClass", Choose("c_Name", cls, false));
-            Pick(set, "ctGoods", Choose("c_Code", goods));
+            Pick(set, "ctGoods", Choose(column, goods));
             Set(set, "txtQty", qty);
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
