@@ -88,11 +88,17 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Empty(Rows(list).Rows);
         }
 
-        // Lowering the label count of an unprinted document replaces its barcodes by a new full set; 复制 makes a new document.
+        // A new document without goods is not saved nor printed; lowering the label count of an unprinted document
+        // replaces its barcodes by a new full set; 复制 makes a new document.
         [Fact]
-        public void Bqdy_FewerLabelsAndCopy()
+        public void Bqdy_NoGoodsFewerLabelsAndCopy()
         {
             Form list = Ui.Open("F_List_BQDY");
+            Form empty = Opened(() => Ui.Click(list, "新建"));
+            Ui.Click(empty, "保存");
+            Ui.Click(empty, "打印");
+            Assert.Equal(new[] { "请选择存货!", "错误：单据未保存！" }, Ui.Messages);
+            Assert.Equal("", Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)empty).BillNo));
             string code = NewGoodsDoc(list, "台盆", "T9G002", 3);
             string[] before = Bars(code);
             Filter(list, code);
