@@ -354,7 +354,7 @@ ORDER BY d_Date DESC
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
             List<DataRow> list = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (list == null || list.Count == 0) return;
+            if (list == null || list.Count == 0 || !rbTM.Checked) return;
 
             DataSet ds0 = new DataSet();
             DataTable dt0 = new DataTable();
@@ -478,7 +478,7 @@ ORDER BY d_Date DESC
             {
                 if (saveEcxel.FileName.Trim().Length > 0)
                 {
-                    int length = saveEcxel.FileName.LastIndexOf("\\") + 1;
+                    int length = saveEcxel.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (length < 0)
                     {
                         MessageBox.Show("路径错误。");
