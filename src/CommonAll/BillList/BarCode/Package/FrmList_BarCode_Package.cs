@@ -461,7 +461,7 @@ ELSE '已打印' END IN ({4})
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
             List<DataRow> ListGrid = CommonAll.GridTools.BizCommon.GetSelectRowList(this.grdList);
-            if (ListGrid == null || ListGrid.Count == 0) return;
+            if (ListGrid == null || ListGrid.Count == 0 || !this.DataSource.Columns.Contains("ID")) return;
 
             DataSet dsData = new DataSet();
             DataTable dtData = new DataTable();
