@@ -123,6 +123,48 @@ namespace Model.Tests
 
         #endregion
 
+        #region F_List_Package 打包
+
+        [Fact]
+        public void Packing_ListsPackagesAndGoods_VoidsChosen()
+        {
+            Ui.Exec("DELETE FROM T_Package_Main WHERE c_Code LIKE 't11P%'; DELETE FROM T_Package_Detail WHERE c_PCode LIKE 't11P%'");
+            Ui.Exec("INSERT INTO T_Package_Main(c_Code,CreateDate,BillStatus,c_CreateMan,c_BarCode_Package) VALUES"
+                + "('t11P1',NOW(),'新建','打包员','X-T11-0001'),('t11P2',NOW(),'新建','打包员','X-T11-0002')");
+            Ui.Exec("INSERT INTO T_Package_Detail(c_PCode,c_GoodsName,c_BarCode_Goods) VALUES"
+                + "('t11P1','座便器A','T11G-0001'),('t11P1','座便器A','T11G-0002'),('t11P2','台盆B','T11G-0003')");
+            Form list = Ui.Open("F_List_Package");
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            Set(list, "txtBarCode_Package", "X-T11-");
+            Ui.Click(list, "刷新");
+            Assert.Equal(new[] { "t11P1:2", "t11P2:1" }, Rows(g, "c_Code", "i_Qty"));
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
+            Set(list, "txtBarCode_Goods", "T11G-0002");
+            Ui.Click(list, "刷新");
+            Assert.Equal(new[] { "X-T11-0001:T11G-0002" }, Rows(g, "c_BarCode_Package", "c_BarCode_Goods"));
+            Set(list, "txtBarCode_Goods", "");
+            Ui.Click(list, "刷新");
+            Assert.Equal(3, Ui.Run(() => g.Rows.Count));
+            Ui.Run(() => { foreach (DataGridViewRow r in g.Rows) r.Cells["IsSelect"].Value = true; });
+            Ui.Click(list, "作废");
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(0, Ui.Run(() => g.Rows.Count));
+            Assert.Equal("作废,作废", Ui.Sql("SELECT GROUP_CONCAT(BillStatus ORDER BY c_Code) FROM T_Package_Main WHERE c_Code LIKE 't11P%'").Rows[0][0]);
+            // a voided package is refused
+            Ui.Run(() => Ui.Find<CheckBox>(list, "chk作废").Checked = true);
+            Ui.Click(list, "刷新");
+            Ui.Run(() => g.Rows[0].Cells["IsSelect"].Value = true);
+            Ui.Click(list, "作废");
+            Assert.Equal(new[] { "错误：单据t11P1已作废!" }, Ui.Messages);
+        }
+
+        static string[] Rows(DataGridView g, string a, string b)
+        {
+            return Ui.Run(() => g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[a].Value + ":" + r.Cells[b].Value).ToArray());
+        }
+
+        #endregion
+
         #region helpers
 
         static Form Newest(string typeName)
