@@ -174,7 +174,7 @@ ORDER BY c_Name1
                 }
                 else
                 {
-                    int index = saveFileDialog1.FileName.LastIndexOf("\\") + 1;
+                    int index = saveFileDialog1.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
                     if (index < 0)
                     {
                         MessageBox.Show("路径错误。");
