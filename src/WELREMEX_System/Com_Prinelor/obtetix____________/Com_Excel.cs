@@ -301,16 +301,16 @@ namespace Model
                 if (workBook != null)
                 {
                     workBook.Close(false, Nothing, Nothing);
-                    Marshal.ReleaseComObject(workBook);
+                    if (Marshal.IsComObject(workBook)) Marshal.ReleaseComObject(workBook);
                 }
                 if (sheets != null)
                 {
-                    Marshal.ReleaseComObject(sheets);
+                    if (Marshal.IsComObject(sheets)) Marshal.ReleaseComObject(sheets);
                 }
                 workBook = null;
                 objExcel.Workbooks.Close();
                 objExcel.Quit();
-                Marshal.ReleaseComObject(objExcel);
+                if (Marshal.IsComObject(objExcel)) Marshal.ReleaseComObject(objExcel);
                 objExcel = null;
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
