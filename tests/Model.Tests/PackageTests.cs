@@ -165,7 +165,120 @@ namespace Model.Tests
 
         #endregion
 
+        #region F_List_Bz 包装档案
+
+        [Fact]
+        public void Packaging_TemplateImportListPrint()
+        {
+            Ui.Exec("DELETE FROM B_Info_Bz WHERE c_Code LIKE 't11bz%'");
+            Form list = Ui.Open("F_List_Bz");
+            string path = Path.GetFullPath("t11-包装档案导入模板.xlsx");
+            File.Delete(path);
+            Ui.OnDialog(FileDialog(path));
+            Ui.Click(list, "导入模板下载");
+            using (var wb = new ClosedXML.Excel.XLWorkbook(path))
+            {
+                var ws = wb.Worksheet("包装档案导入");
+                Assert.Equal("编码", ws.Cell(1, 1).GetString());
+                ws.Cell(2, 1).Value = "t11bz1"; ws.Cell(2, 2).Value = "T11纸箱甲"; ws.Cell(2, 3).Value = "外箱"; ws.Cell(2, 4).Value = "600*400";
+                ws.Cell(3, 1).Value = "t11bz2"; ws.Cell(3, 2).Value = "T11纸箱乙"; ws.Cell(3, 3).Value = "内箱"; ws.Cell(3, 4).Value = "300*200";
+                wb.Save();
+            }
+            Ui.OnDialog(FileDialog(path));
+            Ui.Click(list, "导入");
+            Assert.Equal(new[] { "导入成功！" }, Ui.Messages);
+
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            Set(list, "txtName1", "T11纸箱");
+            Ui.Click(list, "刷新");
+            Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Rows(g, "c_Code", "c_CreateMan").OrderBy(x => x));
+            Ui.Click(list, "全选");
+            Ui.OnDialog(f => { Ui.All<NumericUpDown>(f).First().Value = 2; Ui.All<Button>(f).First(b => b.DialogResult == DialogResult.OK).PerformClick(); });
+            string printed = Printed(() => Ui.Click(list, "打印"));
+            Assert.Equal(4, Count(printed, "Grid++Report template: bz\n"));
+            Assert.Equal(2, Count(printed, "c_name1 = T11纸箱甲\nc_name2 = 外箱\nc_model = 600*400\n"));
+            Assert.Equal(2, Count(printed, "c_name1 = T11纸箱乙\n"));
+        }
+
+        [Fact]
+        public void Packaging_NewEditAndRefusedImports()
+        {
+            Ui.Exec("DELETE FROM B_Info_Bz WHERE c_Code LIKE 't11bz%'");
+            Form list = Ui.Open("F_List_Bz");
+            Ui.OnDialog(f =>
+            {
+                Set(f, "txtName1", "T11纸箱丙");
+                Nested(() => Ui.Click(f, "保存"));          // no code: refused
+                Set(f, "txtCode", "t11bz3");
+                Nested(() => Ui.Click(f, "保存"));
+                f.Close();
+            });
+            Ui.Click(list, "新建");
+            Assert.Equal(new[] { "编码未填写!" }, Ui.Messages);
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            Set(list, "txtName1", "T11纸箱丙");
+            Ui.Click(list, "刷新");
+            Assert.Equal(new[] { "t11bz3:正常" }, Rows(g, "c_Code", "c_Status"));
+            bool codeLocked = false;
+            Ui.OnDialog(f =>
+            {
+                codeLocked = Ui.Find<CtData>(f, "txtCode").CtReadOnly;
+                Set(f, "ctData_Txt1", "改后名称2");
+                Set(f, "ctStatus", "停用");
+                Nested(() => Ui.Click(f, "保存"));
+                f.Close();
+            });
+            Ui.Click(list, "修改");
+            Assert.True(codeLocked);
+            Assert.Equal("改后名称2,停用", Ui.Sql("SELECT CONCAT(c_Name2,',',c_Status) FROM B_Info_Bz WHERE c_Code='t11bz3'").Rows[0][0]);
+            Ui.Click(list, "刷新");
+            Assert.Equal(0, Ui.Run(() => g.Rows.Count));      // 停用 is not listed by default
+
+            // a row without 编码 refuses the whole sheet; a cancelled file choice imports nothing
+            string path = Path.GetFullPath("t11-bz-bad.xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("包装档案导入");
+                string[] head = { "编码", "名称1", "名称2", "规格", "备注" };
+                for (int i = 0; i < 5; i++) ws.Cell(1, i + 1).Value = head[i];
+                ws.Cell(2, 1).Value = "t11bz4"; ws.Cell(2, 2).Value = "T11纸箱丁";
+                ws.Cell(3, 2).Value = "T11无编码";
+                wb.SaveAs(path);
+            }
+            Ui.OnDialog(FileDialog(path));
+            Ui.Click(list, "导入");
+            Ui.Click(list, "导入");
+            Assert.Equal(new[] { "编码未填写!", "错误：第2行没有编码!", "数据导入失败!" }, Ui.Messages);
+            Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM B_Info_Bz WHERE c_Code='t11bz4'").Rows[0][0].ToString());
+        }
+
+        static Action<Form> FileDialog(string path)
+        {
+            return f =>
+            {
+                Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        #endregion
+
         #region helpers
+
+        /// <summary>Runs a inside a dialog handler (while Ui's timer waits on it), recording and answering its message boxes.</summary>
+        static void Nested(Action a)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && x.GetType().FullName.Contains("MessageBox"));
+                if (f == null) return;
+                Ui.Messages.Add(f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f).ToString());
+                f.DialogResult = DialogResult.OK;
+            };
+            t.Start();
+            try { a(); } finally { t.Dispose(); }
+        }
 
         static Form Newest(string typeName)
         {
