@@ -235,7 +235,7 @@ LEFT JOIN V_UF_Goods AS G WITH(NOLOCK) ON B.c_GoodsCodeUF = G.cInvCode
 WHERE A.BillStatus = '新建'
 AND DATEDIFF(DAY,'{0}',A.CreateDate)>=0
 AND DATEDIFF(DAY,A.CreateDate,'{1}')>=0
-AND ('{2}' = ''  OR B.c_BarCode LIKE '%{2}%')
+AND ('{3}' = ''  OR B.c_BarCode LIKE '%{3}%')
 AND ('{4}' = '' OR F.c_GoodsName LIKE '%{4}%')
 AND ('{5}' = '' OR A.c_Code LIKE '%{5}%')
 
