@@ -191,7 +191,7 @@ namespace Model.Tests
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Set(list, "txtName1", "T11纸箱");
             Ui.Click(list, "刷新");
-            Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Rows(g, "c_Code", "c_CreateMan").OrderBy(x => x));
+            Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Rows(g, "c_Code", "c_CreateMan").OrderBy(x => x, StringComparer.Ordinal));
             Ui.Click(list, "全选");
             Ui.OnDialog(f => { Ui.All<NumericUpDown>(f).First().Value = 2; Ui.All<Button>(f).First(b => b.DialogResult == DialogResult.OK).PerformClick(); });
             string printed = Printed(() => Ui.Click(list, "打印"));
@@ -259,6 +259,112 @@ namespace Model.Tests
                 Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
                 Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
+        }
+
+        #endregion
+
+        #region F_List_PD 盘点
+
+        /// <summary>Goods labels T11B-0001..4 (article T11G01), package X-T11K-1 holding 0001 and 0002, U8 goods T11UF01.</summary>
+        static void GoodsAndPackage()
+        {
+            Ui.Exec("DELETE FROM T_BarCode_Goods_Main WHERE c_Code='t11GM1'; DELETE FROM T_BarCode_Goods_Detail WHERE c_PCode='t11GM1'");
+            Ui.Exec("INSERT INTO T_BarCode_Goods_Main(c_Code,c_GoodsCode,c_GoodsName,c_YSName,c_CSJName,c_PZ,i_MJ,c_CC,c_Memo) VALUES('t11GM1','T11G01','T11座便器','白色','300','标配',0.5,'700*400','盘点测试')");
+            Ui.Exec("INSERT INTO T_BarCode_Goods_Detail(c_PCode,c_BarCode_Goods) VALUES('t11GM1','T11B-0001'),('t11GM1','T11B-0002'),('t11GM1','T11B-0003'),('t11GM1','T11B-0004')");
+            Ui.Exec("DELETE FROM V_UF_Goods WHERE cInvCode='T11UF01'; INSERT INTO V_UF_Goods VALUES('T11UF01','U8座便器')");
+            Ui.Exec("DELETE FROM T_Package_Main WHERE c_Code='t11K1'; DELETE FROM T_Package_Detail WHERE c_PCode='t11K1'");
+            Ui.Exec("INSERT INTO T_Package_Main(c_Code,BillStatus,c_BarCode_Package) VALUES('t11K1','新建','X-T11K-1')");
+            Ui.Exec("INSERT INTO T_Package_Detail(c_PCode,c_GoodsName,c_BarCode_Goods,c_GoodsCodeUF) VALUES('t11K1','T11座便器','T11B-0001','T11UF01'),('t11K1','T11座便器','T11B-0002','T11UF01')");
+        }
+
+        static Form StockCountList()
+        {
+            GoodsAndPackage();
+            Ui.Exec("DELETE FROM T_PD_Main WHERE c_Code LIKE 't11PD%'; DELETE FROM T_PD_Detail WHERE c_PCode LIKE 't11PD%'");
+            Ui.Exec("INSERT INTO T_PD_Main(c_Code,CreateDate,c_CreateMan,BillStatus) VALUES('t11PD1',NOW(),'盘点员','新建'),('t11PD2',NOW(),'盘点员','新建')");
+            Ui.Exec("INSERT INTO T_PD_Detail(c_PCode,c_GoodsCode,c_BarCode,c_GoodsCodeUF,i_Qty) VALUES('t11PD1','','X-T11K-1','',1),('t11PD1','T11G01','T11B-0003','T11UF01',1)"
+                + ",('t11PD1','T11G01','T11B-0001','T11UF01',1),('t11PD2','','X-T11K-1','',1)");
+            Form list = Ui.Open("F_List_PD");
+            Set(list, "txtCode", "t11PD");
+            return list;
+        }
+
+        [Fact]
+        public void StockCount_DocumentsDetailsDuplicatesSummaries()
+        {
+            Form list = StockCountList();
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            View(list, "rbDJ");
+            Assert.Equal(new[] { "t11PD1:2.00:1.00", "t11PD2::1.00" }, Values(g, "c_Code", "i_Qty_CH", "i_Qty_BZ"));
+            // the package is opened into its goods, with label and U8 attributes
+            View(list, "rbTM");
+            Assert.Equal(new[] { "t11PD1:T11B-0001:", "t11PD1:T11B-0001:X-T11K-1", "t11PD1:T11B-0002:X-T11K-1", "t11PD1:T11B-0003:",
+                "t11PD2:T11B-0001:X-T11K-1", "t11PD2:T11B-0002:X-T11K-1" }, Values(g, "c_Code", "c_BarCode_Goods", "c_BarCode_Package").OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal("U8座便器,白色,300,标配,700*400,盘点测试", Ui.Run(() => string.Join(",", new[] { "c_GoodsNameUF", "c_YSName", "c_CSJName", "c_PZ", "c_CC", "c_Memo" }.Select(c => g.Rows[0].Cells[c].Value))));
+            Set(list, "txtBarCode_Goods", "T11B-0003");
+            View(list, "rbTM");
+            Assert.Equal(new[] { "t11PD1:T11B-0003" }, Values(g, "c_Code", "c_BarCode_Goods"));
+            Set(list, "txtBarCode_Goods", "");
+            View(list, "rbCF");
+            Assert.Equal(new[] { "包装条码重复:T11B-0001", "包装条码重复:T11B-0001", "包装条码重复:T11B-0002", "包装条码重复:T11B-0002",
+                "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0002", "存货条码重复:T11B-0002" },
+                Values(g, "c_Res", "c_BarCode_Goods").OrderBy(x => x, StringComparer.Ordinal));
+            View(list, "rbHZ1");
+            Assert.Equal(new[] { "T11G01:T11UF01:白色:6.00" }, Values(g, "c_GoodsCode", "c_GoodsCodeUF", "c_YSName", "i_Qty"));
+            View(list, "rbHZ2");
+            Assert.Equal(new[] { "T11G01:U8座便器:6.00" }, Values(g, "c_GoodsCode", "c_GoodsNameUF", "i_Qty"));
+        }
+
+        [Fact]
+        public void StockCount_VoidAndDeleteLines()
+        {
+            Form list = StockCountList();
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            View(list, "rbHZ1");
+            Ui.Click(list, "作废整单");
+            Ui.Click(list, "删除单行");
+            View(list, "rbDJ");
+            Ui.Click(list, "删除单行");
+            Assert.Equal(new[] { "请选择 单据，明细，重复！", "请选择 明细，重复！", "请选择 明细，重复！" }, Ui.Messages);
+            // 明细: the loose line T11B-0003 deleted; a "No" keeps the rows
+            View(list, "rbTM");
+            Tick(g, "c_BarCode_Goods", "T11B-0003");
+            Ui.Answer = DialogResult.No;
+            try { Ui.Click(list, "删除单行"); } finally { Ui.Answer = DialogResult.Yes; }
+            Assert.Equal(6, Ui.Run(() => g.Rows.Count));
+            Tick(g, "c_BarCode_Goods", "T11B-0003");
+            Ui.Click(list, "删除单行");
+            Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM T_PD_Detail WHERE c_BarCode='T11B-0003' AND c_PCode='t11PD1'").Rows[0][0].ToString());
+            Assert.Equal(5, Ui.Run(() => g.Rows.Count));
+            // 重复: the whole document t11PD2 voided
+            View(list, "rbCF");
+            Tick(g, "c_Code", "t11PD2");
+            Ui.Click(list, "作废整单");
+            Assert.Equal("作废,新建", Ui.Sql("SELECT GROUP_CONCAT(BillStatus ORDER BY c_Code DESC) FROM T_PD_Main WHERE c_Code LIKE 't11PD%'").Rows[0][0]);
+            View(list, "rbDJ");
+            Assert.Equal(new[] { "t11PD1" }, Values(g, "c_Code"));
+        }
+
+        static void View(Form list, string radio)
+        {
+            Ui.Run(() => Ui.Find<RadioButton>(list, radio).Checked = true);
+            Ui.Click(list, "刷新");
+        }
+
+        static string[] Values(DataGridView g, params string[] columns)
+        {
+            return Ui.Run(() => ((DataView)g.DataSource).Cast<DataRowView>().Select(r => string.Join(":", columns.Select(c => r[c].ToString()))).ToArray());
+        }
+
+        /// <summary>Ticks the rows whose column holds the value.</summary>
+        static void Tick(DataGridView g, string column, string value)
+        {
+            Ui.Run(() => { foreach (DataGridViewRow r in g.Rows) if (value.Equals(r.Cells[column].Value.ToString())) r.Cells["IsSelect"].Value = true; });
+        }
+
+        static string Dump(DataGridView g)
+        {
+            return Ui.Run(() => string.Join("\n", ((DataView)g.DataSource).Cast<DataRowView>().Select(r => string.Join(",", r.Row.ItemArray.Select(x => x.ToString())))));
         }
 
         #endregion
