@@ -552,7 +552,7 @@ DROP TABLE #T1
             string strSql = "";
             foreach (string id in IDs)
             {
-                strSql = "DELETE FROM T_PD_Detail WHERE ID = {0}";
+                strSql = "DELETE FROM T_APP_PD_Details WHERE ID = {0}";
                 strSql = string.Format(strSql, id);
                 CommonAll.DataDB.BizCommon.SQLSearchNo(strSql);
             }
