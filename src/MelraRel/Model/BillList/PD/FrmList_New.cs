@@ -502,7 +502,7 @@ DROP TABLE #T1
             if (CommonAll.CommonFun.BizMessage.ShowQuestion("确定作废整张单据？") == false)
                 return;
             List<DataRow> drs = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (drs == null || drs.Count == 0)
+            if (drs == null || drs.Count == 0 || !DataSource.Columns.Contains("c_Code"))
                 return;
             List<string> IDs = new List<string>();
             foreach (DataRow dr in drs)
@@ -539,7 +539,7 @@ DROP TABLE #T1
             if (CommonAll.CommonFun.BizMessage.ShowQuestion("确定删除选中行？") == false)
                 return;
             List<DataRow> drs = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (drs == null || drs.Count == 0)
+            if (drs == null || drs.Count == 0 || !DataSource.Columns.Contains("ID"))
                 return;
             List<string> IDs = new List<string>();
             foreach (DataRow dr in drs)
