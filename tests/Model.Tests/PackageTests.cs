@@ -17,10 +17,16 @@ namespace Model.Tests
         public void PackageLabels_NewSavePrintVoid()
         {
             Ui.Exec("DELETE FROM V_Info_Sup WHERE c_Code='t11sup'; INSERT INTO V_Info_Sup VALUES('t11sup','测试包装供应商')");
+            CommonAll.UserSys.UserInfo.UserData["i_BZ"] = 0;
             Form list = Ui.Open("F_List_BZDY");
             Ui.Click(list, "新建");
             Form set = Newest("FrmSet_BarCode_Package");
-            Ui.OnDialog(f => { PickRow(f, "c_Code", "t11sup"); Ui.Click(f, "确定"); });
+            Ui.OnDialog(f =>
+            {
+                DataGridView sup = Ui.Find<DataGridView>(f, "grdList");
+                sup.CurrentCell = sup.Rows.Cast<DataGridViewRow>().First(r => "t11sup".Equals(r.Cells["c_Code"].Value)).Cells["c_Code"];
+                Ui.Click(f, "确定");
+            });
             Ui.Run(() => ((CtData_Select)Ui.Find<CtData>(set, "ctSup")).Pick());
             Set(set, "txtQty", "3");
             Set(set, "txtMemo", "包装测试说明");
@@ -39,9 +45,13 @@ namespace Model.Tests
             Assert.Contains("Memo = 包装测试说明", printed);
             Ui.Run(() => set.Close());
 
-            // the list, barcode view: one chosen barcode printed again; then the document voided
-            Ui.Run(() => { Ui.Find<RadioButton>(list, "rbTM").Checked = true; Ui.Find<CheckBox>(list, "chk已打印").Checked = true; });
+            // the list: the document view has no barcodes to print; in the barcode view one chosen barcode printed again; then voided
+            Ui.Run(() => Ui.Find<CheckBox>(list, "chk已打印").Checked = true);
             Set(list, "txtCode", code);
+            Ui.Click(list, "刷新");
+            Ui.Click(list, "全选");
+            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Ui.Click(list, "刷新");
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Assert.Equal(3, Ui.Run(() => g.Rows.Count));
@@ -75,7 +85,11 @@ namespace Model.Tests
             Assert.Single(Bars(code));
             Assert.Empty(Ui.Messages);
 
-            Printed(() => Ui.Click(set, "打印"));
+            DataRow user = CommonAll.UserSys.UserInfo.UserData;
+            object bz = user["i_BZ"];
+            user["i_BZ"] = 3;                       // template BarCode_Package, one copy
+            try { Assert.Equal(1, Count(Printed(() => Ui.Click(set, "打印")), "Grid++Report template: BarCode_Package\n")); }
+            finally { user["i_BZ"] = bz; }
             Set(set, "txtQty", "3");
             Ui.Click(set, "保存");
             Assert.Equal("错误：已经打印，不能修改!", Ui.Messages.Last());
@@ -89,38 +103,11 @@ namespace Model.Tests
             Ui.Run(() => set.Close());
         }
 
-        [Fact]
-        public void PackageLabels_BarcodePrintNeedsTheBarcodeView_AndIBz3PrintsOnce()
-        {
-            Form list = Ui.Open("F_List_BZDY");
-            Ui.Click(list, "新建");
-            Form set = Newest("FrmSet_BarCode_Package");
-            Set(set, "txtQty", "1");
-            Ui.Click(set, "保存");
-            string code = BillNo(set);
-            Ui.Run(() => set.Close());
-            Set(list, "txtCode", code);
-            Ui.Click(list, "刷新");
-            Ui.Click(list, "全选");
-            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));   // document view: no barcode IDs
-            DataRow user = CommonAll.UserSys.UserInfo.UserData;
-            object bz = user["i_BZ"];
-            user["i_BZ"] = 3;
-            try
-            {
-                string printed = Printed(() => Ui.Click(list, "整单打印"));
-                Assert.Equal(1, Count(printed, "Grid++Report template: BarCode_Package\n"));
-            }
-            finally { user["i_BZ"] = bz; }
-            Assert.Equal("1", Ui.Sql("SELECT IsPrint FROM T_BarCode_Package_Main WHERE c_Code='" + code + "'").Rows[0][0].ToString());
-        }
-
         static string[] Bars(string code)
         {
             return Ui.Sql("SELECT c_BarCode_Package FROM T_BarCode_Package_Detail WHERE c_PCode='" + code + "' ORDER BY ID")
                 .Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToArray();
         }
-
         #endregion
 
         #region F_List_Package 打包
@@ -137,11 +124,11 @@ namespace Model.Tests
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Set(list, "txtBarCode_Package", "X-T11-");
             Ui.Click(list, "刷新");
-            Assert.Equal(new[] { "t11P1:2", "t11P2:1" }, Rows(g, "c_Code", "i_Qty"));
+            Assert.Equal(new[] { "t11P1:2", "t11P2:1" }, Values(g, "c_Code", "i_Qty"));
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Set(list, "txtBarCode_Goods", "T11G-0002");
             Ui.Click(list, "刷新");
-            Assert.Equal(new[] { "X-T11-0001:T11G-0002" }, Rows(g, "c_BarCode_Package", "c_BarCode_Goods"));
+            Assert.Equal(new[] { "X-T11-0001:T11G-0002" }, Values(g, "c_BarCode_Package", "c_BarCode_Goods"));
             Set(list, "txtBarCode_Goods", "");
             Ui.Click(list, "刷新");
             Assert.Equal(3, Ui.Run(() => g.Rows.Count));
@@ -157,12 +144,6 @@ namespace Model.Tests
             Ui.Click(list, "作废");
             Assert.Equal(new[] { "错误：单据t11P1已作废!" }, Ui.Messages);
         }
-
-        static string[] Rows(DataGridView g, string a, string b)
-        {
-            return Ui.Run(() => g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[a].Value + ":" + r.Cells[b].Value).ToArray());
-        }
-
         #endregion
 
         #region F_List_Bz 包装档案
@@ -177,13 +158,8 @@ namespace Model.Tests
             Ui.OnDialog(FileDialog(path));
             Ui.Click(list, "导入模板下载");
             using (var wb = new ClosedXML.Excel.XLWorkbook(path))
-            {
-                var ws = wb.Worksheet("包装档案导入");
-                Assert.Equal("编码", ws.Cell(1, 1).GetString());
-                ws.Cell(2, 1).Value = "t11bz1"; ws.Cell(2, 2).Value = "T11纸箱甲"; ws.Cell(2, 3).Value = "外箱"; ws.Cell(2, 4).Value = "600*400";
-                ws.Cell(3, 1).Value = "t11bz2"; ws.Cell(3, 2).Value = "T11纸箱乙"; ws.Cell(3, 3).Value = "内箱"; ws.Cell(3, 4).Value = "300*200";
-                wb.Save();
-            }
+                Assert.Equal("编码", wb.Worksheet("包装档案导入").Cell(1, 1).GetString());
+            path = Sheet("t11bz1|T11纸箱甲|外箱|600*400", "t11bz2|T11纸箱乙|内箱|300*200");
             Ui.OnDialog(FileDialog(path));
             Ui.Click(list, "导入");
             Assert.Equal(new[] { "导入成功！" }, Ui.Messages);
@@ -191,7 +167,7 @@ namespace Model.Tests
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Set(list, "txtName1", "T11纸箱");
             Ui.Click(list, "刷新");
-            Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Rows(g, "c_Code", "c_CreateMan").OrderBy(x => x, StringComparer.Ordinal));
+            Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Values(g, "c_Code", "c_CreateMan").OrderBy(x => x, StringComparer.Ordinal));
             Ui.Click(list, "全选");
             Ui.OnDialog(f => { Ui.All<NumericUpDown>(f).First().Value = 2; Ui.All<Button>(f).First(b => b.DialogResult == DialogResult.OK).PerformClick(); });
             string printed = Printed(() => Ui.Click(list, "打印"));
@@ -218,7 +194,7 @@ namespace Model.Tests
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Set(list, "txtName1", "T11纸箱丙");
             Ui.Click(list, "刷新");
-            Assert.Equal(new[] { "t11bz3:正常" }, Rows(g, "c_Code", "c_Status"));
+            Assert.Equal(new[] { "t11bz3:正常" }, Values(g, "c_Code", "c_Status"));
             bool codeLocked = false;
             Ui.OnDialog(f =>
             {
@@ -235,21 +211,28 @@ namespace Model.Tests
             Assert.Equal(0, Ui.Run(() => g.Rows.Count));      // 停用 is not listed by default
 
             // a row without 编码 refuses the whole sheet; a cancelled file choice imports nothing
-            string path = Path.GetFullPath("t11-bz-bad.xlsx");
-            using (var wb = new ClosedXML.Excel.XLWorkbook())
-            {
-                var ws = wb.AddWorksheet("包装档案导入");
-                string[] head = { "编码", "名称1", "名称2", "规格", "备注" };
-                for (int i = 0; i < 5; i++) ws.Cell(1, i + 1).Value = head[i];
-                ws.Cell(2, 1).Value = "t11bz4"; ws.Cell(2, 2).Value = "T11纸箱丁";
-                ws.Cell(3, 2).Value = "T11无编码";
-                wb.SaveAs(path);
-            }
+            string path = Sheet("t11bz4|T11纸箱丁", "|T11无编码");
             Ui.OnDialog(FileDialog(path));
             Ui.Click(list, "导入");
             Ui.Click(list, "导入");
             Assert.Equal(new[] { "编码未填写!", "错误：第2行没有编码!", "数据导入失败!" }, Ui.Messages);
             Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM B_Info_Bz WHERE c_Code='t11bz4'").Rows[0][0].ToString());
+        }
+
+        /// <summary>An import sheet 包装档案导入 with the template's columns, one row per "编码|名称1|名称2|规格".</summary>
+        static string Sheet(params string[] rows)
+        {
+            string path = Path.GetFullPath("t11-包装档案.xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("包装档案导入");
+                string[] head = { "编码", "名称1", "名称2", "规格", "备注" };
+                for (int c = 0; c < 5; c++) ws.Cell(1, c + 1).Value = head[c];
+                for (int r = 0; r < rows.Length; r++)
+                    foreach (var v in rows[r].Split('|').Select((x, c) => new { x, c })) ws.Cell(r + 2, v.c + 1).Value = v.x;
+                wb.SaveAs(path);
+            }
+            return path;
         }
 
         static Action<Form> FileDialog(string path)
@@ -260,7 +243,6 @@ namespace Model.Tests
                 Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
         }
-
         #endregion
 
         #region F_List_PD 盘点
@@ -344,6 +326,78 @@ namespace Model.Tests
             View(list, "rbDJ");
             Assert.Equal(new[] { "t11PD1" }, Values(g, "c_Code"));
         }
+        #endregion
+
+        #region F_List_PD_New 盘点(安卓)
+
+        /// <summary>App counts by t11pda (department T11D): t11AP1 审核 (package X-T11K-1 opened, loose T11B-0003), t11AP2 新建; t11AP3 by a user without department.</summary>
+        static Form AppStockCountList()
+        {
+            GoodsAndPackage();
+            Ui.Exec("DELETE FROM B_SysUser WHERE c_Code IN ('t11pda','t11pdb'); INSERT INTO B_SysUser(c_Code,c_Name,c_DepCode) VALUES('t11pda','T11盘点员','T11D'),('t11pdb','T11无部门',NULL)");
+            Ui.Exec("DELETE FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code LIKE 't11AP%'; DELETE FROM T_APP_PD_Detail WHERE c_PCode LIKE 't11AP%'; DELETE FROM T_APP_PD_Details WHERE c_PCode LIKE 't11AP%'");
+            Ui.Exec("INSERT INTO ZENLEREN_DDXT.T_APP_PD_Main(c_Code,CreateDate,c_CreateMan,c_JXS,BillStatus) VALUES"
+                + "('t11AP1',NOW(),'t11pda','T11经销商','审核'),('t11AP2',NOW(),'t11pda','T11经销商','新建'),('t11AP3',NOW(),'t11pdb','T11经销商','审核')");
+            Ui.Exec("INSERT INTO T_APP_PD_Detail(c_PCode,c_BarCode) VALUES('t11AP1','X-T11K-1'),('t11AP1','T11B-0003'),('t11AP2','T11B-0003'),('t11AP3','T11B-0004'),('t11AP3','T11B-0004')");
+            Ui.Exec("INSERT INTO T_APP_PD_Details(c_PCode,c_GoodsCode,c_GoodsName,c_ProCode,c_FB,c_BarCode,c_BarCode_P) VALUES"
+                + "('t11AP1','T11G01','T11座便器','P1','','T11B-0001','X-T11K-1'),('t11AP1','T11G01','T11座便器','P1','','T11B-0002','X-T11K-1')"
+                + ",('t11AP1','T11G01','T11座便器','P1','非标','T11B-0003',''),('t11AP2','T11G01','T11座便器','','','T11B-0003',''),('t11AP3','T11G01','T11座便器','','','T11B-0004','')");
+            Form list = Ui.Open("F_List_PD_New");
+            Set(list, "txtCode", "t11AP");
+            return list;
+        }
+
+        [Fact]
+        public void AppStockCount_ViewsOfTheUsersOffices()
+        {
+            Form list = AppStockCountList();
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            View(list, "rbDJ");                                    // 审核 only, by default
+            Assert.Equal(new[] { "t11AP1:T11盘点员:T11经销商:1:1" }, Values(g, "c_Code", "c_Name", "c_JXS", "i_Qty_CH", "i_Qty_BZ"));
+            Ui.Run(() => Ui.Find<CheckBox>(list, "chk新建").Checked = true);
+            View(list, "rbDJ");
+            Assert.Equal(new[] { "t11AP1", "t11AP2" }, Values(g, "c_Code").OrderBy(x => x, StringComparer.Ordinal));
+            View(list, "rbTM");
+            Assert.Equal(new[] { "t11AP1:T11B-0001:X-T11K-1", "t11AP1:T11B-0002:X-T11K-1", "t11AP1:T11B-0003:", "t11AP2:T11B-0003:" },
+                Values(g, "c_Code", "c_BarCode_Goods", "c_BarCode_Package").OrderBy(x => x, StringComparer.Ordinal));
+            View(list, "rbCF");
+            Assert.Contains("T11B-0003", Values(g, "c_BarCode"));
+            Assert.DoesNotContain("T11B-0004", Values(g, "c_BarCode"));  // its creator has no office the user may see
+            View(list, "rbHZ1");
+            Assert.Equal(new[] { "T11G01:4:白色:700*400" }, Values(g, "c_GoodsCode", "i_Qty", "c_YSName", "c_CC"));
+            View(list, "rbHZ2");
+            Assert.Equal(new[] { "T11G01:T11座便器:4" }, Values(g, "c_GoodsCode", "c_GoodsName", "i_Qty"));
+        }
+
+        [Fact]
+        public void AppStockCount_DeleteLineAndVoidThroughTheAppDatabase()
+        {
+            Form list = AppStockCountList();
+            DataGridView g = Ui.Find<DataGridView>(list, "grdList");
+            Ui.Run(() => Ui.Find<CheckBox>(list, "chk新建").Checked = true);
+            View(list, "rbTM");
+            Tick(g, "c_BarCode_Goods", "T11B-0002");
+            Ui.Click(list, "删除单行");
+            Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM T_APP_PD_Details WHERE c_PCode='t11AP1' AND c_BarCode='T11B-0002'").Rows[0][0].ToString());
+            Assert.Equal(3, Ui.Run(() => g.Rows.Count));
+            // the duplicates view has no document or line to act on
+            View(list, "rbCF");
+            Tick(g, "c_BarCode", "T11B-0003");
+            Ui.Click(list, "作废整单");
+            Ui.Click(list, "删除单行");
+            Assert.Equal("4", Ui.Sql("SELECT COUNT(*) FROM T_APP_PD_Details WHERE c_PCode LIKE 't11AP%'").Rows[0][0].ToString());
+            // an audited document is stepped back twice, a new one once: both void
+            View(list, "rbDJ");
+            Tick(g, "c_Code", "t11AP1");
+            Tick(g, "c_Code", "t11AP2");
+            Ui.Click(list, "作废整单");
+            Assert.Equal(new[] { "确定删除选中行？", "确定作废整张单据？", "确定删除选中行？", "确定作废整张单据？" }, Ui.Messages);
+            Assert.Equal("t11AP1作废,t11AP2作废,t11AP3审核", Ui.Sql("SELECT GROUP_CONCAT(c_Code,BillStatus ORDER BY c_Code) FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code LIKE 't11AP%'").Rows[0][0]);
+            Assert.Equal(0, Ui.Run(() => g.Rows.Count));
+        }
+        #endregion
+
+        #region helpers
 
         static void View(Form list, string radio)
         {
@@ -361,15 +415,6 @@ namespace Model.Tests
         {
             Ui.Run(() => { foreach (DataGridViewRow r in g.Rows) if (value.Equals(r.Cells[column].Value.ToString())) r.Cells["IsSelect"].Value = true; });
         }
-
-        static string Dump(DataGridView g)
-        {
-            return Ui.Run(() => string.Join("\n", ((DataView)g.DataSource).Cast<DataRowView>().Select(r => string.Join(",", r.Row.ItemArray.Select(x => x.ToString())))));
-        }
-
-        #endregion
-
-        #region helpers
 
         /// <summary>Runs a inside a dialog handler (while Ui's timer waits on it), recording and answering its message boxes.</summary>
         static void Nested(Action a)
@@ -401,16 +446,6 @@ namespace Model.Tests
             Ui.Run(() => { Ui.Find<CtData>(owner, name).CtValue = value; });
         }
 
-        /// <summary>Makes the grid row whose column holds the value the current row.</summary>
-        static void PickRow(Control owner, string column, string value)
-        {
-            Ui.Run(() =>
-            {
-                DataGridView g = Ui.Find<DataGridView>(owner, "grdList");
-                g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => value.Equals(r.Cells[column].Value)).Cells[column];
-            });
-        }
-
         /// <summary>What the action printed (the print stand-in's text), "" when nothing.</summary>
         static string Printed(Action act)
         {
@@ -421,11 +456,8 @@ namespace Model.Tests
 
         static int Count(string text, string part)
         {
-            int n = 0;
-            for (int i = text.IndexOf(part); i >= 0; i = text.IndexOf(part, i + part.Length)) n++;
-            return n;
+            return (text.Length - text.Replace(part, "").Length) / part.Length;
         }
-
         #endregion
     }
 }
