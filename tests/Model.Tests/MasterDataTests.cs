@@ -15,11 +15,32 @@ namespace Model.Tests
             Ui.Run(() => { Ui.All<CtData>(owner).First(c => c.Name == name).CtValue = value; });
         }
 
-        /// <summary>Runs a inside a dialog handler; the first other dialog it opens goes to dialog.</summary>
+        /// <summary>
+        /// Runs a inside a dialog handler (on the UI thread, while Ui's own timer is busy): the message boxes it shows
+        /// are recorded and answered OK, the first other dialog it opens goes to dialog (later ones are cancelled).
+        /// </summary>
         private static void Nested(System.Action a, System.Action<Form> dialog = null)
         {
-            if (dialog != null) Ui.OnDialog(dialog);
-            a();
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += delegate
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.Modal && !before.Contains(x));
+                if (f == null) return;
+                if (f.GetType().FullName.Contains("MessageBox"))
+                {
+                    object text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
+                    Ui.Messages.Add((text ?? f.Text).ToString());
+                    f.DialogResult = DialogResult.OK;
+                    return;
+                }
+                before.Add(f);
+                System.Action<Form> d = dialog;
+                dialog = null;
+                if (d != null) d(f); else f.DialogResult = DialogResult.Cancel;
+            };
+            t.Start();
+            try { a(); } finally { t.Dispose(); }
         }
 
         private static string[] Column(Form list, string column)

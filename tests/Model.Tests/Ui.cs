@@ -22,7 +22,6 @@ namespace Model.Tests
         public static DialogResult Answer = DialogResult.Yes;
         static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
         static readonly object gate = new object();
-        static readonly HashSet<Form> handled = new HashSet<Form>();
 
         static void Start()
         {
@@ -48,21 +47,18 @@ namespace Model.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (f == Main || !f.Modal || !f.Visible || handled.Contains(f)) continue;
+                if (f == Main || !f.Modal || !f.Visible) continue;
                 if (f.GetType().FullName.Contains("MessageBox"))
                 {
                     object text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.GetValue(f);
                     lock (gate) Messages.Add((text ?? f.Text).ToString());
                     f.DialogResult = Answer;
                 }
-                else if (!handled.Contains(f))
+                else
                 {
                     Action<Form> h;
                     lock (gate) h = handlers.Count > 0 ? handlers.Dequeue() : null;
-                    if (h == null) { f.DialogResult = DialogResult.Cancel; return; }
-                    // run from the message loop, so that dialogs the handler opens are answered in turn
-                    handled.Add(f);
-                    Main.BeginInvoke(h, f);
+                    if (h != null) h(f); else f.DialogResult = DialogResult.Cancel;
                 }
                 return;
             }
