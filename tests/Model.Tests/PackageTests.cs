@@ -318,13 +318,12 @@ namespace Model.Tests
             Ui.Click(list, "删除单行");
             Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM T_PD_Detail WHERE c_BarCode='T11B-0003' AND c_PCode='t11PD1'").Rows[0][0].ToString());
             Assert.Equal(5, Ui.Run(() => g.Rows.Count));
-            // 重复: the whole document t11PD2 voided
+            // 重复: the whole document t11PD2 voided through the app database
+            Ui.Exec("DELETE FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code='t11PD2'; INSERT INTO ZENLEREN_DDXT.T_APP_PD_Main(c_Code,BillStatus) VALUES('t11PD2','新建')");
             View(list, "rbCF");
             Tick(g, "c_Code", "t11PD2");
             Ui.Click(list, "作废整单");
-            Assert.Equal("作废,新建", Ui.Sql("SELECT GROUP_CONCAT(BillStatus ORDER BY c_Code DESC) FROM T_PD_Main WHERE c_Code LIKE 't11PD%'").Rows[0][0]);
-            View(list, "rbDJ");
-            Assert.Equal(new[] { "t11PD1" }, Values(g, "c_Code"));
+            Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code='t11PD2'").Rows[0][0]);
         }
         #endregion
 

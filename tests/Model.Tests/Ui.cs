@@ -22,6 +22,7 @@ namespace Model.Tests
         public static DialogResult Answer = DialogResult.Yes;
         static readonly Queue<Action<Form>> handlers = new Queue<Action<Form>>();
         static readonly object gate = new object();
+        static readonly Dictionary<Form, int> seen = new Dictionary<Form, int>();
 
         static void Start()
         {
@@ -56,6 +57,13 @@ namespace Model.Tests
                 }
                 else
                 {
+                    // a dialog is handed on once it has stood for a while: Mono's file dialog reads its folder on
+                    // a thread of its own that must finish before the dialog can close
+                    int n;
+                    seen.TryGetValue(f, out n);
+                    seen[f] = ++n;
+                    if (n < 8) return;
+                    seen.Remove(f);
                     Action<Form> h;
                     lock (gate) h = handlers.Count > 0 ? handlers.Dequeue() : null;
                     if (h != null) h(f); else f.DialogResult = DialogResult.Cancel;
