@@ -6,7 +6,7 @@
 //   mysql=PORT        the maker's web service WebService_MySql.asmx (Model.MSql proxy): get_ds runs the caller's
 //                     MySQL query on the CRM database (connection string "CRM" of Servers.exe.config, or crm=...)
 //   pic=PORT:FOLDER   the picture folder behind FunCommon.dl_url: GET <name>.jpg serves it, PUT stores it
-// e.g. mono Servers.exe eai=8887:/tmp/eai uf=8888:/tmp/eai mysql=8889 pic=8890:/tmp/pic
+// e.g. mono Servers.exe eai=8887:eai-store uf=8888:eai-store mysql=8889 pic=8890:pictures
 // Web services speak SOAP 1.1 document/literal, namespace http://tempuri.org/, as wsdl.exe-made proxies do.
 using System;
 using System.Collections.Generic;
