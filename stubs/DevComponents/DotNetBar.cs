@@ -18,7 +18,6 @@ namespace DevComponents.DotNetBar
     public class ColorEx
     {
         public eColorSchemePart ColorSchemePart { get; set; }
-        public Color Color { get; set; }
     }
 
     /// <summary>The look of a panel or item; it only styles.</summary>
@@ -99,8 +98,8 @@ namespace DevComponents.DotNetBar.Controls
         public DevComponents.DotNetBar.ItemStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ItemStyle();
         public DevComponents.DotNetBar.eDotNetBarStyle Style { get; set; }
         public Size CheckSignSize { get; set; }
-        public object CheckValueChecked { get; set; } = "Y";
-        public object CheckValueUnchecked { get; set; } = "N";
+        object CheckValueChecked = "Y";
+        object CheckValueUnchecked = "N";
         public event CheckBoxXChangeEventHandler CheckedChangedEx;
 
         public object CheckValue
