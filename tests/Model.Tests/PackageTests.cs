@@ -318,12 +318,15 @@ namespace Model.Tests
             Ui.Click(list, "删除单行");
             Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM T_PD_Detail WHERE c_BarCode='T11B-0003' AND c_PCode='t11PD1'").Rows[0][0].ToString());
             Assert.Equal(5, Ui.Run(() => g.Rows.Count));
-            // 重复: the whole document t11PD2 voided through the app database
+            // 单据: both documents voided in T_PD_Main and gone from the list; the app's document of the same code is untouched
             Ui.Exec("DELETE FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code='t11PD2'; INSERT INTO ZENLEREN_DDXT.T_APP_PD_Main(c_Code,BillStatus) VALUES('t11PD2','新建')");
-            View(list, "rbCF");
+            View(list, "rbDJ");
+            Tick(g, "c_Code", "t11PD1");
             Tick(g, "c_Code", "t11PD2");
             Ui.Click(list, "作废整单");
-            Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code='t11PD2'").Rows[0][0]);
+            Assert.Equal("作废,作废", Ui.Sql("SELECT GROUP_CONCAT(BillStatus) FROM T_PD_Main WHERE c_Code LIKE 't11PD%'").Rows[0][0]);
+            Assert.Equal(0, Ui.Run(() => g.Rows.Count));
+            Assert.Equal("新建", Ui.Sql("SELECT BillStatus FROM ZENLEREN_DDXT.T_APP_PD_Main WHERE c_Code='t11PD2'").Rows[0][0]);
         }
         #endregion
 

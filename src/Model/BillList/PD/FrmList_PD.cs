@@ -806,7 +806,7 @@ DROP TABLE #T1
 
             foreach (string item in lstPD)
             {
-                BizCommon.Cancel(item);
+                CommonAll.DataDB.BizCommon.SQLSearchNo(BizString.SQLFormat("UPDATE T_PD_Main SET BillStatus = '作废' WHERE c_Code = '{0}'", item));
             }
 
             this.DataLoad();
