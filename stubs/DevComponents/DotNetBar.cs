@@ -110,12 +110,8 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnClick(EventArgs e)
         {
-            if (CheckBoxStyle == DevComponents.DotNetBar.eCheckBoxStyle.RadioButton)
-            {
-                if (!Checked) Checked = true;
-                base.OnClick(e);
-                return;
-            }
+            AutoCheck = CheckBoxStyle != DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;   // a radio-style box is ticked, not toggled
+            if (!AutoCheck) Checked = true;
             base.OnClick(e);
         }
 

@@ -88,7 +88,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Empty(Rows(list).Rows);
         }
 
-        // A new document without goods is not saved nor printed; lowering the label count of an unprinted document
+        // A new document without goods is not saved nor printed; 老国标 clicked on a 座便器 gives no 二级; lowering the label count of an unprinted document
         // replaces its barcodes by a new full set; 复制 makes a new document.
         [Fact]
         public void Bqdy_NoGoodsFewerLabelsAndCopy()
@@ -99,7 +99,8 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Ui.Click(empty, "打印");
             Assert.Equal(new[] { "请选择存货!", "错误：单据未保存！" }, Ui.Messages);
             Assert.Equal("", Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)empty).BillNo));
-            string code = NewGoodsDoc(list, "台盆", "T9G002", 3);
+            string code = NewGoodsDoc(list, "座便器", "T9G002", 3, box: "rb2");   // 老国标: no 二级
+            Assert.Equal("N,", string.Join(",", Ui.Sql("SELECT c_IsGB, c_YSL FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0].ItemArray));
             string[] before = Bars(code);
             Filter(list, code);
             Form set = Opened(() => Ui.Click(list, "修改"));
@@ -113,7 +114,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Ui.Click(copy, "保存");
             string code2 = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)copy).BillNo);
             Assert.NotEqual(code, code2);
-            Assert.Equal("台盆,T9G002,1", string.Join(",", Ui.Sql("SELECT c_Class, c_GoodsCode, i_Qty FROM T_BarCode_Goods_Main WHERE c_Code = '" + code2 + "'").Rows[0].ItemArray));
+            Assert.Equal("座便器,T9G002,1", string.Join(",", Ui.Sql("SELECT c_Class, c_GoodsCode, i_Qty FROM T_BarCode_Goods_Main WHERE c_Code = '" + code2 + "'").Rows[0].ItemArray));
             Assert.Single(Bars(code2));
         }
 
@@ -281,11 +282,16 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
 
         #region helpers
         // 新建 on the list, then category, goods (picked through the screen's pickers) and label count; 保存. The new document's code.
-        static string NewGoodsDoc(Form list, string cls, string goods, int qty, string column = "c_Code")
+        static string NewGoodsDoc(Form list, string cls, string goods, int qty, string column = "c_Code", string box = null)
         {
             Form set = Opened(() => Ui.Click(list, "新建"));
             if (cls != null) Pick(set, "ctClass", Choose("c_Name", cls, false));
             Pick(set, "ctGoods", Choose(column, goods));
+            if (box != null)
+            {
+                Ui.ClickOn(set, box);
+                Assert.True(Ui.Run(() => Ui.Find<CheckBox>(set, box).Checked));   // a click ticks a radio-style box
+            }
             Set(set, "txtQty", qty);
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);

@@ -78,8 +78,9 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
 
             // line 2 is a stone base: ticked, double-click on 打印分类, 石基 in FrmClass
             Tick(d1, r => r["c_GoodsCode"].ToString() == "T14G2");
-            Ui.OnDialog(f => { Ui.All<CheckBox>(f).First(c => c.Name == "rb2").Checked = true; ((Button)f.Controls["btnOK"]).PerformClick(); });
+            Ui.OnDialog(f => { Ui.ClickOn(f, "rb2"); ((Button)f.Controls["btnOK"]).PerformClick(); });
             DoubleClick(d1, "c_Class", 1);
+            Assert.Equal("淋浴房,石基", Ui.Run(() => string.Join(",", set.ctDetail1.DataSource.Rows.Cast<DataRow>().Select(r => r["c_Class"]))));
 
             // no package count: refused (the document is saved on the way)
             Ui.Messages.Clear();

@@ -100,6 +100,13 @@ namespace Model.Tests
             });
         }
 
+        /// <summary>A mouse click on the control with this name: its OnClick, which the mouse's button-up runs.</summary>
+        public static void ClickOn(Control owner, string name)
+        {
+            Run(() => typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(All<Control>(owner).First(c => c.Name == name), new object[] { EventArgs.Empty }));
+        }
+
         public static T Find<T>(Control owner, string name) where T : Control
         {
             return Run(() => All<T>(owner).First(c => c.Name == name));
