@@ -111,7 +111,6 @@ ORDER BY c_Code
         {
             FrmUser_Set frm = new FrmUser_Set();
             frm.ShowForm();
-            this.DataLoad();
         }
         private void btnUpdate_Click(object sender, EventArgs e)
         {
@@ -120,7 +119,6 @@ ORDER BY c_Code
                 return;
             FrmUser_Set frm = new FrmUser_Set();
             frm.ShowForm(row["c_Code"].ToString());
-            this.DataLoad();
         }
         private void btnExit_Click(object sender, EventArgs e)
         {
