@@ -308,11 +308,6 @@ namespace CommonAll.MyControl
         public void Pick()
         {
             if (!Enabled) return;
-            if (!string.IsNullOrEmpty(CtRightCheck) && !CommonAll.UserSys.UserInfo.RightCheck(CtRightCheck))
-            {
-                BizMessage.ShowInfoMessage("没有权限!");
-                return;
-            }
             DataRow row = null;
             if (FSelect != null) row = FSelect.ShowForm_One();
             else if (!string.IsNullOrEmpty(UTableName))

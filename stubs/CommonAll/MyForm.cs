@@ -220,7 +220,6 @@ namespace CommonAll.MyForm
         public DataRow drSelect { get; set; }
         public bool UAutoDataLoad { get; set; } = true;
         public int UFormWidth { get; set; }
-        public int UFormHeight { get; set; }
 
         public DataTable DataSource
         {
@@ -249,7 +248,6 @@ namespace CommonAll.MyForm
             }
             if (UAutoDataLoad) DataLoad();
             if (UFormWidth > 0) Width = UFormWidth;
-            if (UFormHeight > 0) Height = UFormHeight;
             ShowDialog();
             return drSelect;
         }

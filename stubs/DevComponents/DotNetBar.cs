@@ -7,12 +7,12 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eColorSchemePart { None, Bar2Background, Bar2Background2, PanelText, PanelBackground, PanelBackground2, PanelBorder, BarDockedBorder, BarBackground, BarBackground2, BarText, ItemText }
-    public enum eBorderType { None, SingleLine, Etched }
-    public enum eCornerType { Square, Rounded, Diagonal }
-    public enum eDotNetBarStyle { StyleManagerControlled, Office2010, Office2007, Metro }
+    public enum eColorSchemePart { Bar2Background, Bar2Background2, PanelText, PanelBackground, PanelBackground2, PanelBorder, BarDockedBorder, BarBackground, BarBackground2, BarText, ItemText }
+    public enum eBorderType { SingleLine, Etched }
+    public enum eCornerType { Square }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2010 }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
-    public enum eButtonColor { Flat, OrangeWithBackground, BlueWithBackground }
+    public enum eButtonColor { Flat }
 
     /// <summary>A colour given by a part of the colour scheme.</summary>
     public class ColorEx
@@ -84,9 +84,6 @@ namespace DevComponents.DotNetBar.Controls
 
     public class CheckBoxXChangeEventArgs : EventArgs
     {
-        public CheckBoxXChangeEventArgs(CheckBoxX newChecked, CheckBoxX oldChecked) { NewChecked = newChecked; OldChecked = oldChecked; }
-        public CheckBoxX NewChecked { get; }
-        public CheckBoxX OldChecked { get; }
     }
 
     public delegate void CheckBoxXChangeEventHandler(object sender, CheckBoxXChangeEventArgs e);
@@ -117,20 +114,15 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnCheckedChanged(EventArgs e)
         {
-            CheckBoxX old = null;
             if (Checked && CheckBoxStyle == DevComponents.DotNetBar.eCheckBoxStyle.RadioButton && Parent != null)
                 foreach (Control c in Parent.Controls)
                 {
                     CheckBoxX other = c as CheckBoxX;
-                    if (other != null && other != this && other.CheckBoxStyle == CheckBoxStyle && other.Checked)
-                    {
-                        old = other;
-                        other.Checked = false;
-                    }
+                    if (other != null && other != this && other.CheckBoxStyle == CheckBoxStyle) other.Checked = false;
                 }
             base.OnCheckedChanged(e);
             if (Checked && CheckedChangedEx != null)
-                CheckedChangedEx(this, new CheckBoxXChangeEventArgs(this, old));
+                CheckedChangedEx(this, new CheckBoxXChangeEventArgs());
         }
     }
 }

@@ -1,5 +1,5 @@
 // Stands in for Microsoft.Office.Interop.Excel (Excel, a host program driven through COM): the members that
-// src/ (Com_Excel) calls, reading and writing real .xlsx files through ClosedXML instead of a running Excel.
+// src/ (Com_Excel) calls, reading real .xlsx files through ClosedXML instead of a running Excel.
 using System;
 using System.Collections.Generic;
 using ClosedXML.Excel;
@@ -22,26 +22,12 @@ namespace Microsoft.Office.Interop.Excel
     {
         readonly List<Workbook> open = new List<Workbook>();
 
-        public int Count => open.Count;
-
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
             object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null,
             object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
             object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            return Keep(new Workbook(new XLWorkbook(Filename), Filename));
-        }
-
-        // A new workbook with one empty sheet, as Excel makes it.
-        public Workbook Add(object Template = null)
-        {
-            XLWorkbook wb = new XLWorkbook();
-            wb.Worksheets.Add("Sheet1");
-            return Keep(new Workbook(wb, null));
-        }
-
-        Workbook Keep(Workbook wb)
-        {
+            Workbook wb = new Workbook(new XLWorkbook(Filename));
             open.Add(wb);
             wb.Closed += () => open.Remove(wb);
             return wb;
@@ -50,42 +36,26 @@ namespace Microsoft.Office.Interop.Excel
         // Closes every open workbook without saving.
         public void Close()
         {
-            foreach (Workbook wb in open.ToArray()) wb.Close(false);
+            foreach (Workbook wb in open.ToArray()) wb.Close();
         }
     }
 
     public class Workbook
     {
         readonly XLWorkbook book;
-        string path;
         internal event Action Closed;
 
-        internal Workbook(XLWorkbook book, string path)
+        internal Workbook(XLWorkbook book)
         {
             this.book = book;
-            this.path = path;
             Worksheets = new Sheets(book);
         }
 
         public Sheets Worksheets { get; }
-        public string FullName => path ?? "";
 
-        public void Save() { if (path == null) throw new InvalidOperationException("工作簿还没有文件名"); book.SaveAs(path); }
-
-        public void SaveAs(object Filename, object FileFormat = null, object Password = null, object WriteResPassword = null,
-            object ReadOnlyRecommended = null, object CreateBackup = null)
-        {
-            path = Filename.ToString();
-            book.SaveAs(path);
-        }
-
+        // Closes without saving (the module only reads).
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {
-            if (SaveChanges is bool save && save)
-            {
-                if (Filename is string name && name != "") path = name;
-                Save();
-            }
             book.Dispose();
             Closed?.Invoke();
         }
@@ -98,16 +68,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public int Count => book.Worksheets.Count;
 
-        // By position (from 1) or by name; the result is a Worksheet, typed object as in the interop assembly.
-        public object get_Item(object Index)
-        {
-            IXLWorksheet ws;
-            if (Index is string name) ws = book.Worksheets.TryGetWorksheet(name, out IXLWorksheet w) ? w : null;
-            else ws = book.Worksheet(Convert.ToInt32(Index));
-            return ws == null ? null : new Worksheet(ws);
-        }
-
-        public Worksheet Add() => new Worksheet(book.Worksheets.Add());
+        // By position (from 1); the result is a Worksheet, typed object as in the interop assembly.
+        public object get_Item(object Index) => new Worksheet(book.Worksheet(Convert.ToInt32(Index)));
     }
 
     public class Worksheet
@@ -115,7 +77,7 @@ namespace Microsoft.Office.Interop.Excel
         readonly IXLWorksheet sheet;
         internal Worksheet(IXLWorksheet sheet) { this.sheet = sheet; }
 
-        public string Name { get => sheet.Name; set => sheet.Name = value; }
+        public string Name => sheet.Name;
 
         // From the first to the last cell that holds a value (A1 alone on an empty sheet).
         public Range UsedRange => new Range(sheet.RangeUsed() ?? sheet.Range(1, 1, 1, 1));
@@ -138,8 +100,6 @@ namespace Microsoft.Office.Interop.Excel
         public Range Rows => new Range(range, range.RowCount());
         public Range Columns => new Range(range, range.ColumnCount());
         public int Count => count >= 0 ? count : range.RowCount() * range.ColumnCount();
-        public int Row => range.FirstCell().Address.RowNumber;
-        public int Column => range.FirstCell().Address.ColumnNumber;
 
         // One cell, from the range's top left cell; typed object as in the interop assembly.
         public object this[object RowIndex, object ColumnIndex]
@@ -172,20 +132,6 @@ namespace Microsoft.Office.Interop.Excel
                     default: return v.ToString();
                 }
             }
-            set
-            {
-                switch (value)
-                {
-                    case null: case DBNull _: Cell.Value = Blank.Value; break;
-                    case bool b: Cell.Value = b; break;
-                    case DateTime d: Cell.Value = d; break;
-                    case string s: Cell.Value = s; break;
-                    case IConvertible n when !(n is char): Cell.Value = Convert.ToDouble(n); break;
-                    default: Cell.Value = value.ToString(); break;
-                }
-            }
         }
-
-        public object Value { get => Cell.Value.Type == XLDataType.DateTime ? (object)Cell.Value.GetDateTime() : Value2; set => Value2 = value; }
     }
 }

@@ -1,7 +1,7 @@
 // Stands in for Grid++Report 6 (gregn6Lib), a report renderer and printer, as src/Model/Print.cs drives it.
 // Instead of printing, each printed or previewed copy is appended as text to the file that appSettings
 // "PrintFile" names: a line saying print or preview, the template's first line (its name), then every
-// parameter, picture and detail record with its value. Printing runs Initialize, then FetchRecord, as Grid++ does.
+// parameter and picture with its value, and the number of detail records. Printing runs Initialize, then FetchRecord, as Grid++ does.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -13,8 +13,8 @@ namespace gregn6Lib
     public delegate void _IGridppReportEvents_InitializeEventHandler();
     public delegate void _IGridppReportEvents_FetchRecordEventHandler();
 
-    // How PrintEx lays out a page (the stand-in writes every copy the same way).
-    public enum GRPrintGenerateStyle { grpgsAll = 1, grpgsOnlyForm = 2, grpgsOnlyContent = 3 }
+    // How PrintEx lays out a page; src/ passes it as a number (the stand-in writes every copy the same way).
+    public enum GRPrintGenerateStyle { }
 
     public interface GridppReport
     {
@@ -24,7 +24,6 @@ namespace gregn6Lib
         IGRDetailGrid DetailGrid { get; }
         void LoadFromStr(string text);
         IGRParameter ParameterByName(string name);
-        IGRField FieldByName(string name);
         IGRControl ControlByName(string name);
         void Print(bool showPrintDialog);
         void PrintEx(GRPrintGenerateStyle style, bool showPrintDialog);
@@ -39,20 +38,16 @@ namespace gregn6Lib
 
     public interface IGRParameter
     {
-        string Name { get; }
         string AsString { get; set; }
     }
 
+    // A detail field: src/ declares fields of this type and fills none.
     public interface IGRField
     {
-        string Name { get; }
-        string AsString { get; set; }
-        object Value { get; set; }
     }
 
     public interface IGRControl
     {
-        string Name { get; }
         IGRPictureBox AsPictureBox { get; }
     }
 
@@ -68,7 +63,6 @@ namespace gregn6Lib
 
     public interface IGRRecordset
     {
-        int RecordCount { get; }
         void Append();
         void Post();
     }
@@ -82,13 +76,11 @@ namespace gregn6Lib
         readonly Printer printer = new Printer();
         readonly List<Item> parameters = new List<Item>();
         readonly List<Item> controls = new List<Item>();
-        readonly List<Item> fields = new List<Item>();
-        readonly List<string> records = new List<string>();
+        int records;
 
         public IGRPrinter Printer => printer;
         public IGRDetailGrid DetailGrid => this;
         public IGRRecordset Recordset => this;
-        public int RecordCount => records.Count;
 
         // Loading a template drops the values of the one before.
         public void LoadFromStr(string text)
@@ -96,12 +88,9 @@ namespace gregn6Lib
             title = (text ?? "").Split('\n')[0].Trim();
             parameters.Clear();
             controls.Clear();
-            fields.Clear();
-            records.Clear();
         }
 
         public IGRParameter ParameterByName(string name) => Get(parameters, name);
-        public IGRField FieldByName(string name) => Get(fields, name);
         public IGRControl ControlByName(string name) => Get(controls, name);
 
         static Item Get(List<Item> list, string name)
@@ -111,18 +100,9 @@ namespace gregn6Lib
             return item;
         }
 
-        // A new detail record: its fields start empty.
-        public void Append()
-        {
-            foreach (Item f in fields) f.AsString = "";
-        }
-
-        public void Post()
-        {
-            List<string> values = new List<string>();
-            foreach (Item f in fields) values.Add(f.Name + " = " + OneLine(f.AsString));
-            records.Add(string.Join("; ", values));
-        }
+        // A detail record (src/ fills no field of it).
+        public void Append() { }
+        public void Post() { records++; }
 
         public void Print(bool showPrintDialog) => Write("print, printer " + printer.PrinterName);
         public void PrintEx(GRPrintGenerateStyle style, bool showPrintDialog) => Write("print, printer " + printer.PrinterName);
@@ -132,7 +112,7 @@ namespace gregn6Lib
         {
             string file = ConfigurationManager.AppSettings["PrintFile"];
             if (string.IsNullOrEmpty(file)) throw new InvalidOperationException("appSettings PrintFile is not set");
-            records.Clear();
+            records = 0;
             Initialize?.Invoke();
             FetchRecord?.Invoke();
             StringBuilder sb = new StringBuilder();
@@ -140,19 +120,18 @@ namespace gregn6Lib
             sb.AppendLine(title);
             foreach (Item p in parameters) sb.AppendLine(p.Name + " = " + OneLine(p.AsString));
             foreach (Item c in controls) sb.AppendLine(c.Name + ".ImageFile = " + OneLine(c.ImageFile));
-            for (int i = 0; i < records.Count; i++) sb.AppendLine("record " + (i + 1) + ": " + records[i]);
+            if (records > 0) sb.AppendLine("detail records: " + records);
             File.AppendAllText(file, sb.ToString(), new UTF8Encoding(false));
         }
 
         // One value to a line: line breaks inside a value are written as \n.
         static string OneLine(string s) => (s ?? "").Replace("\r\n", "\\n").Replace("\n", "\\n");
 
-        class Item : IGRParameter, IGRField, IGRControl, IGRPictureBox
+        class Item : IGRParameter, IGRControl, IGRPictureBox
         {
             public Item(string name) { Name = name; }
             public string Name { get; }
             public string AsString { get; set; } = "";
-            public object Value { get => AsString; set => AsString = value == null || value == DBNull.Value ? "" : value.ToString(); }
             public IGRPictureBox AsPictureBox => this;
             public string ImageFile { get; set; } = "";
         }

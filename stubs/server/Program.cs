@@ -4,7 +4,7 @@
 //   uf=PORT:FOLDER    the maker's web service Service1.asmx (Model.WebUF proxy): UF_CGRK, purchase receipt to U8;
 //                     keeps each imported receipt as a DataSet XML file in FOLDER
 //   mysql=PORT        the maker's web service WebService_MySql.asmx (Model.MSql proxy): get_ds runs the caller's
-//                     MySQL query on the CRM database (connection string "CRM" of Servers.exe.config, or crm=...)
+//                     MySQL query on the CRM database (connection string "CRM" of Servers.exe.config)
 //   pic=PORT:FOLDER   the picture folder behind FunCommon.dl_url: GET <name>.jpg serves it, PUT stores it
 // e.g. mono Servers.exe eai=8887:eai-store uf=8888:eai-store mysql=8889 pic=8890:pictures
 // Web services speak SOAP 1.1 document/literal, namespace http://tempuri.org/, as wsdl.exe-made proxies do.
@@ -27,7 +27,7 @@ namespace Servers
     {
         const string Tempuri = "http://tempuri.org/";
         const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
-        static string crm = ConfigurationManager.ConnectionStrings["CRM"]?.ConnectionString;
+        static readonly string crm = ConfigurationManager.ConnectionStrings["CRM"]?.ConnectionString;
         static int stored;
 
         static int Main(string[] args)
@@ -37,7 +37,6 @@ namespace Servers
             {
                 int eq = arg.IndexOf('=');
                 string name = eq > 0 ? arg.Substring(0, eq) : arg, value = eq > 0 ? arg.Substring(eq + 1) : "";
-                if (name == "crm") { crm = value; continue; }
                 string[] pf = value.Split(new[] { ':' }, 2);
                 string folder = pf.Length > 1 ? Path.GetFullPath(pf[1]) : null;
                 if (folder != null) Directory.CreateDirectory(folder);
@@ -49,7 +48,7 @@ namespace Servers
                     (Action<HttpListenerContext>)null;
                 if (handler == null || !int.TryParse(pf[0], out int _))
                 {
-                    Console.Error.WriteLine("usage: Servers.exe [eai=PORT:FOLDER] [uf=PORT:FOLDER] [mysql=PORT] [pic=PORT:FOLDER] [crm=CONNECTION]");
+                    Console.Error.WriteLine("usage: Servers.exe [eai=PORT:FOLDER] [uf=PORT:FOLDER] [mysql=PORT] [pic=PORT:FOLDER]");
                     return 2;
                 }
                 servers.Add(new KeyValuePair<string, Action<HttpListenerContext>>("http://127.0.0.1:" + pf[0] + "/", handler));
@@ -67,21 +66,11 @@ namespace Servers
                     while (true)
                     {
                         HttpListenerContext c = listener.GetContext();
-                        ThreadPool.QueueUserWorkItem(_ => Serve(c, handler));
+                        ThreadPool.QueueUserWorkItem(_ => handler(c));
                     }
                 }).Start();
             }
             return 0;
-        }
-
-        static void Serve(HttpListenerContext c, Action<HttpListenerContext> handler)
-        {
-            try { handler(c); }
-            catch (Exception ex)
-            {
-                Console.Error.WriteLine(c.Request.HttpMethod + " " + c.Request.Url + ": " + ex);
-                try { Answer(c, 500, "text/plain; charset=utf-8", Encoding.UTF8.GetBytes(ex.Message)); } catch { }
-            }
         }
 
         static void Answer(HttpListenerContext c, int status, string type, byte[] body)
@@ -117,7 +106,6 @@ namespace Servers
         // POST of a U8 EAI document: <ufinterface roottag="storein"><storein><header/><body><entry/>...</body></storein></ufinterface>.
         static void Eai(HttpListenerContext c, string folder)
         {
-            if (c.Request.HttpMethod != "POST") { Answer(c, 405, "text/plain", new byte[0]); return; }
             XmlDocument doc = new XmlDocument { PreserveWhitespace = true };
             string error = null, key = "";
             try { doc.Load(c.Request.InputStream); }
@@ -226,19 +214,7 @@ namespace Servers
             }
         };
 
-        static readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
-
         static XmlSerializer Serializer(string element, string[] names, Type[] types)
-        {
-            lock (serializers)
-            {
-                if (!serializers.TryGetValue(element, out XmlSerializer made))
-                    serializers[element] = made = MakeSerializer(element, names, types);
-                return made;
-            }
-        }
-
-        static XmlSerializer MakeSerializer(string element, string[] names, Type[] types)
         {
             XmlReflectionMember[] members = new XmlReflectionMember[names.Length];
             for (int i = 0; i < names.Length; i++)
@@ -250,44 +226,30 @@ namespace Servers
         // One SOAP 1.1 request to the web method `name`, whose wrapper element is <name xmlns="http://tempuri.org/">.
         static void Soap(HttpListenerContext c, string name, Method m)
         {
-            if (c.Request.HttpMethod != "POST") { Answer(c, 405, "text/plain", new byte[0]); return; }
-            string fault = null;
-            object[] values = null;
+            object[] values;
             using (XmlReader r = XmlReader.Create(c.Request.InputStream))
             {
                 r.MoveToContent();
                 r.ReadStartElement("Envelope", SoapNs);
                 r.MoveToContent();
-                if (r.LocalName == "Header" && r.NamespaceURI == SoapNs) { r.Skip(); r.MoveToContent(); }
                 r.ReadStartElement("Body", SoapNs);
                 r.MoveToContent();
-                if (r.LocalName != name || r.NamespaceURI != Tempuri) fault = "没有这个方法: " + r.LocalName;
-                else values = (object[])Serializer(name, m.Names, m.Types).Deserialize(r);
+                values = (object[])Serializer(name, m.Names, m.Types).Deserialize(r);
             }
-            if (fault == null)
+            object result = m.Run(values);
+            string[] names = new string[m.Refs.Length + 1];
+            Type[] types = new Type[names.Length];
+            object[] outs = new object[names.Length];
+            names[0] = name + "Result"; types[0] = m.Result; outs[0] = result;
+            for (int i = 0; i < m.Refs.Length; i++)
             {
-                object result = m.Run(values);
-                string[] names = new string[m.Refs.Length + 1];
-                Type[] types = new Type[names.Length];
-                object[] outs = new object[names.Length];
-                names[0] = name + "Result"; types[0] = m.Result; outs[0] = result;
-                for (int i = 0; i < m.Refs.Length; i++)
-                {
-                    int k = Array.IndexOf(m.Names, m.Refs[i]);
-                    names[i + 1] = m.Refs[i]; types[i + 1] = m.Types[k]; outs[i + 1] = values[k];
-                }
-                Envelope(c, 200, w => Serializer(name + "Response", names, types).Serialize(w, outs));
+                int k = Array.IndexOf(m.Names, m.Refs[i]);
+                names[i + 1] = m.Refs[i]; types[i + 1] = m.Types[k]; outs[i + 1] = values[k];
             }
-            else Envelope(c, 500, w =>
-            {
-                w.WriteStartElement("soap", "Fault", SoapNs);
-                w.WriteElementString("faultcode", "soap:Client");
-                w.WriteElementString("faultstring", fault);
-                w.WriteEndElement();
-            });
+            Envelope(c, w => Serializer(name + "Response", names, types).Serialize(w, outs));
         }
 
-        static void Envelope(HttpListenerContext c, int status, Action<XmlWriter> body)
+        static void Envelope(HttpListenerContext c, Action<XmlWriter> body)
         {
             MemoryStream ms = new MemoryStream();
             using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
@@ -300,7 +262,7 @@ namespace Servers
                 w.WriteEndElement();
                 w.WriteEndElement();
             }
-            Answer(c, status, "text/xml; charset=utf-8", ms.ToArray());
+            Answer(c, 200, "text/xml; charset=utf-8", ms.ToArray());
         }
 
         #endregion
@@ -310,18 +272,13 @@ namespace Servers
         {
             string name = Path.GetFileName(Uri.UnescapeDataString(c.Request.Url.AbsolutePath));
             string file = Path.Combine(folder, name);
-            if (name == "") Answer(c, 404, "text/plain", new byte[0]);
-            else if (c.Request.HttpMethod == "GET")
-            {
-                if (File.Exists(file)) Answer(c, 200, "image/jpeg", File.ReadAllBytes(file));
-                else Answer(c, 404, "text/plain", new byte[0]);
-            }
-            else if (c.Request.HttpMethod == "PUT")
+            if (c.Request.HttpMethod == "PUT")
             {
                 using (FileStream fs = File.Create(file)) c.Request.InputStream.CopyTo(fs);
                 Answer(c, 201, "text/plain", new byte[0]);
             }
-            else Answer(c, 405, "text/plain", new byte[0]);
+            else if (File.Exists(file)) Answer(c, 200, "image/jpeg", File.ReadAllBytes(file));
+            else Answer(c, 404, "text/plain", new byte[0]);
         }
     }
 }

@@ -15,8 +15,8 @@ namespace xx.Eai
         public static string url = "";
 
         // Each table names where its rows go: "path/to/element,1" fills that element once from the first row,
-        // "path/to/element,2" repeats the element once per row. Each column fills the child element of its name
-        // (added when the template lacks it). key: the answer's attribute that names each imported document.
+        // "path/to/element,2" repeats the element once per row. Each column fills the template's child element of its
+        // name. key: the answer's attribute that names each imported document.
         public static bool Import(DataSet ds, string template, string key, ref string msg)
         {
             try
@@ -58,33 +58,18 @@ namespace xx.Eai
             }
         }
 
-        // The element at a path like "ufinterface/storein/header" (the first step is the root), made when missing.
+        // The element at a path like "ufinterface/storein/header" (the first step is the root).
         static XmlElement Find(XmlDocument doc, string path)
         {
             string[] steps = path.Split('/');
             XmlElement element = doc.DocumentElement;
-            if (element == null || element.Name != steps[0]) throw new ArgumentException("模板的根不是 " + steps[0]);
-            for (int i = 1; i < steps.Length; i++)
-            {
-                XmlElement child = element[steps[i]];
-                if (child == null) child = (XmlElement)element.AppendChild(doc.CreateElement(steps[i]));
-                element = child;
-            }
+            for (int i = 1; i < steps.Length; i++) element = element[steps[i]];
             return element;
         }
 
         static void Fill(XmlElement element, DataRow dr)
         {
-            foreach (DataColumn dc in dr.Table.Columns)
-            {
-                XmlElement child = null;
-                foreach (XmlNode n in element.ChildNodes)
-                {
-                    if (n is XmlElement e && string.Equals(e.Name, dc.ColumnName, StringComparison.OrdinalIgnoreCase)) { child = e; break; }
-                }
-                if (child == null) child = (XmlElement)element.AppendChild(element.OwnerDocument.CreateElement(dc.ColumnName));
-                child.InnerText = Text(dr[dc]);
-            }
+            foreach (DataColumn dc in dr.Table.Columns) element[dc.ColumnName].InnerText = Text(dr[dc]);
         }
 
         static string Text(object value)
@@ -106,7 +91,7 @@ namespace xx.Eai
             {
                 if (item.GetAttribute("succeed") != "0") ok = false;
                 if (sb.Length > 0) sb.Append("\r\n");
-                string k = string.IsNullOrEmpty(key) ? "" : item.GetAttribute(key);
+                string k = item.GetAttribute(key);
                 sb.Append(k == "" ? item.GetAttribute("dsc") : k + ": " + item.GetAttribute("dsc"));
             }
             msg = items.Count > 0 ? sb.ToString() : "EAI 没有回复结果";

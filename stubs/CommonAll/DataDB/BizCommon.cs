@@ -37,8 +37,6 @@ namespace CommonAll.DataDB
         // new ID goes back into the row), ID > 0: UPDATE, ID < 0: DELETE of -ID. Row states are not used (callers call
         // AcceptChanges before saving). One transaction; false when the database refuses.
         public static bool DataSave(DataSet ds) => Save(ds.Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>()));
-        public static bool DataSave(DataTable dt) => Save(dt.Rows.Cast<DataRow>());
-        public static bool DataSave(DataRow dr) => Save(new[] { dr });
 
         static bool Save(IEnumerable<DataRow> rows)
         {

@@ -14,7 +14,7 @@ namespace CommonAll.DataDB
         const string Lit = "\u0001(\\d+)\u0001";   // a string literal taken out of the text while it is rewritten
 
         static readonly HashSet<string> StatementStart = new HashSet<string>
-            { "SELECT", "INSERT", "UPDATE", "DELETE", "DROP", "EXEC", "EXECUTE", "IF", "ELSE", "BEGIN", "END" };
+            { "SELECT", "INSERT", "UPDATE", "DELETE", "DROP", "EXEC", "IF", "ELSE", "BEGIN", "END" };
 
         /// <summary>Rewrites a T-SQL batch (statements separated by line breaks, no ';') into a MariaDB batch.
         /// names holds the tables, views and procedures that exist, by name and by lower-case name (see Name).</summary>
@@ -80,8 +80,7 @@ namespace CommonAll.DataDB
                 else if (w == ")") depth--;
                 else if (w == "CASE") cases++;
                 else if (w == "END" && cases > 0) { cases--; w = "END CASE"; }
-                bool cut = depth == 0 && StatementStart.Contains(w) && !(w == "ELSE" && cases > 0)
-                    && !(w == "IF" && Regex.IsMatch(code.Substring(t.Index + 2), @"^\s*\("));   // MariaDB's IF(a,b,c)
+                bool cut = depth == 0 && StatementStart.Contains(w) && !(w == "ELSE" && cases > 0);
                 if (cut && w == "SELECT" && (prev == "UNION" || prev == "ALL" || (first == "INSERT" && !insertSelect)))
                 {
                     cut = false;
@@ -135,7 +134,7 @@ namespace CommonAll.DataDB
                 m.Value.Contains('\u0001') ? "CONCAT(" + string.Join(",", m.Value.Split('+').Select(p => p.Trim())) + ")" : m.Value);
             var top = Regex.Match(s, @"^SELECT\s+TOP\s+(\d+)\s", I);
             if (top.Success) s = "SELECT " + s.Substring(top.Length) + "\nLIMIT " + top.Groups[1].Value;
-            var exec = Regex.Match(s, @"^EXEC(?:UTE)?\s+([\w.]+)(.*)$", I | RegexOptions.Singleline);
+            var exec = Regex.Match(s, @"^EXEC\s+([\w.]+)(.*)$", I | RegexOptions.Singleline);
             if (exec.Success) s = "CALL " + exec.Groups[1].Value + "(" + exec.Groups[2].Value.Trim() + ")";
             // Table names are case sensitive in MariaDB on Linux, and so are table aliases.
             s = Regex.Replace(s, @"(?<![\w#])[A-Za-z_]\w*", m => Name(names, m.Value) ?? m.Value);
