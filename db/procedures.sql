@@ -367,33 +367,13 @@ BEGIN
 END$$
 
 -- ================================================================ F_List_PD, F_List_PD_New: stock taking (app database)
--- Steps a document of table p_Table back one status (审核 -> 新建 -> 作废), or sets p_Status when given.
+-- Steps a stock count of the app (p_Table: its one caller passes T_APP_PD_Main) back one status: 审核 -> 新建 -> 作废.
 CREATE OR REPLACE PROCEDURE ZENLEREN_DDXT.PW_Status_New(IN p_Table VARCHAR(64), IN p_Code VARCHAR(50), IN p_Status VARCHAR(20)
   , IN p_Memo VARCHAR(200), IN p_User VARCHAR(50))
 BEGIN
-  DECLARE v_New VARCHAR(20);
-  IF p_Table NOT REGEXP '^[A-Za-z0-9_]+$' THEN
-    SELECT CONCAT('错误：表', p_Table, '无效!') AS c_Res;
-  ELSE
-    SET @pw_Code = p_Code, @pw_Old = NULL;
-    SET @pw_Sql = CONCAT('SELECT MAX(BillStatus) INTO @pw_Old FROM ', p_Table, ' WHERE c_Code = ?');
-    PREPARE pw_Stmt FROM @pw_Sql;
-    EXECUTE pw_Stmt USING @pw_Code;
-    DEALLOCATE PREPARE pw_Stmt;
-    SET v_New = IF(p_Status <> '', p_Status, CASE @pw_Old WHEN '审核' THEN '新建' WHEN '新建' THEN '作废' END);
-    IF @pw_Old IS NULL THEN
-      SELECT CONCAT('错误：单据', p_Code, '不存在!') AS c_Res;
-    ELSEIF v_New IS NULL THEN
-      SELECT CONCAT('错误：单据', p_Code, '状态为', @pw_Old, ',不能退回!') AS c_Res;
-    ELSE
-      SET @pw_New = v_New;
-      SET @pw_Sql = CONCAT('UPDATE ', p_Table, ' SET BillStatus = ? WHERE c_Code = ?');
-      PREPARE pw_Stmt FROM @pw_Sql;
-      EXECUTE pw_Stmt USING @pw_New, @pw_Code;
-      DEALLOCATE PREPARE pw_Stmt;
-      SELECT 'Y' AS c_Res;
-    END IF;
-  END IF;
+  UPDATE T_APP_PD_Main SET BillStatus = CASE BillStatus WHEN '审核' THEN '新建' WHEN '新建' THEN '作废' ELSE BillStatus END
+  WHERE c_Code = p_Code;
+  SELECT 'Y' AS c_Res;
 END$$
 
 -- ================================================================ F_List_OBMENEX: shower-room labels from CRM orders

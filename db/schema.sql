@@ -259,7 +259,7 @@ CREATE TABLE V_Info_WH (c_Code VARCHAR(50) NOT NULL PRIMARY KEY, c_Name VARCHAR(
 -- U8
 CREATE TABLE V_UF_Goods (cInvCode VARCHAR(50) NOT NULL PRIMARY KEY, cInvName VARCHAR(200));
 CREATE TABLE V_UF_Rdrecord10 (
-  ID INT AUTO_INCREMENT PRIMARY KEY, cCode VARCHAR(50), cdefine14 VARCHAR(100), dDate DATETIME
+  ID INT AUTO_INCREMENT PRIMARY KEY, cCode VARCHAR(50), cdefine14 VARCHAR(100)
 );
 -- U9
 CREATE TABLE V_U9_PM_PurchaseOrder (
@@ -321,7 +321,7 @@ CREATE TABLE ZENLEREN_DDXT.T_APP_FYD_Detail (
   KEY (c_PCode)
 );
 CREATE TABLE ZENLEREN_DDXT.V_UF_Rdrecord01 (
-  ID INT AUTO_INCREMENT PRIMARY KEY, cCode VARCHAR(50), cdefine14 VARCHAR(100), dDate DATETIME
+  ID INT AUTO_INCREMENT PRIMARY KEY, cCode VARCHAR(50), cdefine14 VARCHAR(100)
 );
 
 -- ---------------------------------------------------------------- the order system (CRM, reached through WebService_MySql)
@@ -353,7 +353,3 @@ SELECT DISTINCT U.c_Code AS c_UserCode, D.c_DepCode AS c_Code
 FROM B_SysUser AS U
 INNER JOIN B_SysUser AS D ON (U.c_Code = 'welremex' OR D.c_DepCode = U.c_DepCode)
 WHERE D.c_DepCode IS NOT NULL AND D.c_DepCode <> '';
-
--- names written in lower case by the hardware-label list (table names are case-sensitive here)
-CREATE VIEW t_gb AS SELECT * FROM T_GB;
-CREATE VIEW v_info_goods AS SELECT * FROM V_Info_Goods;

@@ -91,7 +91,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Assert.Equal("条码TRKB004没有用友存货编码!", Ui.Messages.Single().Trim());
 
             // once U8 holds the receipt (its define14), the list shows the U8 number; neither a second import nor a void goes through
-            Ui.Exec("INSERT INTO V_UF_Rdrecord10(cCode,cdefine14,dDate) VALUES('UFRK-TRK1','TRK-CP1',NOW())");
+            Ui.Exec("INSERT INTO V_UF_Rdrecord10(cCode,cdefine14) VALUES('UFRK-TRK1','TRK-CP1')");
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtUF").CtValue = "UFRK-TRK");
             Ui.Click(f, "刷新");
             Assert.Equal(new[] { "UFRK-TRK1" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["c_CodeUF"].ToString()).Distinct());
