@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace Host
 {
-    /// <summary>主窗口：各模块界面的父窗口，菜单为 FormOpen 的 26 个菜单编码。</summary>
+    /// <summary>主窗口：各模块界面的父窗口，菜单为 FormOpen 的 27 个菜单编码。</summary>
     public class FrmMain : Form
     {
         /// <summary>菜单编码与标题</summary>

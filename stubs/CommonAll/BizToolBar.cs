@@ -231,14 +231,20 @@ namespace CommonAll.CommonFun
             }
         }
 
+        /// <summary>The visible columns but the tick column, in display order.</summary>
+        private static List<DataGridViewColumn> Shown(DataGridView g)
+        {
+            return g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn && c.Name == Grid.SelectColumn))
+                .OrderBy(c => c.DisplayIndex).ToList();
+        }
+
         /// <summary>Writes the visible columns of the rows shown to a CSV file (UTF-8) that Excel opens.</summary>
         private static void Export(DataGridView g)
         {
             using (SaveFileDialog dlg = new SaveFileDialog { Filter = "CSV (*.csv)|*.csv", FileName = (g.FindForm() == null ? "导出" : g.FindForm().Text) + ".csv" })
             {
                 if (dlg.ShowDialog() != DialogResult.OK) return;
-                List<DataGridViewColumn> cols = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn && c.Name == Grid.SelectColumn))
-                    .OrderBy(c => c.DisplayIndex).ToList();
+                List<DataGridViewColumn> cols = Shown(g);
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine(string.Join(",", cols.Select(c => Csv(c.HeaderText))));
                 foreach (DataGridViewRow r in g.Rows)
@@ -253,8 +259,7 @@ namespace CommonAll.CommonFun
         /// </summary>
         private static void PrintGrid(DataGridView g, string how)
         {
-            List<DataGridViewColumn> cols = g.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn && c.Name == Grid.SelectColumn))
-                .OrderBy(c => c.DisplayIndex).ToList();
+            List<DataGridViewColumn> cols = Shown(g);
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("==== grid " + how + " ====");
             sb.AppendLine(g.FindForm() == null ? "" : g.FindForm().Text);

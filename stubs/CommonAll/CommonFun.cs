@@ -53,12 +53,12 @@ namespace CommonAll.CommonFun
         /// <summary>Picks one row of a table; whereFormat gets the typed filter as {0}. Null when nothing is picked.</summary>
         public static DataRow ShowSelcetOne(string tableName, string whereFormat)
         {
-            return ShowSelcetOne(tableName, whereFormat, "", "");
+            return ShowSelcetOne(tableName, whereFormat, "");
         }
 
-        internal static DataRow ShowSelcetOne(string tableName, string whereFormat, string orderBy, string filter)
+        internal static DataRow ShowSelcetOne(string tableName, string whereFormat, string orderBy)
         {
-            using (FrmV1_Select_Table frm = new FrmV1_Select_Table(tableName, whereFormat, orderBy, filter))
+            using (FrmV1_Select_Table frm = new FrmV1_Select_Table(tableName, whereFormat, orderBy))
                 return frm.ShowForm_One();
         }
     }
@@ -153,10 +153,9 @@ namespace CommonAll.CommonFun
         /// <summary>The next number kept in Sys_BillNo for the key, as a string of len digits (zero-padded).</summary>
         public static string GetNumString_ByType(string key, int len)
         {
-            string k = (key ?? "").Replace("'", "''");
-            if (CommonAll.DataDB.BizCommon.SQLSearchNo(string.Format("UPDATE Sys_BillNo SET i_Num = i_Num + 1 WHERE c_Key = '{0}'", k)) == 0)
-                CommonAll.DataDB.BizCommon.SQLSearchNo(string.Format("INSERT INTO Sys_BillNo (c_Key, i_Num) VALUES ('{0}', 1)", k));
-            int n = BizDataConvert.ToInt(CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format("SELECT i_Num FROM Sys_BillNo WHERE c_Key = '{0}'", k)));
+            if (CommonAll.DataDB.BizCommon.SQLSearchNo("UPDATE Sys_BillNo SET i_Num = i_Num + 1 WHERE c_Key = '{0}'".SQLFormat(key)) == 0)
+                CommonAll.DataDB.BizCommon.SQLSearchNo("INSERT INTO Sys_BillNo (c_Key, i_Num) VALUES ('{0}', 1)".SQLFormat(key));
+            int n = BizDataConvert.ToInt(CommonAll.DataDB.BizCommon.SQLSearchObj("SELECT i_Num FROM Sys_BillNo WHERE c_Key = '{0}'".SQLFormat(key)));
             return n.ToString().PadLeft(len, '0');
         }
     }

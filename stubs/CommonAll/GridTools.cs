@@ -6,6 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using CommonAll.CommonFun;
 using CommonAll.UserSys;
 
 namespace CommonAll.GridTools
@@ -88,7 +89,7 @@ namespace CommonAll.GridTools
             return ticks.TryGetValue(grid, out set) && set.Contains(row);
         }
 
-        /// <summary>Ticks or unticks the rows shown in the grid (the tick column must exist).</summary>
+        /// <summary>Ticks or unticks the rows shown in the grid (adding the tick column when it is missing).</summary>
         internal static void SetTicks(DataGridView grid, Func<DataRow, bool, bool> tick)
         {
             if (!grid.Columns.Contains(SelectColumn)) AddColumnChk_IsSelect(grid);
@@ -119,8 +120,8 @@ namespace CommonAll.GridTools
         public static void StyleLoad(this DataGridView grid, string key)
         {
             if (grid == null || string.IsNullOrEmpty(key)) return;
-            string style = "" + (CommonAll.DataDB.BizCommon.SQLSearchObj(string.Format(
-                "SELECT c_Style FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'", Sql(UserInfo.UserCode), Sql(key))));
+            string style = "" + CommonAll.DataDB.BizCommon.SQLSearchObj(
+                "SELECT c_Style FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'".SQLFormat(UserInfo.UserCode, key));
             // one line per column: name|display index|width|visible
             foreach (string line in style.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
@@ -141,15 +142,9 @@ namespace CommonAll.GridTools
             if (key == "") return;
             string style = string.Join("\n", grid.Columns.Cast<DataGridViewColumn>()
                 .Select(c => string.Format("{0}|{1}|{2}|{3}", c.Name, c.DisplayIndex, c.Width, c.Visible ? "1" : "0")));
-            string where = string.Format("c_UserCode = '{0}' AND c_Key = '{1}'", Sql(UserInfo.UserCode), Sql(key));
-            CommonAll.DataDB.BizCommon.SQLSearchNo("DELETE FROM Sys_GridStyle WHERE " + where);
-            CommonAll.DataDB.BizCommon.SQLSearchNo(string.Format("INSERT INTO Sys_GridStyle (c_UserCode, c_Key, c_Style) VALUES ('{0}', '{1}', '{2}')",
-                Sql(UserInfo.UserCode), Sql(key), Sql(style)));
-        }
-
-        private static string Sql(string s)
-        {
-            return (s ?? "").Replace("'", "''");
+            CommonAll.DataDB.BizCommon.SQLSearchNo("DELETE FROM Sys_GridStyle WHERE c_UserCode = '{0}' AND c_Key = '{1}'".SQLFormat(UserInfo.UserCode, key));
+            CommonAll.DataDB.BizCommon.SQLSearchNo("INSERT INTO Sys_GridStyle (c_UserCode, c_Key, c_Style) VALUES ('{0}', '{1}', '{2}')"
+                .SQLFormat(UserInfo.UserCode, key, style));
         }
     }
 }

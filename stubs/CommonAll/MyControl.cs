@@ -150,15 +150,7 @@ namespace CommonAll.MyControl
         public CtData_Drp()
         {
             AddEditor(cbo);
-            cbo.SelectionChangeCommitted += (s, e) => BeginInvokeIfCan(RaiseInputFinsh);
-            cbo.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; RaiseInputFinsh(); } };
             cbo.KeyPress += (s, e) => e.Handled = CtReadOnly;
-        }
-
-        private void BeginInvokeIfCan(Action a)
-        {
-            // SelectionChangeCommitted comes before Text changes
-            if (IsHandleCreated) BeginInvoke(a); else a();
         }
 
         public string[] UItems
@@ -174,12 +166,7 @@ namespace CommonAll.MyControl
     {
         private readonly DateTimePicker dtp = new DateTimePicker { Format = DateTimePickerFormat.Custom, CustomFormat = "yyyy-MM-dd" };
 
-        public CtData_Date()
-        {
-            AddEditor(dtp);
-            dtp.CloseUp += (s, e) => RaiseInputFinsh();
-            dtp.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) RaiseInputFinsh(); };
-        }
+        public CtData_Date() { AddEditor(dtp); }
 
         public DateTimeType CtDateType { get; set; }
         public override object CtValue
@@ -225,9 +212,7 @@ namespace CommonAll.MyControl
                 foreach (string item in list.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     string name = item.Trim().TrimEnd('~');
-                    CheckBox chk = new CheckBox { Text = name, Name = "chk" + name, Checked = item.Trim().EndsWith("~"), AutoSize = true };
-                    chk.CheckedChanged += (s, e) => RaiseInputFinsh();
-                    flow.Controls.Add(chk);
+                    flow.Controls.Add(new CheckBox { Text = name, Name = "chk" + name, Checked = item.Trim().EndsWith("~"), AutoSize = true });
                 }
             }
         }
@@ -272,9 +257,7 @@ namespace CommonAll.MyControl
         /// <summary>A right the user needs to pick (empty: none).</summary>
         public string CtRightCheck { get; set; } = "";
         public string UColumnOrder { get; set; } = "";
-        /// <summary>An extra condition ("AND ...") of the look-up.</summary>
         public string UFilterFormat { get; set; } = "";
-        /// <summary>Show the code instead of the name.</summary>
         public bool UIsOnlyCode { get; set; }
         public bool UAutoDataLoad { get; set; }
         public int UPageCount { get; set; }
@@ -287,7 +270,7 @@ namespace CommonAll.MyControl
         private void ShowText()
         {
             string t = Show(text);
-            txt.Text = UIsOnlyCode || t == "" ? Show(value) : t;
+            txt.Text = t == "" ? Show(value) : t;
         }
 
         /// <summary>A value of the picked row (empty when nothing was picked or the column is missing).</summary>
@@ -311,7 +294,7 @@ namespace CommonAll.MyControl
             DataRow row = null;
             if (FSelect != null) row = FSelect.ShowForm_One();
             else if (!string.IsNullOrEmpty(UTableName))
-                row = BizForm.ShowSelcetOne(UTableName, (UWhereFormat ?? "") + " " + (UFilterFormat ?? ""), UColumnOrder, txt.ReadOnly ? "" : txt.Text == Show(text) ? "" : txt.Text);
+                row = BizForm.ShowSelcetOne(UTableName, UWhereFormat ?? "", UColumnOrder);
             if (row == null) return;
             CtDataRow = row;
             CtLoad();
@@ -382,9 +365,9 @@ namespace CommonAll.MyControl
                 Name = "grdList", Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 RowHeadersWidth = 24, BackgroundColor = SystemColors.Window
             };
-            panBt = new PanelEx { Name = "panBt", Dock = DockStyle.Bottom, Height = 28 };
+            panBt = Make.Panel("panBt", DockStyle.Bottom, 28);
             panBt.Controls.Add(lblSum);
-            barMain = new Bar { Name = "barMain", Dock = DockStyle.Top };
+            barMain = Make.Bar();
             Controls.Add(grdList);
             Controls.Add(panBt);
             Controls.Add(barMain);

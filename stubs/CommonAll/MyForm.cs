@@ -102,7 +102,7 @@ namespace CommonAll.MyForm
     }
 
     /// <summary>A bill (document) form: toolbar over the panels the designer adds; BillNo "" is a new bill.</summary>
-    public class FrmV1_Bill : Form, IDataLoad
+    public class FrmV1_Bill : Form
     {
         protected Bar barMain;
         private bool buttonsDone;
@@ -121,7 +121,6 @@ namespace CommonAll.MyForm
         public virtual void InitButton(Bar bar) { }
         protected virtual void DataLoad() { }
         protected virtual void DataSave() { }
-        void IDataLoad.Reload() { DataLoad(); }
 
         public void ShowForm()
         {
@@ -155,7 +154,7 @@ namespace CommonAll.MyForm
 
         protected override void DataLoad()
         {
-            string sql = string.Format("SELECT * FROM {0} WHERE c_Code = '{1}'", UTableName, BillNo.Replace("'", "''"));
+            string sql = "SELECT * FROM {0} WHERE c_Code = '{1}'".SQLFormat(UTableName, BillNo);
             DataSource = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             DataTable dt = DataSource.Tables[0];
             dt.TableName = UTableName;
@@ -167,14 +166,13 @@ namespace CommonAll.MyForm
                 if (dt.Columns.Contains("c_Code")) row["c_Code"] = BillNo;
                 dt.Rows.Add(row);
             }
-            if (CtData == null) return;
             CtData.DataSource = dt.Rows[0];
             CtData.DataLoad();
         }
 
         protected override void DataSave()
         {
-            if (CtData != null) CtData.DataSave();
+            CtData.DataSave();
             if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
             {
                 BizMessage.ShowInfoMessage("保存成功!");
@@ -268,14 +266,13 @@ namespace CommonAll.MyForm
         private readonly string table, whereFormat, orderBy;
         private readonly TextBox txtFilter = new TextBox { Name = "txtFilter", Location = new Point(60, 12), Width = 200 };
 
-        public FrmV1_Select_Table(string table, string whereFormat, string orderBy, string filter)
+        public FrmV1_Select_Table(string table, string whereFormat, string orderBy)
         {
             this.table = table;
             this.whereFormat = whereFormat ?? "";
             this.orderBy = orderBy ?? "";
             Text = "选择";
             Size = new Size(640, 480);
-            txtFilter.Text = filter ?? "";
             panTop.Controls.Add(new Label { Text = "查  询", Location = new Point(12, 15), Width = 48 });
             panTop.Controls.Add(txtFilter);
             txtFilter.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.SuppressKeyPress = true; DataLoad(); } };
@@ -294,7 +291,7 @@ namespace CommonAll.MyForm
     /// Picks several rows: grdList1 holds the candidates (DataLoad_1), the 选择 button (ToolBarButtons.btnDataSelect)
     /// copies the highlighted ones into grdList2; ShowForm_More returns grdList2's rows on 确定, else null.
     /// </summary>
-    public class FrmV1_Select_More : Form, IDataLoad
+    public class FrmV1_Select_More : Form
     {
         protected Bar barMain;
         protected PanelEx panTop;
@@ -361,7 +358,6 @@ namespace CommonAll.MyForm
 
         protected virtual void DataLoad_1() { }
         protected virtual void DataLoad_2_ColumnSet() { }
-        void IDataLoad.Reload() { DataLoad_1(); }
 
         /// <summary>Shows the form modally (loading first when UAutoDataLoad); the chosen rows on 确定, else null.</summary>
         public List<DataRow> ShowForm_More()

@@ -14,8 +14,8 @@ namespace CommonAll.UserSys
         public static bool RightCheck(string rightCode)
         {
             if (UserCode == "welremex") return true;
-            string sql = string.Format("SELECT COUNT(*) FROM Sys_UserRight WHERE c_UserCode = '{0}' AND c_RightCode = '{1}'",
-                (UserCode ?? "").Replace("'", "''"), (rightCode ?? "").Replace("'", "''"));
+            string sql = CommonAll.CommonFun.BizString.SQLFormat("SELECT COUNT(*) FROM Sys_UserRight WHERE c_UserCode = '{0}' AND c_RightCode = '{1}'",
+                UserCode, rightCode);
             return CommonAll.CommonFun.BizDataConvert.ToInt(CommonAll.DataDB.BizCommon.SQLSearchObj(sql)) > 0;
         }
     }

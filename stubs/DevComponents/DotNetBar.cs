@@ -95,14 +95,12 @@ namespace DevComponents.DotNetBar.Controls
         public DevComponents.DotNetBar.ItemStyle BackgroundStyle { get; } = new DevComponents.DotNetBar.ItemStyle();
         public DevComponents.DotNetBar.eDotNetBarStyle Style { get; set; }
         public Size CheckSignSize { get; set; }
-        object CheckValueChecked = "Y";
-        object CheckValueUnchecked = "N";
         public event CheckBoxXChangeEventHandler CheckedChangedEx;
 
         public object CheckValue
         {
-            get { return Checked ? CheckValueChecked : CheckValueUnchecked; }
-            set { Checked = value != null && value.ToString() == CheckValueChecked.ToString(); }
+            get { return Checked ? "Y" : "N"; }
+            set { Checked = value != null && value.ToString() == "Y"; }
         }
 
         protected override void OnClick(EventArgs e)

@@ -1,7 +1,6 @@
 // Stands in for Microsoft.Office.Interop.Excel (Excel, a host program driven through COM): the members that
 // src/ (Com_Excel) calls, reading real .xlsx files through ClosedXML instead of a running Excel.
 using System;
-using System.Collections.Generic;
 using ClosedXML.Excel;
 
 namespace Microsoft.Office.Interop.Excel
@@ -15,35 +14,26 @@ namespace Microsoft.Office.Interop.Excel
     public class ApplicationClass : Application
     {
         public Workbooks Workbooks { get; } = new Workbooks();
-        public void Quit() { Workbooks.Close(); }
+        public void Quit() { }
     }
 
     public class Workbooks
     {
-        readonly List<Workbook> open = new List<Workbook>();
-
         public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null,
             object Password = null, object WriteResPassword = null, object IgnoreReadOnlyRecommended = null,
             object Origin = null, object Delimiter = null, object Editable = null, object Notify = null,
             object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
         {
-            Workbook wb = new Workbook(new XLWorkbook(Filename));
-            open.Add(wb);
-            wb.Closed += () => open.Remove(wb);
-            return wb;
+            return new Workbook(new XLWorkbook(Filename));
         }
 
-        // Closes every open workbook without saving.
-        public void Close()
-        {
-            foreach (Workbook wb in open.ToArray()) wb.Close();
-        }
+        // Nothing is left open: Com_Excel closes its workbook first.
+        public void Close() { }
     }
 
     public class Workbook
     {
         readonly XLWorkbook book;
-        internal event Action Closed;
 
         internal Workbook(XLWorkbook book)
         {
@@ -57,7 +47,6 @@ namespace Microsoft.Office.Interop.Excel
         public void Close(object SaveChanges = null, object Filename = null, object RouteWorkbook = null)
         {
             book.Dispose();
-            Closed?.Invoke();
         }
     }
 
@@ -91,7 +80,7 @@ namespace Microsoft.Office.Interop.Excel
         readonly IXLRange range;
         readonly int count;
 
-        internal Range(IXLRange range, int count = -1)
+        internal Range(IXLRange range, int count = 0)
         {
             this.range = range;
             this.count = count;
@@ -99,7 +88,7 @@ namespace Microsoft.Office.Interop.Excel
 
         public Range Rows => new Range(range, range.RowCount());
         public Range Columns => new Range(range, range.ColumnCount());
-        public int Count => count >= 0 ? count : range.RowCount() * range.ColumnCount();
+        public int Count => count;
 
         // One cell, from the range's top left cell; typed object as in the interop assembly.
         public object this[object RowIndex, object ColumnIndex]

@@ -82,13 +82,8 @@ namespace gregn6Lib
         public IGRDetailGrid DetailGrid => this;
         public IGRRecordset Recordset => this;
 
-        // Loading a template drops the values of the one before.
-        public void LoadFromStr(string text)
-        {
-            title = (text ?? "").Split('\n')[0].Trim();
-            parameters.Clear();
-            controls.Clear();
-        }
+        // Print.cs loads one template into each new report.
+        public void LoadFromStr(string text) { title = (text ?? "").Split('\n')[0].Trim(); }
 
         public IGRParameter ParameterByName(string name) => Get(parameters, name);
         public IGRControl ControlByName(string name) => Get(controls, name);

@@ -1,5 +1,6 @@
 // Stands in for the maker's older helper library "xx": xx.O, its value converters.
-using System.Globalization;
+using System;
+using CommonAll.CommonFun;
 
 namespace xx.O
 {
@@ -10,11 +11,7 @@ namespace xx.O
         // such file imports; a second one here would make those calls ambiguous.
         public static int ToInt(object value)
         {
-            string s = value == null ? "" : value.ToString().Trim();
-            if (int.TryParse(s, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i)) return i;
-            if (decimal.TryParse(s, NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d)
-                && d > int.MinValue && d < int.MaxValue) return (int)d;
-            return 0;
+            return (int)Math.Truncate(BizDataConvert.ToDecimal(value));
         }
     }
 }

@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Globalization;
 using System.Linq;
 using MySqlConnector;
 
@@ -49,7 +48,7 @@ namespace CommonAll.DataDB
                     var map = Names(con, tr);
                     foreach (var dr in rows.Where(r => r.RowState != DataRowState.Deleted && r.Table.TableName.Trim('-') != ""))
                     {
-                        long id = Id(dr["ID"]);
+                        long id = CommonAll.CommonFun.BizDataConvert.ToInt64(dr["ID"]);
                         string table = TSql.Name(map, dr.Table.TableName) ?? dr.Table.TableName;
                         var cols = Columns(con, tr, table)
                             .Where(c => !c.Equals("ID", StringComparison.OrdinalIgnoreCase) && dr.Table.Columns.Contains(c) && (id != 0 || dr[c] != DBNull.Value)).ToList();
@@ -73,12 +72,6 @@ namespace CommonAll.DataDB
             }
             foreach (var p in newIds) p.Key["ID"] = p.Value;
             return true;
-        }
-
-        static long Id(object v)
-        {
-            decimal.TryParse(Convert.ToString(v, CultureInfo.InvariantCulture), NumberStyles.Number, CultureInfo.InvariantCulture, out decimal d);
-            return (long)d;
         }
 
         static T Run<T>(string sql, Func<MySqlCommand, T> f)
