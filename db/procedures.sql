@@ -184,9 +184,8 @@ BEGIN
   END IF;
 END$$
 
--- Label rows of goods label documents ('DJ': <c_Code> of whole documents; 'TM': <ID> of T_BarCode_Goods_Detail),
--- one per barcode, with the fields of the template chosen by c_Class (see Print.cs); marks them printed.
-CREATE OR REPLACE PROCEDURE P_Print_BarCode_Goods(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+-- tmp_PrintID: the T_BarCode_Goods_Detail IDs to print ('DJ': of the documents <c_Code>; 'TM': <ID>), none of a void document.
+CREATE OR REPLACE PROCEDURE P_Sys_PrintIDs_Goods(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
   CALL P_Sys_XmlRows(p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
@@ -202,6 +201,13 @@ BEGIN
   INNER JOIN T_BarCode_Goods_Detail AS D ON P.ID = D.ID
   INNER JOIN T_BarCode_Goods_Main AS M ON D.c_PCode = M.c_Code
   WHERE M.BillStatus = '作废';
+END$$
+
+-- Label rows of goods label documents ('DJ': <c_Code> of whole documents; 'TM': <ID> of T_BarCode_Goods_Detail),
+-- one per barcode, with the fields of the template chosen by c_Class (see Print.cs); marks them printed.
+CREATE OR REPLACE PROCEDURE P_Print_BarCode_Goods(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
+BEGIN
+  CALL P_Sys_PrintIDs_Goods(p_Type, p_Xml);
 
   SELECT M.c_Code, D.ID, M.c_Class, M.i_ZS, M.i_BZJS, M.c_DYFX, D.c_BarCode_Goods, M.c_GoodsCode, M.c_GoodsName
     , M.c_GoodsName AS goodsname
@@ -403,20 +409,7 @@ END$$
 -- those documents (T_BarCode_Goods_Details). Marks the barcodes printed.
 CREATE OR REPLACE PROCEDURE P_Print_BarCode_GC(IN p_Type VARCHAR(10), IN p_Xml LONGTEXT)
 BEGIN
-  CALL P_Sys_XmlRows(p_Xml);
-  DROP TEMPORARY TABLE IF EXISTS tmp_PrintID;
-  CREATE TEMPORARY TABLE tmp_PrintID (ID INT PRIMARY KEY);
-  IF p_Type = 'TM' THEN
-    INSERT IGNORE INTO tmp_PrintID SELECT fn_Sys_ToNum(fn_Sys_XmlVal(x, 'ID')) FROM tmp_Xml;
-  ELSE
-    INSERT IGNORE INTO tmp_PrintID
-    SELECT D.ID FROM tmp_Xml AS X
-    INNER JOIN T_BarCode_Goods_Detail AS D ON D.c_PCode = fn_Sys_XmlVal(X.x, 'c_Code');
-  END IF;
-  DELETE P FROM tmp_PrintID AS P
-  INNER JOIN T_BarCode_Goods_Detail AS D ON P.ID = D.ID
-  INNER JOIN T_BarCode_Goods_Main AS M ON D.c_PCode = M.c_Code
-  WHERE M.BillStatus = '作废';
+  CALL P_Sys_PrintIDs_Goods(p_Type, p_Xml);
   DROP TEMPORARY TABLE IF EXISTS tmp_PrintCode;
   CREATE TEMPORARY TABLE tmp_PrintCode (c_Code VARCHAR(50) PRIMARY KEY);
   INSERT IGNORE INTO tmp_PrintCode
@@ -587,12 +580,8 @@ BEGIN
     SELECT D.ID FROM tmp_Xml AS X
     INNER JOIN T_BarCode_OBMENEX_Detail3 AS D ON D.c_PCode = fn_Sys_XmlVal(X.x, 'c_Code');
   END IF;
-  DELETE P FROM tmp_PrintID AS P
-  INNER JOIN T_BarCode_OBMENEX_Detail3 AS D ON P.ID = D.ID
-  INNER JOIN T_BarCode_OBMENEX_Main AS M ON D.c_PCode = M.c_Code
-  WHERE M.BillStatus = '作废';
 
-  SELECT M.c_Code, D3.ID, IF(D1.c_Class = '石基', 'SU9', 'LU9') AS c_Class, D2.i_QtyZS AS i_ZS, '纵向' AS c_DYFX
+  SELECT M.c_Code, D3.ID, IF(D1.c_Class = '石基', 'SU9', 'LU9') AS c_Class, D2.i_QtyZS AS i_ZS
     , D1.c_GoodsName AS goodsname
     , IFNULL(D1.c_CusName, '') AS nr1, IFNULL(D1.c_SOCode, '') AS nr2, IFNULL(D1.c_GoodsName, '') AS nr3
     , IFNULL(D1.c_GoodsModel, '') AS nr4
