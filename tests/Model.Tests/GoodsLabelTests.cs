@@ -43,14 +43,14 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.All(bars, b => Assert.Matches("^T9G001-[0-9]{6}$", b));
 
             Filter(list, code);
-            Assert.Single(Rows(list).Rows);
+            Assert.Single(Ui.Rows(list).Rows);
             Ui.Click(list, "全选");
-            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "整单打印"));
             Assert.Equal(4, Count(printed, "zenleren_barcode_zbq"));
             Assert.Equal(2, Count(printed, "barcode1 = " + bars[1]));
             Assert.Contains("nr9 = 二级", printed);
             Assert.Equal("1", Ui.Sql("SELECT IsPrint FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0][0].ToString());
-            Assert.Empty(Rows(list).Rows);   // the list shows 未打印 only
+            Assert.Empty(Ui.Rows(list).Rows);   // the list shows 未打印 only
         }
 
         // 条码打印 prints only the ticked barcode, and only in the 条码 view; a printed document refuses to be changed; 作废 voids it.
@@ -61,13 +61,13 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             string code = NewGoodsDoc(list, "浴缸", "T9G002", 2);
             Filter(list, code);
             Ui.Click(list, "全选");
-            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Assert.Equal("", Ui.Printed(() => Ui.Click(list, "条码打印")));
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Ui.Click(list, "刷新");
-            DataTable rows = Rows(list);
+            DataTable rows = Ui.Rows(list);
             Assert.Equal(2, rows.Rows.Count);
             Tick(list, 1);
-            string printed = Printed(() => Ui.Click(list, "条码打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "条码打印"));
             Assert.Equal(2, Count(printed, "barcode1 = " + rows.Rows[1]["c_BarCode_Goods"]));
             Assert.DoesNotContain("barcode1 = " + rows.Rows[0]["c_BarCode_Goods"], printed);
             Assert.Equal("0,1", string.Join(",", Ui.Sql("SELECT IsPrint FROM T_BarCode_Goods_Detail WHERE c_PCode = '" + code + "' ORDER BY IsPrint").Rows.Cast<DataRow>().Select(r => r[0])));
@@ -75,7 +75,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbDJ").Checked = true);
             Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
             Form set = Opened(() => Ui.Click(list, "修改"));
-            Set(set, "txtQty", 1);
+            Ui.Set(set, "txtQty", 1);
             Ui.Click(set, "保存");
             Assert.Contains("错误：已经打印，不能修改!", Ui.Messages);
             Assert.Equal(2, Ui.Sql("SELECT c_BarCode_Goods FROM T_BarCode_Goods_Detail WHERE c_PCode = '" + code + "'").Rows.Count);
@@ -85,7 +85,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Ui.Click(set, "作废");
             Assert.Contains("错误：单据" + code + "已作废!", Ui.Messages);
             Ui.Click(list, "刷新");
-            Assert.Empty(Rows(list).Rows);
+            Assert.Empty(Ui.Rows(list).Rows);
         }
 
         // A new document without goods is not saved nor printed; 老国标 clicked on a 座便器 gives no 二级; lowering the label count of an unprinted document
@@ -104,7 +104,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             string[] before = Bars(code);
             Filter(list, code);
             Form set = Opened(() => Ui.Click(list, "修改"));
-            Set(set, "txtQty", 1);
+            Ui.Set(set, "txtQty", 1);
             Ui.Click(set, "保存");
             string[] after = Bars(code);
             Assert.Single(after);
@@ -126,7 +126,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Form list = Ui.Open("F_List_BQDY");
             Form set = Opened(() => Ui.Click(list, "新建"));
             Pick(set, "ctClass", Choose("c_Name", "淋浴房(新)", false));
-            Pick(set, "ctCRM", f => { Set(f, "txtCode", "T9CRM1"); Choose("bus_code", "921T9G1")(f); });
+            Pick(set, "ctCRM", f => { Ui.Set(f, "txtCode", "T9CRM1"); Choose("bus_code", "921T9G1")(f); });
             Assert.Equal("测试淋浴房A", Ui.Run(() => Ui.Find<CtData_Select>(set, "ctGoods").CtText));
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
@@ -143,24 +143,24 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Form list = Ui.Open("F_List_OBMENEX");
             Form set = Opened(() => Ui.Click(list, "新建"));
             Pick(set, "ctGoods", Choose("c_Code", "921T9G1"));
-            Set(set, "txtQty", 2);
-            Set(set, "txtBZJS", 2);
-            Set(set, "txtZS", 2);
-            Set(set, "txtDYFX", "横向");
+            Ui.Set(set, "txtQty", 2);
+            Ui.Set(set, "txtBZJS", 2);
+            Ui.Set(set, "txtZS", 2);
+            Ui.Set(set, "txtDYFX", "横向");
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
             Assert.Equal("淋浴房(新),银色,2,1", string.Join(",", Ui.Sql("SELECT M.c_Class, M.c_YSName, M.i_ZS, MIN(D.i_IsNew) FROM T_BarCode_Goods_Main M JOIN T_BarCode_Goods_Detail D ON D.c_PCode = M.c_Code WHERE M.c_Code = '" + code + "' GROUP BY M.c_Code").Rows[0].ItemArray));
             string[] bars = Bars(code);
             Assert.All(bars, b => Assert.Matches("^921T9G1" + DateTime.Now.ToString("yyMMdd") + "[0-9]{4}$", b));
 
-            string printed = Printed(() => Ui.Click(set, "打印"));
+            string printed = Ui.Printed(() => Ui.Click(set, "打印"));
             Assert.Equal(8, Count(printed, "obmenex1"));
             Assert.Equal(2, Count(printed, "nr10 = 2-2", "barcode1 = " + bars[1]));
             Filter(list, code);
             Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
             Ui.Click(list, "刷新");
             Tick(list, 0);
-            printed = Printed(() => Ui.Click(list, "整单打印"));
+            printed = Ui.Printed(() => Ui.Click(list, "整单打印"));
             Assert.Equal(4, Count(printed, "obmenex1"));
             Assert.Equal(2, Count(printed, "barcode1 = " + bars[0]));
         }
@@ -179,7 +179,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Equal(2, bars.Length);
             Filter(list, code);
             Tick(list, 0);
-            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "整单打印"));
             Assert.Equal(1, Count(printed, "obmenex", "barcode1 = " + bars[1], "nr6 = T9CRM1", "nr7 = 杭州办"));
             Assert.Equal(2, Count(printed, "obmenex"));
         }
@@ -193,21 +193,21 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Form list = Ui.Open("F_List_SJ");
             Form set = Opened(() => Ui.Click(list, "新建"));
             Pick(set, "ctGoods", Choose("bus_code", "921T9G2"));
-            Set(set, "txtQty", 2);
-            Set(set, "txtZS", 2);
+            Ui.Set(set, "txtQty", 2);
+            Ui.Set(set, "txtZS", 2);
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
             Assert.Equal("石基,921T9G2,T9CRM1,杭州市测试路1号,轻放,2", string.Join(",", Ui.Sql(
                 "SELECT c_Class, c_GoodsCode, c_CodeCRM, c_SHDZ, c_Memo, i_ZS FROM T_BarCode_Goods_Main WHERE c_Code = '" + code + "'").Rows[0].ItemArray));
             string[] bars = Bars(code);
             Assert.All(bars, b => Assert.StartsWith("921T9G2" + DateTime.Now.ToString("yyMMdd"), b));
-            Assert.Equal(4, Count(Printed(() => Ui.Click(set, "打印")), "sj"));
+            Assert.Equal(4, Count(Ui.Printed(() => Ui.Click(set, "打印")), "sj"));
             Filter(list, code);
             Ui.Run(() => Ui.Find<CtData_Status>(list, "ctStatus").Controls.OfType<FlowLayoutPanel>().First().Controls.OfType<CheckBox>().Last().Checked = true);
             Ui.Click(list, "刷新");
-            Assert.Single(Rows(list).Rows);
+            Assert.Single(Ui.Rows(list).Rows);
             Tick(list, 0);
-            string printed = Printed(() => Ui.Click(list, "整单打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "整单打印"));
             Assert.Equal(2, Count(printed, "sj", "barcode1 = " + bars[0], "nr4 = T9CRM1", "nr6 = 杭州市测试路1号"));
         }
 
@@ -224,7 +224,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             string[] before = Bars(code);
             Filter(list, code);
             Form set = Opened(() => Ui.Click(list, "修改"));
-            Set(set, "txtQty", 1);
+            Ui.Set(set, "txtQty", 1);
             Ui.Click(set, "保存");
             Assert.DoesNotContain("条码生成错误,请重新生成!", Ui.Messages);
             string[] after = Bars(code);
@@ -232,11 +232,11 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.DoesNotContain(after[0], before);
 
             Tick(list, 0);
-            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Assert.Equal("", Ui.Printed(() => Ui.Click(list, "条码打印")));
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Ui.Click(list, "刷新");
             Tick(list, 0);
-            string printed = Printed(() => Ui.Click(list, "条码打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "条码打印"));
             Assert.Equal(1, Count(printed, template, "barcode1 = " + after[0]));
             Assert.Equal(1, Count(printed, template));
         }
@@ -252,7 +252,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Form list = Ui.Open(menu);
             string path = Path.GetFullPath("t9-" + menu + ".xlsx");
             File.Delete(path);
-            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(Ui.FileDialog(path));
             Ui.Click(list, "导入模板下载");
             string mark = "T9导入" + DateTime.Now.Ticks;
             using (var wb = new ClosedXML.Excel.XLWorkbook(path))
@@ -268,7 +268,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
                 wb.Save();
             }
             DataTable res = null;
-            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(Ui.FileDialog(path));
             Ui.OnDialog(f => { res = ((DataView)Ui.Find<DataGridView>(f, "grdList").DataSource).Table; f.Close(); });
             // the screen's own 导入 (OBMENEX's toolbar also has the grid's)
             Ui.Run(() => Ui.All<ToolStrip>(list).SelectMany(b => b.Items.Cast<ToolStripItem>()).Last(i => i.Text == "导入").PerformClick());
@@ -277,7 +277,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
             Assert.Equal(cls + ",welremex", doc["c_Class"] + "," + doc["c_CreateMan"]);
             Assert.All(Bars(doc["c_Code"].ToString()), b => Assert.StartsWith(barPrefix, b));
             Assert.Equal(2, Bars(doc["c_Code"].ToString()).Length);
-            Assert.Contains(doc["c_Code"].ToString(), Rows(list).Rows.Cast<DataRow>().Select(r => r["c_Code"].ToString()));
+            Assert.Contains(doc["c_Code"].ToString(), Ui.Rows(list).Rows.Cast<DataRow>().Select(r => r["c_Code"].ToString()));
         }
 
         #region helpers
@@ -292,7 +292,7 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
                 Ui.ClickOn(set, box);
                 Assert.True(Ui.Run(() => Ui.Find<CheckBox>(set, box).Checked));   // a click ticks a radio-style box
             }
-            Set(set, "txtQty", qty);
+            Ui.Set(set, "txtQty", qty);
             Ui.Click(set, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)set).BillNo);
             Assert.NotEqual("", code);
@@ -307,23 +307,13 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
 
         static void Filter(Form list, string code)
         {
-            Set(list, "txtCode", code);
+            Ui.Set(list, "txtCode", code);
             Ui.Click(list, "刷新");
-        }
-
-        static DataTable Rows(Form list)
-        {
-            return Ui.Run(() => ((DataView)Ui.Find<DataGridView>(list, "grdList").DataSource).Table);
         }
 
         static void Tick(Form list, params int[] rows)
         {
             Ui.Run(() => { foreach (int i in rows) Ui.Find<DataGridView>(list, "grdList").Rows[i].Cells["IsSelect"].Value = true; });
-        }
-
-        static void Set(Control owner, string name, object value)
-        {
-            Ui.Run(() => Ui.Find<CtData>(owner, name).CtValue = value);
         }
 
         // The form that the action opens.
@@ -356,24 +346,6 @@ INSERT INTO CRM.ms_order_line(order_code,created_date,bus_code,pro_name,num,rema
                 g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
                 Ui.Click(f, "确定");
             };
-        }
-
-        // Mono's file dialog: types the path as the file name and presses Save / Open.
-        static Action<Form> FileDialog(string path)
-        {
-            return f =>
-            {
-                Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
-
-        // What the print stand-in wrote while the action ran.
-        static string Printed(Action a)
-        {
-            File.Delete("print-out.txt");
-            a();
-            return File.Exists("print-out.txt") ? File.ReadAllText("print-out.txt") : "";
         }
 
         // The printed labels that hold every line (a template name stands for its line).

@@ -9,12 +9,6 @@ namespace Model.Tests
     /// <summary>Master data: users, suppliers, projects, series, shower-room suppliers, sales offices.</summary>
     public class MasterDataTests
     {
-        /// <summary>Sets the data control named name (found anywhere in owner) to value.</summary>
-        private static void Set(Control owner, string name, object value)
-        {
-            Ui.Run(() => { Ui.All<CtData>(owner).First(c => c.Name == name).CtValue = value; });
-        }
-
         /// <summary>
         /// Runs a inside a dialog handler (on the UI thread, while Ui's own timer is busy): the message boxes it shows
         /// are recorded and answered OK, the first other dialog it opens goes to dialog (later ones are cancelled).
@@ -88,15 +82,15 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
             {
                 Ui.Click(list, "新建");
                 Form set = Last<Model.BaseInfo.SysUser.FrmUser_Set>();
-                Set(set, "txtCode", "t13u");
-                Set(set, "txtPerName", "测试员");
+                Ui.Set(set, "txtCode", "t13u");
+                Ui.Set(set, "txtPerName", "测试员");
                 Ui.Run(() => Ui.Find<TextBox>(set, "txtPwd").Text = "t13pw");
-                Set(set, "txtUFCode", "UF13");
-                Set(set, "txtUFName", "用友13");
+                Ui.Set(set, "txtUFCode", "UF13");
+                Ui.Set(set, "txtUFName", "用友13");
                 Pick(set, "ctDep", "c_Code", "06T13");
                 Pick(set, "ctWH", "c_Code", "T13W");
                 Pick(set, "ctSup", "c_Code", "T13S");
-                Set(set, "txtBZ", "2");
+                Ui.Set(set, "txtBZ", "2");
                 Ui.Click(set, "保存");
                 Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
                 Ui.Run(() => set.Close());
@@ -104,7 +98,7 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
                 Assert.Equal("测试员|正常|UF13|用友13|06T13|T13部门|T13W|T13仓库|T13S|T13供应商|2|" + xx.Md5.x.GetMD5("t13pw"),
                     string.Join("|", new[] { "c_Name", "c_Status", "c_UFCode", "c_UFName", "c_DepCode", "c_DepName", "c_WHCode", "c_WHName", "c_SupCode", "c_SupName", "i_BZ", "c_Pwd" }.Select(c => u[c].ToString())));
 
-                Set(list, "txtCode", "t13");
+                Ui.Set(list, "txtCode", "t13");
                 Ui.Click(list, "刷新");
                 Assert.Equal(new[] { "t13u" }, Column(list, "c_Code"));
                 Assert.Equal("", Host.Login.Check("t13u", "t13pw"));
@@ -115,7 +109,7 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
                 Ui.Click(list, "修改");
                 set = Last<Model.BaseInfo.SysUser.FrmUser_Set>();
                 Assert.False(Ui.Run(() => Ui.Find<TextBox>(set, "txtPwd").Text != "******" || !Ui.All<CtData>(set).First(c => c.Name == "txtCode").CtReadOnly));
-                Set(set, "txtBZ", "3");
+                Ui.Set(set, "txtBZ", "3");
                 Ui.Click(set, "保存");
                 Assert.Equal("", Host.Login.Check("t13u", "t13pw"));
                 Ui.Run(() => Ui.Find<TextBox>(set, "txtPwd").Text = "t13new");
@@ -138,8 +132,8 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
             Ui.Exec("DELETE FROM B_Info_Sup WHERE c_Code LIKE 'T13%'; INSERT INTO B_Info_Sup(c_Code,c_Name) VALUES('T13S2','乙洁具厂'),('T13S1','甲五金厂'),('T13S3','丙五金厂')");
             Form list = Ui.Open("F_List_Sup");
             Assert.Contains("T13S1", Column(list, "c_Code"));
-            Set(list, "txtCode", "T13S");
-            Set(list, "txtName", "五金");
+            Ui.Set(list, "txtCode", "T13S");
+            Ui.Set(list, "txtName", "五金");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "T13S1", "T13S3" }, Column(list, "c_Code"));
             Assert.Equal(new[] { "甲五金厂", "丙五金厂" }, Column(list, "c_Name"));
@@ -167,18 +161,18 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
         {
             Ui.Exec("DELETE FROM B_Info_XM WHERE c_Name LIKE 'T13%'");
             Form list = Ui.Open("F_List_XM");
-            Set(list, "txtName1", "T13");
+            Ui.Set(list, "txtName1", "T13");
             NewAndEdit(list, "c_Name", "T13花园", new System.Action<Form>[]
             {
-                f => { Set(f, "txtName1", "T13花园"); Set(f, "ctData_Txt1", "三室"); },
-                f => { Set(f, "txtName1", "T13大厦"); Set(f, "ctData_Txt1", "两室"); },
-            }, f => Set(f, "ctData_Txt1", "四室"));
+                f => { Ui.Set(f, "txtName1", "T13花园"); Ui.Set(f, "ctData_Txt1", "三室"); },
+                f => { Ui.Set(f, "txtName1", "T13大厦"); Ui.Set(f, "ctData_Txt1", "两室"); },
+            }, f => Ui.Set(f, "ctData_Txt1", "四室"));
             DataTable dt = Ui.Sql("SELECT * FROM B_Info_XM WHERE c_Name LIKE 'T13%' ORDER BY c_Code");
             Assert.Equal(2, dt.Rows.Count);
             Assert.All(dt.Rows.Cast<DataRow>(), r => Assert.Matches("^XM[0-9]{8}$", r["c_Code"].ToString()));
             Assert.Equal(int.Parse(dt.Rows[0]["c_Code"].ToString().Substring(2)) + 1, int.Parse(dt.Rows[1]["c_Code"].ToString().Substring(2)));
             Assert.Equal("welremex", dt.Rows[1]["c_CreateMan"]);
-            Set(list, "txtName2", "室");
+            Ui.Set(list, "txtName2", "室");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "T13大厦", "T13花园" }, Column(list, "c_Name"));
             Assert.Equal(new[] { "两室", "四室" }, Column(list, "c_HX"));
@@ -190,11 +184,11 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
         {
             Ui.Exec("DELETE FROM B_Info_XL WHERE c_Name LIKE 'T13%'");
             Form list = Ui.Open("F_List_XL");
-            Set(list, "txtName1", "T13");
+            Ui.Set(list, "txtName1", "T13");
             NewAndEdit(list, "c_Name", "T13经典", new System.Action<Form>[]
             {
-                f => { Set(f, "txtName1", "T13经典"); Pick(f, "ctClass", "c_Name", "浴缸", true); },
-                f => { Set(f, "txtName1", "T13时尚"); Pick(f, "ctClass", "c_Name", "五金", true); },
+                f => { Ui.Set(f, "txtName1", "T13经典"); Pick(f, "ctClass", "c_Name", "浴缸", true); },
+                f => { Ui.Set(f, "txtName1", "T13时尚"); Pick(f, "ctClass", "c_Name", "五金", true); },
             }, f => Pick(f, "ctClass", "c_Name", "淋浴房(新)", true));
             Assert.Equal(new[] { "T13经典", "T13时尚" }, Column(list, "c_Name"));
             Assert.Equal(new[] { "淋浴房(新)", "五金" }, Column(list, "c_Class"));
@@ -207,12 +201,12 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
         {
             Ui.Exec("DELETE FROM B_Sup_OBMENEX WHERE c_Code LIKE 'T13%'");
             Form list = Ui.Open("F_List_SupOBMENEX");
-            Set(list, "txtName", "T13");
+            Ui.Set(list, "txtName", "T13");
             NewAndEdit(list, "c_Code", "T13L2", new[] { "T13L2", "T13L1" }.Select(code => (System.Action<Form>)(f =>
             {
-                Set(f, "txtCode", code);
-                Set(f, "txtName", "淋浴房厂" + code);
-            })).ToArray(), f => Set(f, "txtName", "新淋浴房厂"));
+                Ui.Set(f, "txtCode", code);
+                Ui.Set(f, "txtName", "淋浴房厂" + code);
+            })).ToArray(), f => Ui.Set(f, "txtName", "新淋浴房厂"));
             Assert.Equal(new[] { "T13L1", "T13L2" }, Column(list, "c_Code"));
             Assert.Equal(new[] { "淋浴房厂T13L1", "新淋浴房厂" }, Column(list, "c_Name"));
             Ui.Run(() => list.Close());
@@ -223,14 +217,14 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
         {
             Ui.Exec("DELETE FROM B_U9_BSC WHERE c_Code LIKE 'T13%'");
             Form list = Ui.Open("F_List_BSC");
-            Set(list, "txtName", "T13B");
+            Ui.Set(list, "txtName", "T13B");
             NewAndEdit(list, "c_Code", "T13B1", new[] { "T13B1", "T13B2" }.Select(code => (System.Action<Form>)(f =>
             {
-                Set(f, "txtCode", code);
-                Set(f, "txtName", "办事处" + code);
-                Set(f, "ctIsZF", "N");
-                Set(f, "txtAddress", "地址" + code);
-            })).ToArray(), f => { Set(f, "ctIsZF", "Y"); Set(f, "txtAddress", "新地址"); });
+                Ui.Set(f, "txtCode", code);
+                Ui.Set(f, "txtName", "办事处" + code);
+                Ui.Set(f, "ctIsZF", "N");
+                Ui.Set(f, "txtAddress", "地址" + code);
+            })).ToArray(), f => { Ui.Set(f, "ctIsZF", "Y"); Ui.Set(f, "txtAddress", "新地址"); });
             Assert.Equal(new[] { "T13B1", "T13B2" }, Column(list, "c_Code"));
             Assert.Equal(new[] { "Y|新地址", "N|地址T13B2" }, Ui.Sql("SELECT c_IsZF, c_Address FROM B_U9_BSC WHERE c_Code LIKE 'T13%' ORDER BY c_Code").Rows.Cast<DataRow>().Select(r => r[0] + "|" + r[1]));
             Ui.Run(() => list.Close());
@@ -244,7 +238,7 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
             Form list = Ui.Open("F_List_User");
             Ui.Click(list, "新建");
             Form set = Last<Model.BaseInfo.SysUser.FrmUser_Set>();
-            Set(set, "txtPerName", "无账号");
+            Ui.Set(set, "txtPerName", "无账号");
             Ui.Click(set, "保存");
             Ui.Run(() => { set.Close(); list.Close(); });
             Assert.Equal(new[] { "账号未填写!" }, Ui.Messages);
@@ -254,7 +248,7 @@ DELETE FROM V_Info_Sup WHERE c_Code='T13S'; INSERT INTO V_Info_Sup VALUES('T13S'
                 list = Ui.Open(code);
                 Ui.OnDialog(f =>
                 {
-                    Set(f, "txtName", "无编号");
+                    Ui.Set(f, "txtName", "无编号");
                     Nested(() => Ui.Click(f, "保存"));
                     f.Close();
                 });

@@ -28,8 +28,8 @@ namespace Model.Tests
                 Ui.Click(f, "确定");
             });
             Ui.Run(() => ((CtData_Select)Ui.Find<CtData>(set, "ctSup")).Pick());
-            Set(set, "txtQty", "3");
-            Set(set, "txtMemo", "包装测试说明");
+            Ui.Set(set, "txtQty", "3");
+            Ui.Set(set, "txtMemo", "包装测试说明");
             Ui.Click(set, "保存");
             string code = BillNo(set);
             Assert.StartsWith("B" + DateTime.Now.ToString("yyyyMMdd"), code);
@@ -39,7 +39,7 @@ namespace Model.Tests
             Assert.Equal("测试包装供应商", Ui.Sql("SELECT c_SupName FROM T_BarCode_Package_Main WHERE c_Code='" + code + "'").Rows[0][0]);
 
             // the document's labels: the operator's i_BZ is not 3, so template BarCode_Package1, two copies each
-            string printed = Printed(() => Ui.Click(set, "打印"));
+            string printed = Ui.Printed(() => Ui.Click(set, "打印"));
             Assert.Equal(6, Count(printed, "BarCode_Package1"));
             Assert.Contains("BarCode = " + bars[2] + "\n", printed);
             Assert.Contains("Memo = 包装测试说明", printed);
@@ -47,16 +47,16 @@ namespace Model.Tests
 
             // the list: the document view has no barcodes to print; in the barcode view one chosen barcode printed again; then voided
             Ui.Run(() => Ui.Find<CheckBox>(list, "chk已打印").Checked = true);
-            Set(list, "txtCode", code);
+            Ui.Set(list, "txtCode", code);
             Ui.Click(list, "刷新");
             Ui.Click(list, "全选");
-            Assert.Equal("", Printed(() => Ui.Click(list, "条码打印")));
+            Assert.Equal("", Ui.Printed(() => Ui.Click(list, "条码打印")));
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Ui.Click(list, "刷新");
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
             Assert.Equal(3, Ui.Run(() => g.Rows.Count));
             Ui.Run(() => g.Rows[1].Cells["IsSelect"].Value = true);
-            printed = Printed(() => Ui.Click(list, "条码打印"));
+            printed = Ui.Printed(() => Ui.Click(list, "条码打印"));
             Assert.Equal(2, Count(printed, "BarCode = " + bars[1]));
             Assert.Equal(2, Count(printed, "BarCode = "));
             Ui.Click(list, "作废");
@@ -70,16 +70,16 @@ namespace Model.Tests
             Form list = Ui.Open("F_List_BZDY");
             Ui.Click(list, "新建");
             Form set = Newest("FrmSet_BarCode_Package");
-            Set(set, "txtQty", "2");
+            Ui.Set(set, "txtQty", "2");
             Ui.Click(set, "保存");
             string code = BillNo(set);
             string[] two = Bars(code);
-            Set(set, "txtQty", "4");                 // more: the two kept, two added
+            Ui.Set(set, "txtQty", "4");                 // more: the two kept, two added
             Ui.Click(set, "保存");
             string[] four = Bars(code);
             Assert.Equal(two, four.Take(2));
             Assert.Equal(4, four.Length);
-            Set(set, "txtQty", "1");                 // fewer: all made anew
+            Ui.Set(set, "txtQty", "1");                 // fewer: all made anew
             Ui.Click(set, "保存");
             Assert.Empty(Bars(code).Intersect(four));
             Assert.Single(Bars(code));
@@ -88,9 +88,9 @@ namespace Model.Tests
             DataRow user = CommonAll.UserSys.UserInfo.UserData;
             object bz = user["i_BZ"];
             user["i_BZ"] = 3;                       // template BarCode_Package, one copy
-            try { Assert.Equal(1, Count(Printed(() => Ui.Click(set, "打印")), "Grid++Report template: BarCode_Package\n")); }
+            try { Assert.Equal(1, Count(Ui.Printed(() => Ui.Click(set, "打印")), "Grid++Report template: BarCode_Package\n")); }
             finally { user["i_BZ"] = bz; }
-            Set(set, "txtQty", "3");
+            Ui.Set(set, "txtQty", "3");
             Ui.Click(set, "保存");
             Assert.Equal("错误：已经打印，不能修改!", Ui.Messages.Last());
             Assert.Single(Bars(code));
@@ -98,7 +98,7 @@ namespace Model.Tests
             Ui.Click(set, "作废");
             Assert.Equal(new[] { "成功!", "错误：单据" + code + "已作废!" }, Ui.Messages.Skip(1));
             // a voided document prints nothing
-            Assert.Equal("", Printed(() => Ui.Click(set, "打印")));
+            Assert.Equal("", Ui.Printed(() => Ui.Click(set, "打印")));
             Assert.Equal("获取打印数据失败!", Ui.Messages.Last());
             Ui.Run(() => set.Close());
         }
@@ -122,14 +122,14 @@ namespace Model.Tests
                 + "('t11P1','座便器A','T11G-0001'),('t11P1','座便器A','T11G-0002'),('t11P2','台盆B','T11G-0003')");
             Form list = Ui.Open("F_List_Package");
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
-            Set(list, "txtBarCode_Package", "X-T11-");
+            Ui.Set(list, "txtBarCode_Package", "X-T11-");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "t11P1:2", "t11P2:1" }, Values(g, "c_Code", "i_Qty"));
             Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
-            Set(list, "txtBarCode_Goods", "T11G-0002");
+            Ui.Set(list, "txtBarCode_Goods", "T11G-0002");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "X-T11-0001:T11G-0002" }, Values(g, "c_BarCode_Package", "c_BarCode_Goods"));
-            Set(list, "txtBarCode_Goods", "");
+            Ui.Set(list, "txtBarCode_Goods", "");
             Ui.Click(list, "刷新");
             Assert.Equal(3, Ui.Run(() => g.Rows.Count));
             Ui.Run(() => { foreach (DataGridViewRow r in g.Rows) r.Cells["IsSelect"].Value = true; });
@@ -155,22 +155,22 @@ namespace Model.Tests
             Form list = Ui.Open("F_List_Bz");
             string path = Path.GetFullPath("t11-包装档案导入模板.xlsx");
             File.Delete(path);
-            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(Ui.FileDialog(path));
             Ui.Click(list, "导入模板下载");
             using (var wb = new ClosedXML.Excel.XLWorkbook(path))
                 Assert.Equal("编码", wb.Worksheet("包装档案导入").Cell(1, 1).GetString());
             path = Sheet("t11bz1|T11纸箱甲|外箱|600*400", "t11bz2|T11纸箱乙|内箱|300*200");
-            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(Ui.FileDialog(path));
             Ui.Click(list, "导入");
             Assert.Equal(new[] { "导入成功！" }, Ui.Messages);
 
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
-            Set(list, "txtName1", "T11纸箱");
+            Ui.Set(list, "txtName1", "T11纸箱");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "t11bz1:welremex", "t11bz2:welremex" }, Values(g, "c_Code", "c_CreateMan").OrderBy(x => x, StringComparer.Ordinal));
             Ui.Click(list, "全选");
             Ui.OnDialog(f => { Ui.All<NumericUpDown>(f).First().Value = 2; Ui.All<Button>(f).First(b => b.DialogResult == DialogResult.OK).PerformClick(); });
-            string printed = Printed(() => Ui.Click(list, "打印"));
+            string printed = Ui.Printed(() => Ui.Click(list, "打印"));
             Assert.Equal(4, Count(printed, "Grid++Report template: bz\n"));
             Assert.Equal(2, Count(printed, "c_name1 = T11纸箱甲\nc_name2 = 外箱\nc_model = 600*400\n"));
             Assert.Equal(2, Count(printed, "c_name1 = T11纸箱乙\n"));
@@ -183,24 +183,24 @@ namespace Model.Tests
             Form list = Ui.Open("F_List_Bz");
             Ui.OnDialog(f =>
             {
-                Set(f, "txtName1", "T11纸箱丙");
+                Ui.Set(f, "txtName1", "T11纸箱丙");
                 Nested(() => Ui.Click(f, "保存"));          // no code: refused
-                Set(f, "txtCode", "t11bz3");
+                Ui.Set(f, "txtCode", "t11bz3");
                 Nested(() => Ui.Click(f, "保存"));
                 f.Close();
             });
             Ui.Click(list, "新建");
             Assert.Equal(new[] { "编码未填写!" }, Ui.Messages);
             DataGridView g = Ui.Find<DataGridView>(list, "grdList");
-            Set(list, "txtName1", "T11纸箱丙");
+            Ui.Set(list, "txtName1", "T11纸箱丙");
             Ui.Click(list, "刷新");
             Assert.Equal(new[] { "t11bz3:正常" }, Values(g, "c_Code", "c_Status"));
             bool codeLocked = false;
             Ui.OnDialog(f =>
             {
                 codeLocked = Ui.Find<CtData>(f, "txtCode").CtReadOnly;
-                Set(f, "ctData_Txt1", "改后名称2");
-                Set(f, "ctStatus", "停用");
+                Ui.Set(f, "ctData_Txt1", "改后名称2");
+                Ui.Set(f, "ctStatus", "停用");
                 Nested(() => Ui.Click(f, "保存"));
                 f.Close();
             });
@@ -212,7 +212,7 @@ namespace Model.Tests
 
             // a row without 编码 refuses the whole sheet; a cancelled file choice imports nothing
             string path = Sheet("t11bz4|T11纸箱丁", "|T11无编码");
-            Ui.OnDialog(FileDialog(path));
+            Ui.OnDialog(Ui.FileDialog(path));
             Ui.Click(list, "导入");
             Ui.Click(list, "导入");
             Assert.Equal(new[] { "编码未填写!", "错误：第2行没有编码!", "数据导入失败!" }, Ui.Messages);
@@ -235,14 +235,6 @@ namespace Model.Tests
             return path;
         }
 
-        static Action<Form> FileDialog(string path)
-        {
-            return f =>
-            {
-                Ui.All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
-                Ui.All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
         #endregion
 
         #region F_List_PD 盘点
@@ -267,7 +259,7 @@ namespace Model.Tests
             Ui.Exec("INSERT INTO T_PD_Detail(c_PCode,c_GoodsCode,c_BarCode,c_GoodsCodeUF,i_Qty) VALUES('t11PD1','','X-T11K-1','',1),('t11PD1','T11G01','T11B-0003','T11UF01',1)"
                 + ",('t11PD1','T11G01','T11B-0001','T11UF01',1),('t11PD2','','X-T11K-1','',1)");
             Form list = Ui.Open("F_List_PD");
-            Set(list, "txtCode", "t11PD");
+            Ui.Set(list, "txtCode", "t11PD");
             return list;
         }
 
@@ -283,10 +275,10 @@ namespace Model.Tests
             Assert.Equal(new[] { "t11PD1:T11B-0001:", "t11PD1:T11B-0001:X-T11K-1", "t11PD1:T11B-0002:X-T11K-1", "t11PD1:T11B-0003:",
                 "t11PD2:T11B-0001:X-T11K-1", "t11PD2:T11B-0002:X-T11K-1" }, Values(g, "c_Code", "c_BarCode_Goods", "c_BarCode_Package").OrderBy(x => x, StringComparer.Ordinal));
             Assert.Equal("U8座便器,白色,300,标配,700*400,盘点测试", Ui.Run(() => string.Join(",", new[] { "c_GoodsNameUF", "c_YSName", "c_CSJName", "c_PZ", "c_CC", "c_Memo" }.Select(c => g.Rows[0].Cells[c].Value))));
-            Set(list, "txtBarCode_Goods", "T11B-0003");
+            Ui.Set(list, "txtBarCode_Goods", "T11B-0003");
             View(list, "rbTM");
             Assert.Equal(new[] { "t11PD1:T11B-0003" }, Values(g, "c_Code", "c_BarCode_Goods"));
-            Set(list, "txtBarCode_Goods", "");
+            Ui.Set(list, "txtBarCode_Goods", "");
             View(list, "rbCF");
             Assert.Equal(new[] { "包装条码重复:T11B-0001", "包装条码重复:T11B-0001", "包装条码重复:T11B-0002", "包装条码重复:T11B-0002",
                 "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0002", "存货条码重复:T11B-0002" },
@@ -345,7 +337,7 @@ namespace Model.Tests
                 + "('t11AP1','T11G01','T11座便器','P1','','T11B-0001','X-T11K-1'),('t11AP1','T11G01','T11座便器','P1','','T11B-0002','X-T11K-1')"
                 + ",('t11AP1','T11G01','T11座便器','P1','非标','T11B-0003',''),('t11AP2','T11G01','T11座便器','','','T11B-0003',''),('t11AP3','T11G01','T11座便器','','','T11B-0004','')");
             Form list = Ui.Open("F_List_PD_New");
-            Set(list, "txtCode", "t11AP");
+            Ui.Set(list, "txtCode", "t11AP");
             return list;
         }
 
@@ -441,19 +433,6 @@ namespace Model.Tests
         static string BillNo(Form bill)
         {
             return Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)bill).BillNo);
-        }
-
-        static void Set(Control owner, string name, object value)
-        {
-            Ui.Run(() => { Ui.Find<CtData>(owner, name).CtValue = value; });
-        }
-
-        /// <summary>What the action printed (the print stand-in's text), "" when nothing.</summary>
-        static string Printed(Action act)
-        {
-            File.Delete("print-out.txt");
-            act();
-            return File.Exists("print-out.txt") ? File.ReadAllText("print-out.txt").Replace("\r\n", "\n") : "";
         }
 
         static int Count(string text, string part)

@@ -377,13 +377,7 @@ namespace Model.Tests
         /// <summary>The labels that the action printed or previewed (one text per copy).</summary>
         static string[] Printed(Action a)
         {
-            string file = System.Configuration.ConfigurationManager.AppSettings["PrintFile"];
-            long from = File.Exists(file) ? new FileInfo(file).Length : 0;
-            a();
-            if (!File.Exists(file)) return new string[0];
-            byte[] all = File.ReadAllBytes(file);
-            string text = Encoding.UTF8.GetString(all, (int)from, all.Length - (int)from);
-            return text.Split(new[] { "==== " }, StringSplitOptions.RemoveEmptyEntries);
+            return Ui.Printed(a).Split(new[] { "==== " }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         static string Value(string label, string name)

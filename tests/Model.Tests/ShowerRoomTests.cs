@@ -114,7 +114,7 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             Assert.Contains("错误：已生成条码，不能修改!", Ui.Messages);
 
             // 打印: 5 package labels, 2 copies each
-            string printed = Printed(() => Own(set, "打印"));
+            string printed = Ui.Printed(() => Own(set, "打印"));
             Assert.Equal(10, Regex.Matches(printed, "==== print").Count);
             Assert.Contains(packs[4], printed);
             Assert.Equal("1", Ui.Sql("SELECT MIN(IsPrint) FROM T_BarCode_OBMENEX_Detail3 WHERE c_PCode = '" + code + "'").Rows[0][0].ToString());
@@ -133,7 +133,7 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             DataGridView grd = Ui.Find<DataGridView>(list, "grdList");
             Assert.Equal(5, Ui.Run(() => grd.Rows.Count));
             Tick(grd, r => r["c_BarCode"].ToString() == packs[0]);
-            printed = Printed(() => Ui.Click(list, "条码打印"));
+            printed = Ui.Printed(() => Ui.Click(list, "条码打印"));
             Assert.Equal(2, Regex.Matches(printed, "==== print").Count);
             Assert.Contains(packs[0], printed);
             Assert.DoesNotContain(packs[1], printed);
@@ -324,15 +324,6 @@ UPDATE T_APP_OBMENEX_Details SET BillStatus = '收货', SHName = '甲', SHDate =
         {
             Ui.Run(() => typeof(DataGridView).GetMethod("OnCellMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g,
                 new object[] { new DataGridViewCellMouseEventArgs(g.Columns[column].Index, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) }));
-        }
-
-        /// <summary>What the print stand-in wrote while the action ran.</summary>
-        static string Printed(Action a)
-        {
-            long start = File.Exists("print-out.txt") ? new FileInfo("print-out.txt").Length : 0;
-            a();
-            byte[] all = File.Exists("print-out.txt") ? File.ReadAllBytes("print-out.txt") : new byte[0];
-            return System.Text.Encoding.UTF8.GetString(all, (int)start, all.Length - (int)start);
         }
     }
 }

@@ -50,7 +50,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Form f = Ui.Open("F_List_CPRK");
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtBarCode").CtValue = "TRKB");
             Ui.Click(f, "刷新");
-            Assert.Equal(4, Rows(f).Rows.Count);
+            Assert.Equal(4, Ui.Rows(f).Rows.Count);
             File.Delete("print-out.txt");
             Ui.Click(f, "打印预览");
             string printed = File.ReadAllText("print-out.txt");
@@ -70,12 +70,12 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Select(f, "c_BarCode", "TRKB003");
             Ui.Click(f, "删除");
             Assert.Equal("0", Ui.Sql("SELECT COUNT(*) FROM T_CPRK_Detail WHERE c_BarCode='TRKB003'").Rows[0][0].ToString());
-            Assert.Equal(3, Rows(f).Rows.Count);
+            Assert.Equal(3, Ui.Rows(f).Rows.Count);
 
             Select(f, "c_BarCode", "TRKB004");
             Ui.Click(f, "作废");
             Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM T_CPRK_Main WHERE c_Code='TRK-CP2'").Rows[0][0]);
-            Assert.Equal(new[] { "TRK-CP1" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["c_Code"].ToString()).Distinct());
+            Assert.Equal(new[] { "TRK-CP1" }, Ui.Rows(f).Rows.Cast<DataRow>().Select(r => r["c_Code"].ToString()).Distinct());
         }
 
         [Fact]
@@ -94,7 +94,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Ui.Exec("INSERT INTO V_UF_Rdrecord10(cCode,cdefine14) VALUES('UFRK-TRK1','TRK-CP1')");
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtUF").CtValue = "UFRK-TRK");
             Ui.Click(f, "刷新");
-            Assert.Equal(new[] { "UFRK-TRK1" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["c_CodeUF"].ToString()).Distinct());
+            Assert.Equal(new[] { "UFRK-TRK1" }, Ui.Rows(f).Rows.Cast<DataRow>().Select(r => r["c_CodeUF"].ToString()).Distinct());
             Ui.Messages.Clear();
             Select(f, "c_BarCode", "TRKB001");
             Ui.Click(f, "同步到用友入库单");
@@ -111,7 +111,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Form f = Ui.Open("F_List_OBMENEX_RK");
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtBarCode").CtValue = "TRKL");
             Ui.Click(f, "刷新");
-            DataTable t = Rows(f);
+            DataTable t = Ui.Rows(f);
             Assert.Equal(4, t.Rows.Count);
             DataRow r1 = t.Select("c_BarCode='TRKL001'")[0];
             Assert.Equal("CRM-TRK1", r1["c_CodeCRM"]);
@@ -156,7 +156,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Select(f, "c_BarCode", "TRKL003");
             Ui.Click(f, "作废");
             Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM " + DDXT + "T_APP_OBMENEX_Main WHERE c_Code='TRK-CG2'").Rows[0][0]);
-            Assert.Equal(new[] { "TRKL001", "TRKL004" }, Rows(f).Rows.Cast<DataRow>().Select(r => r["c_BarCode"].ToString()).OrderBy(x => x));
+            Assert.Equal(new[] { "TRKL001", "TRKL004" }, Ui.Rows(f).Rows.Cast<DataRow>().Select(r => r["c_BarCode"].ToString()).OrderBy(x => x));
         }
 
         [Fact]
@@ -168,7 +168,7 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Form f = Ui.Open("F_List_OBMENEX_RK");
             Ui.Run(() => { Ui.Find<CtData_Txt>(f, "txtSup").CtValue = "供应商一"; Ui.All<CheckBox>(f).First(c => c.Text == "作废").Checked = true; });
             Ui.Click(f, "刷新");
-            Assert.Equal(2, Rows(f).Rows.Count);
+            Assert.Equal(2, Ui.Rows(f).Rows.Count);
             Select(f, "c_BarCode", "TRKL003");
             Ui.Click(f, "同步到用友采购入库单");
             Select(f, "c_BarCode", "TRKL004");
@@ -183,24 +183,19 @@ INSERT INTO ZENLEREN_DDXT.T_APP_FYD_Detail(c_PCode,c_BarCode) VALUES('TRK-FY1','
             Form f = Ui.Open("F_List_FY");
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtCode").CtValue = "TRK-FY");
             Ui.Click(f, "刷新");
-            DataTable t = Rows(f);
+            DataTable t = Ui.Rows(f);
             Assert.Equal(3, t.Rows.Count);
             Assert.Equal("淋浴房X", t.Select("c_BarCode='TRKL001'")[0]["c_GoodsName"]);
             Assert.Equal("包装", t.Select("c_BarCode='X-TRKP01'")[0]["c_GoodsCode"]);
 
             Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtGoodsCode").CtValue = "包装");
             Ui.Click(f, "刷新");
-            Assert.Equal("X-TRKP01", Rows(f).Rows.Cast<DataRow>().Single()["c_BarCode"]);
+            Assert.Equal("X-TRKP01", Ui.Rows(f).Rows.Cast<DataRow>().Single()["c_BarCode"]);
 
             Ui.Click(f, "作废");
             Assert.Equal("作废", Ui.Sql("SELECT BillStatus FROM " + DDXT + "T_APP_FYD_Main WHERE c_Code='TRK-FY1'").Rows[0][0]);
-            Assert.Equal(0, Rows(f).Rows.Count);
+            Assert.Equal(0, Ui.Rows(f).Rows.Count);
             Assert.Empty(Ui.Messages);
-        }
-
-        static DataTable Rows(Form list)
-        {
-            return Ui.Run(() => ((DataView)Ui.Find<DataGridView>(list, "grdList").DataSource).Table);
         }
 
         static void Select(Form f, string column, string value)

@@ -107,6 +107,38 @@ namespace Model.Tests
                 .Invoke(All<Control>(owner).First(c => c.Name == name), new object[] { EventArgs.Empty }));
         }
 
+        /// <summary>Sets the value of the data control with this name, as typing or picking it would.</summary>
+        public static void Set(Control owner, string name, object value)
+        {
+            Run(() => { Find<CommonAll.MyControl.CtData>(owner, name).CtValue = value; });
+        }
+
+        /// <summary>The grid's table of a list screen.</summary>
+        public static DataTable Rows(Form list)
+        {
+            return Run(() => ((DataView)Find<DataGridView>(list, "grdList").DataSource).Table);
+        }
+
+        /// <summary>What the action printed: the text the print stand-ins appended to PrintFile ("" when nothing).</summary>
+        public static string Printed(Action act)
+        {
+            string file = System.Configuration.ConfigurationManager.AppSettings["PrintFile"];
+            long from = System.IO.File.Exists(file) ? new System.IO.FileInfo(file).Length : 0;
+            act();
+            byte[] all = System.IO.File.Exists(file) ? System.IO.File.ReadAllBytes(file) : new byte[0];
+            return System.Text.Encoding.UTF8.GetString(all, (int)from, all.Length - (int)from).Replace("\r\n", "\n");
+        }
+
+        /// <summary>Answers Mono's file dialog: types the path as the file name and presses Save / Open.</summary>
+        public static Action<Form> FileDialog(string path)
+        {
+            return f =>
+            {
+                All<ComboBox>(f).Last(c => c.GetType() == typeof(ComboBox)).Text = path;
+                All<Button>(f).First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
         public static T Find<T>(Control owner, string name) where T : Control
         {
             return Run(() => All<T>(owner).First(c => c.Name == name));
