@@ -214,8 +214,9 @@ DROP TABLE #T1
                 CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
