@@ -186,10 +186,8 @@ SELECT count(*) FROM T_BarCode_Goods_Details WHERE c_PCode = '{0}'
                 }
 
                 if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
-                { }
+                { DataLoad(); }
                 else { BizMessage.ShowInfoMessage("保存失败"); }
-
-                DataLoad();
             }
             catch
             {
