@@ -246,7 +246,7 @@ namespace Model.BaseInfo.Bz
             this.ctStatus.Name = "ctStatus";
             this.ctStatus.Size = new System.Drawing.Size(190, 30);
             this.ctStatus.TabIndex = 11;
-            string[] statusItems = new string[20];
+            string[] statusItems = new string[2];
             statusItems[0] = "正常";
             statusItems[1] = "停用";
             this.ctStatus.UItems = statusItems;
