@@ -355,7 +355,7 @@ namespace Model.BaseInfo.SysUser
             // 
             // ctData_Txt1
             // 
-            this.ctData_Txt1.CtColumnCode = "c_UFName";
+            this.ctData_Txt1.CtColumnCode = "";
             this.ctData_Txt1.CtColumnName = "";
             this.ctData_Txt1.CtEnable = true;
             this.ctData_Txt1.CtOrderIndex = 1;
