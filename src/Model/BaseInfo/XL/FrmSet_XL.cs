@@ -76,7 +76,8 @@ SELECT TOP 1 * FROM B_Info_XL WHERE c_Code = '{0}'
 
                 ctMain.DataSave();
 
-                if(BillNo=="")
+                bool isNew = BillNo == "";
+                if(isNew)
                 {
                     string prefix = "XL";
                     BillNo = prefix + CommonAll.CommonFun.BizBillNo.GetNumString_ByType(prefix, 8);
@@ -91,6 +92,11 @@ SELECT TOP 1 * FROM B_Info_XL WHERE c_Code = '{0}'
                 else
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew)
+                    {
+                        BillNo = "";
+                    }
+                    return;
                 }
                 DataLoad();
             }
