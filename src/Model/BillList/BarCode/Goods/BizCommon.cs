@@ -32,8 +32,9 @@ namespace Model.BillList.BarCode.Goods
                 }
 
             }
-            catch
+            catch (Exception ex)
             {
+                BizMessage.ShowErrorMessage(ex.Message);
             }
         }
 
