@@ -107,6 +107,13 @@ END
                 }
 
 
+                ctMain.DataSave();
+                if (DataSource.Tables[0].Rows[0]["i_BZJS"].ToInt() == 0)
+                {
+                    MessageBox.Show("请录入包装件数!");
+                    return;
+                }
+
                 string goodscode;
                 goodscode = ctMain.ctGoods.CtValue.ToString() + "-";
                 int m_addqty = ctMain.txtQty.CtValue.ToInt() - this.DataSource.Tables[1].Rows.Count;
@@ -151,12 +158,6 @@ END
 
                 ctMain.DataSave();
                 ctDetail.DataSave();
-
-                if (DataSource.Tables[0].Rows[0]["i_BZJS"].ToInt() == 0)
-                {
-                    MessageBox.Show("请录入包装件数!");
-                    return;
-                }
 
                 if (this.DataSource.Tables[1].Select("ID>=0").Length != DataSource.Tables[0].Rows[0]["i_Qty"].ToInt())
                 {
