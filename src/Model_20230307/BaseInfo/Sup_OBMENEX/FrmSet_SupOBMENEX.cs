@@ -94,7 +94,8 @@ SELECT TOP 1 * FROM B_Sup_OBMENEX WHERE c_Code = '{0}'
 
                 ctMain.DataSave();
 
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     BillNo = ctMain.txtCode.CtValue.ToString();
                     DataSource.Tables[0].Rows[0]["c_Code"] = BillNo;
@@ -103,7 +104,11 @@ SELECT TOP 1 * FROM B_Sup_OBMENEX WHERE c_Code = '{0}'
                 if (CommonAll.DataDB.BizCommon.DataSave(DataSource))
                 {
                 }
-                else { BizMessage.ShowInfoMessage("保存失败"); }
+                else
+                {
+                    BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
+                }
 
                 DataLoad();
             }
