@@ -542,7 +542,7 @@ ORDER BY A.CreateDate DESC
         private void btnPrint_TM_Click(object sender, EventArgs e)
         {
             System.Collections.Generic.List<System.Data.DataRow> list = CommonAll.GridTools.BizCommon.GetSelectRowList(grdList);
-            if (list == null || list.Count == 0) { return; }
+            if (list == null || list.Count == 0 || !rbTM.Checked) { return; }
             System.Data.DataSet ds1 = new System.Data.DataSet();
             System.Data.DataTable dt1 = new System.Data.DataTable();
             dt1.Columns.Add("c_Code", typeof(string));
