@@ -246,7 +246,8 @@ END
                     MessageBox.Show("条码生成错误,请重新生成!"); return;
                 }
 
-                if (base.BillNo == "")
+                bool isNewBill = base.BillNo == "";
+                if (isNewBill)
                 {
                     string seqCode = "B" + DateTime.Now.ToString("yyyyMMdd");
                     base.BillNo = seqCode + BizBillNo.GetNumString_ByType(seqCode, 6);
@@ -264,6 +265,7 @@ END
                 else
                 {
                     BizMessage.ShowInfoMessage("保存失败");
+                    if (isNewBill) { base.BillNo = string.Empty; return; }
                 }
 
                 DataLoad();
