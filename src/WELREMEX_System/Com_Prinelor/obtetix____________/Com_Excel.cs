@@ -150,6 +150,7 @@ namespace Model
                 foreach (var excelFilePath in fNames)
                 {
                     var thisDS = Import(excelFilePath);
+                    if (thisDS == null) { continue; }
                     excelDS.Tables.Add(thisDS);
                 }
 
