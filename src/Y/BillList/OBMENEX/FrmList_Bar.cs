@@ -63,8 +63,9 @@ AND ('{2}'='' OR packageCode LIKE '%{2}%')
 
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         private void btnRef_Click(object sender, EventArgs e)
