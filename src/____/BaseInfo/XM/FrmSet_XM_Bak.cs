@@ -96,7 +96,8 @@ SELECT TOP 1 * FROM B_Info_XM WHERE c_Code = '{0}'
                 ctMain.DataSave();
 
                 //生成单号
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     string Type = "XM";
                     BillNo = Type + BizBillNo.GetNumString_ByType(Type, 8);
@@ -108,7 +109,10 @@ SELECT TOP 1 * FROM B_Info_XM WHERE c_Code = '{0}'
                 {
                 }
                 else
+                {
                     BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = string.Empty; return; }
+                }
 
                 DataLoad();
             }
