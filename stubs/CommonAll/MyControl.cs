@@ -156,7 +156,7 @@ namespace CommonAll.MyControl
         public string[] UItems
         {
             get { return cbo.Items.Cast<object>().Select(o => o.ToString()).ToArray(); }
-            set { cbo.Items.Clear(); if (value != null) cbo.Items.AddRange(value.Where(v => v != null).ToArray()); }
+            set { cbo.Items.Clear(); if (value != null) cbo.Items.AddRange(value); }
         }
         public override object CtValue { get { return cbo.Text; } set { cbo.Text = Show(value); } }
         public override object CtText { get { return cbo.Text; } set { cbo.Text = Show(value); } }

@@ -685,7 +685,7 @@ namespace Model.BillList.BarCode.Goods
             this.ct_PZ.Name = "ct_PZ";
             this.ct_PZ.Size = new System.Drawing.Size(217, 32);
             this.ct_PZ.TabIndex = 36;
-            string[] pzItems = new string[20];
+            string[] pzItems = new string[3];
             pzItems[0] = "--";
             pzItems[1] = "左";
             pzItems[2] = "右";
@@ -782,7 +782,7 @@ namespace Model.BillList.BarCode.Goods
             this.dpType.Name = "dpType";
             this.dpType.Size = new System.Drawing.Size(234, 30);
             this.dpType.TabIndex = 35;
-            string[] typeItems = new string[20];
+            string[] typeItems = new string[7];
             typeItems[0] = "--";
             typeItems[1] = "标准";
             typeItems[2] = "标准(FJ)";
@@ -1151,7 +1151,7 @@ namespace Model.BillList.BarCode.Goods
             this.txt_YSL.Name = "txt_YSL";
             this.txt_YSL.Size = new System.Drawing.Size(217, 32);
             this.txt_YSL.TabIndex = 53;
-            string[] yslItems = new string[20];
+            string[] yslItems = new string[3];
             yslItems[0] = "一级";
             yslItems[1] = "二级";
             yslItems[2] = "三级";
