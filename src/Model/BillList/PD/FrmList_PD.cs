@@ -374,6 +374,7 @@ AND DATEDIFF(DAY,A.CreateDate,'{1}')>=0
 AND ('{3}' = ''  OR B.c_BarCode LIKE '%{3}%')
 AND ('{4}' = '' OR F.c_GoodsName LIKE '%{4}%')
 AND ('{5}' = '' OR A.c_Code LIKE '%{5}%')
+AND '{2}' = ''
 SELECT	'存货条码重复' AS c_Res,A.*
 FROM	#T1 AS A 
 INNER JOIN 
