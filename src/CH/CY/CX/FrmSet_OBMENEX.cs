@@ -132,7 +132,8 @@ END
                 ctDetail3.DataSave();
 
                 string defNo = "";
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     defNo = "OBMENEX" + DateTime.Now.ToString("yyyyMMdd");
                     BillNo = defNo + CommonAll.CommonFun.BizBillNo.GetNumString_ByType(defNo, 3);
@@ -151,6 +152,7 @@ END
                 else
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
                 }
 
                 DataLoad();

@@ -83,7 +83,8 @@ SELECT TOP 1 * FROM B_U9_BSC WHERE c_Code = '{0}'
                 }
                 this.ctMain.DataSave();
  
-                if (this.BillNo == "")
+                bool isNew = this.BillNo == "";
+                if (isNew)
                 {
                     this.BillNo = this.ctMain.txtCode.CtValue.ToString();
                     this.DataSource.Tables[0].Rows[0]["c_Code"] = this.BillNo;
@@ -95,6 +96,7 @@ SELECT TOP 1 * FROM B_U9_BSC WHERE c_Code = '{0}'
                 else
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { this.BillNo = ""; return; }
                 }
                 this.DataLoad();
             }

@@ -76,14 +76,18 @@ SELECT TOP 1 * FROM B_Info_Bz WHERE c_Code = '{0}'
 
                 ctMain.DataSave();
 
-                if (string.IsNullOrEmpty(BillNo))
+                bool isNew = string.IsNullOrEmpty(BillNo);
+                if (isNew)
                 {
                     BillNo = ctMain.txtCode.CtValue.ToString();
                     DataSource.Tables[0].Rows[0]["c_Code"] = BillNo;
                 }
 
                 if (!CommonAll.DataDB.BizCommon.DataSave(DataSource))
+                {
                     BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
+                }
 
                 DataLoad();
             }

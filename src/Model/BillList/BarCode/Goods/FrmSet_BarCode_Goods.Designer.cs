@@ -177,7 +177,8 @@ END
                 }
 
                 //如果是新增单，就保存第一个编号
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     string c_NY = DateTime.Now.ToString("yyyyMMdd");
                     BillNo = c_NY + BizBillNo.GetNumString_ByType(c_NY, 6);
@@ -196,6 +197,7 @@ END
                 else
                 {
                     BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
                 }
 
                 DataLoad();

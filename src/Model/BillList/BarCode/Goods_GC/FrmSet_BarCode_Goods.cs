@@ -167,7 +167,8 @@ END
 
                 
 
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     string m_date;
                     m_date = DateTime.Now.ToString("yyyyMMdd");
@@ -185,6 +186,7 @@ END
                 else
                 {
                     BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
                 }
                 this.DataLoad();
             }

@@ -167,7 +167,8 @@ END
                 }
 
 
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     string sTime = DateTime.Now.ToString("yyyyMMdd");
                     BillNo = sTime + CommonAll.CommonFun.BizBillNo.GetNumString_ByType(sTime, 6);
@@ -187,6 +188,7 @@ END
                 else
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
                 }
                 DataLoad();
             }

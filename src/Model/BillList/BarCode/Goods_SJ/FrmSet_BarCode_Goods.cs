@@ -211,7 +211,8 @@ END
                     MessageBox.Show("条码生成错误,请重新生成!");
                     return;
                 }
-                if (BillNo == "")
+                bool isNew = BillNo == "";
+                if (isNew)
                 {
                     string strNumPrefix = DateTime.Now.ToString("yyyyMMdd");
                     BillNo = strNumPrefix + CommonAll.CommonFun.BizBillNo.GetNumString_ByType(strNumPrefix, 6);
@@ -226,6 +227,7 @@ END
                 else
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { BillNo = ""; return; }
                 }
                 DataLoad();
             }

@@ -186,7 +186,8 @@ END
 
                 }
 
-                if (this.BillNo == "")//如果是新建单据，更改标志
+                bool isNew = this.BillNo == "";
+                if (isNew)//如果是新建单据，更改标志
                 {
                     string djTime = System.DateTime.Now.ToString("yyyyMMdd");
                     this.BillNo = djTime + BizBillNo.GetNumString_ByType(djTime, 6);
@@ -199,6 +200,7 @@ END
                 if (!CommonAll.DataDB.BizCommon.DataSave(this.DataSource))
                 {
                     CommonAll.CommonFun.BizMessage.ShowInfoMessage("保存失败");
+                    if (isNew) { this.BillNo = ""; return; }
                 }
                 this.DataLoad();
             }
