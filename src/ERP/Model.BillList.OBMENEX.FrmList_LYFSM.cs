@@ -354,8 +354,9 @@ DROP TABLE #T1
                 FunCommon.RefreshColumns(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

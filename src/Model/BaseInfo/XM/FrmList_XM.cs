@@ -81,6 +81,7 @@ ORDER BY c_Name
             }
             catch (Exception ep)
             {
+                MessageBox.Show(ep.Message);
             }
         }
         private void txtName_u_InputFinsh(CtData obj)

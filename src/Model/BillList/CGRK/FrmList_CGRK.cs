@@ -258,8 +258,9 @@ drop table #t2
                 FunCommon.RefreshColumns(this.grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -194,8 +194,9 @@ AND A.BillStatus IN ({6})
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         private void btnRef_Click(object sender, EventArgs e)

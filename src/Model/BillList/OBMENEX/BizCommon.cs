@@ -34,8 +34,9 @@ namespace Model.BillList.OBMENEX
                     MessageBox.Show(m_r);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -55,8 +56,9 @@ namespace Model.BillList.OBMENEX
                     MessageBox.Show(m_r);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

@@ -23,8 +23,9 @@ namespace Model.BillList.Package
                     BizMessage.ShowErrorMessage(m_msg);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                BizMessage.ShowErrorMessage(ex.Message);
             }
         }
     }

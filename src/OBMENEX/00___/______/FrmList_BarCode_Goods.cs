@@ -199,8 +199,9 @@ ORDER BY d_Date DESC
                 CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         void btnRef_Click(object sender, EventArgs e)

@@ -29,8 +29,9 @@ END
                     CommonAll.CommonFun.BizMessage.ShowErrorMessage(reVal);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonAll.CommonFun.BizMessage.ShowErrorMessage(ex.Message);
             }
         }
     }

@@ -242,8 +242,9 @@ AND ('{1}' = '' OR a.c_GoodsName LIKE '%{1}%')
                 //加载列宽
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 

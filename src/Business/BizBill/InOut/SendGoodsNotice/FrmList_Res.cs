@@ -66,8 +66,10 @@ namespace Model.BillList.BarCode.OBMENEX
                 FunCommon.RefreshColumns(grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList, grdList.Tag.ToString());
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void btnRef_Click(object sender, EventArgs e)

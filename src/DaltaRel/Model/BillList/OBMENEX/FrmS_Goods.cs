@@ -271,8 +271,10 @@ DROP TABLE #T1
                 FunCommon.RefreshColumns(grdList1);
                 CommonAll.GridTools.BizCommon.StyleLoad(grdList1, grdList1.Tag.ToString());
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
         protected override void DataLoad_2_ColumnSet()
         {

@@ -260,8 +260,9 @@ AND ('{1}' = '' OR c_cpxh LIKE '%{1}%')
                 CommonAll.GridTools.BizCommon.AddColumnChk_IsSelect(this.grdList);
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

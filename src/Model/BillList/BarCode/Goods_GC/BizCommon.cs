@@ -26,8 +26,9 @@ namespace Model.BillList.BarCode.Goods_GC
                     BizMessage.ShowErrorMessage(m_msg);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                BizMessage.ShowErrorMessage(ex.Message);
             }
         }
         public static DataTable Get_BarCode_Goods(string m_goodscode, int m_qty)

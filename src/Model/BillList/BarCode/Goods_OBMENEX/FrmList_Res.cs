@@ -69,8 +69,9 @@ namespace Model.BillList.BarCode.Goods_OBMENEX
 
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -19,9 +19,9 @@ namespace Model.BillList.BarCode.Goods_SJ
                 }
                 CommonAll.CommonFun.BizMessage.ShowErrorMessage(m_strError);
             }
-            catch
+            catch (Exception ex)
             {
-                return;
+                CommonAll.CommonFun.BizMessage.ShowErrorMessage(ex.Message);
             }
         }
 

@@ -68,9 +68,9 @@ namespace Model.BillList.BarCode.Goods_SJ
                 //Style
                 CommonAll.GridTools.BizCommon.StyleLoad(this.grdList, this.grdList.Tag.ToString());
             }
-            catch (Exception)
-            { 
-                
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
         #endregion

@@ -26,8 +26,10 @@ namespace Model.BillList.BarCode.Package
                 else
                     BizMessage.ShowErrorMessage(res);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                BizMessage.ShowErrorMessage(ex.Message);
+            }
         }
 
         public static DataTable Get_BarCode_Package(string m_pre, int m_qty)

@@ -27,7 +27,10 @@ namespace Model.BillList.BarCode.OBMENEX
                     BizMessage.ShowErrorMessage(msg);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                BizMessage.ShowErrorMessage(ex.Message);
+            }
 
         }
         /// <summary>

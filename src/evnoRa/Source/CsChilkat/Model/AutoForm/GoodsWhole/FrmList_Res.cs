@@ -125,6 +125,7 @@ namespace Model.BillList.BarCode.Goods_GC
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         //-------------------------------------------------------
