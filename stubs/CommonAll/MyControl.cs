@@ -93,7 +93,7 @@ namespace CommonAll.MyControl
 
         internal virtual void SaveTo(DataRow row)
         {
-            if (Has(row, CtColumnCode) && Show(CtValue) != loaded) Put(row, CtColumnCode, CtValue);
+            if (Has(row, CtColumnCode) && Show(CtValue) != loaded) { Put(row, CtColumnCode, CtValue); loaded = Show(CtValue); }
         }
 
         internal static bool Has(DataRow row, string column)

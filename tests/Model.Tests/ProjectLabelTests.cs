@@ -239,6 +239,14 @@ namespace Model.Tests
             Ui.Run(() => { Ui.Find<CtData_Select>(f, "ctGoods").Pick(); Ui.Find<CtData_Txt>(f, "txtBZJS").CtValue = 1; });
             Ui.Click(f, "保存");
             string code = Ui.Run(() => ((CommonAll.MyForm.FrmV1_Bill)f).BillNo);
+            // fewer labels with no 包装件数 are refused before a barcode is taken, so the next save still works
+            Ui.Messages.Clear();
+            Ui.Run(() => { Ui.Find<CtData_Txt>(f, "txtQty").CtValue = 1; Ui.Find<CtData_Txt>(f, "txtBZJS").CtValue = 0; });
+            Ui.Click(f, "保存");
+            Ui.Run(() => Ui.Find<CtData_Txt>(f, "txtBZJS").CtValue = 1);
+            Ui.Click(f, "保存");
+            Assert.Equal(new[] { "请录入包装件数!" }, Ui.Messages);
+            Assert.Equal(1, Ui.Sql("SELECT * FROM T_BarCode_Goods_Detail WHERE c_PCode='" + code + "'").Rows.Count);
             Form det = Later(() => Ui.Click(f, "装箱明细"));
             Ui.Messages.Clear();
             Ui.Click(det, "新增");

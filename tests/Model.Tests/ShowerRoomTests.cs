@@ -129,8 +129,10 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             Assert.Equal(code, Ui.Run(() => set.BillNo));
             Assert.Equal(3, Ui.Run(() => set.DataSource.Tables["T_BarCode_OBMENEX_Detail2"].Rows.Count));
             Ui.Run(() => set.Close());
-            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             DataGridView grd = Ui.Find<DataGridView>(list, "grdList");
+            Tick(grd, r => true);
+            Assert.Equal("", Ui.Printed(() => Ui.Click(list, "条码打印")));   // the document view has no barcodes to print
+            Ui.Run(() => Ui.Find<RadioButton>(list, "rbTM").Checked = true);
             Assert.Equal(5, Ui.Run(() => grd.Rows.Count));
             Tick(grd, r => r["c_BarCode"].ToString() == packs[0]);
             printed = Ui.Printed(() => Ui.Click(list, "条码打印"));
