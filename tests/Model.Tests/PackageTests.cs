@@ -279,6 +279,11 @@ namespace Model.Tests
             View(list, "rbTM");
             Assert.Equal(new[] { "t11PD1:T11B-0003" }, Values(g, "c_Code", "c_BarCode_Goods"));
             Ui.Set(list, "txtBarCode_Goods", "");
+            Ui.Set(list, "txtBarCode_Package", "X-T11K-1");   // loose goods carry no package
+            View(list, "rbTM");
+            Assert.Equal(new[] { "t11PD1:T11B-0001:X-T11K-1", "t11PD1:T11B-0002:X-T11K-1", "t11PD2:T11B-0001:X-T11K-1", "t11PD2:T11B-0002:X-T11K-1" },
+                Values(g, "c_Code", "c_BarCode_Goods", "c_BarCode_Package").OrderBy(x => x, StringComparer.Ordinal));
+            Ui.Set(list, "txtBarCode_Package", "");
             View(list, "rbCF");
             Assert.Equal(new[] { "包装条码重复:T11B-0001", "包装条码重复:T11B-0001", "包装条码重复:T11B-0002", "包装条码重复:T11B-0002",
                 "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0001", "存货条码重复:T11B-0002", "存货条码重复:T11B-0002" },
