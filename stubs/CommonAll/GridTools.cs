@@ -78,6 +78,7 @@ namespace CommonAll.GridTools
                 grid.DataBindingComplete += (s, e) => ShowTicks(grid);
                 grid.Sorted += (s, e) => ShowTicks(grid);
             }
+            grid.Columns[SelectColumn].ReadOnly = false;
             grid.Columns[SelectColumn].DisplayIndex = 0;
             grid.Columns[SelectColumn].Visible = true;
             ShowTicks(grid);
