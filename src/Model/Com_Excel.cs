@@ -179,12 +179,12 @@ namespace Model
                 File.Create(path).Close();
             }
             StreamReader sr = new StreamReader(path, Encoding.UTF8);
-            string lastime = sr.ReadLine();
+            string lastDir = sr.ReadLine();
             sr.Close();
             sr.Dispose();
-            if (lastime != null && lastime != "")
+            if (lastDir != null && lastDir != "")
             {
-                f.InitialDirectory = lastime;
+                f.InitialDirectory = lastDir;
             }
             #endregion 读取上次打开的路径
 
@@ -194,8 +194,8 @@ namespace Model
 
             FileStream fs = new FileStream(path, FileMode.Create);
             StreamWriter sw = new StreamWriter(fs);
-            var excelFilePath = Path.GetDirectoryName(f.FileName.ToString());
-            sw.Write(Path.GetFullPath(excelFilePath));
+            var dirName = Path.GetDirectoryName(f.FileName.ToString());
+            sw.Write(Path.GetFullPath(dirName));
             sw.Flush();
             sw.Close();
             sw.Dispose();
@@ -269,15 +269,15 @@ namespace Model
                         for (int z = titleRow + 1; z <= rowCount; z++)
                         {
                             DataRow dr = dt.NewRow();
-                            string sibo = "";
+                            string rowText = "";
                             foreach (DataColumn dcs in dt.Columns)
                             {
                                 range = (Excel.Range)workSheet.Cells[z, titleHash[dcs.ColumnName]];
                                 str = range.Value2 == null ? "" : range.Value2.ToString();
-                                sibo += str;
+                                rowText += str;
                                 dr[dcs.ColumnName] = str;
                             }
-                            if (sibo == "")
+                            if (rowText == "")
                             {
                                 break;
                             }

@@ -187,11 +187,11 @@ ORDER BY c_Name1
                         return;
                     }
 
-                    byte[] flow = MyRes.包装档案导入模板;
-                    System.IO.FileStream sm = new System.IO.FileStream(saveFileDialog1.FileName, System.IO.FileMode.Create);
-                    sm.Write(flow, 0, flow.Length);
-                    sm.Close();
-                    sm.Dispose();
+                    byte[] templateBytes = MyRes.包装档案导入模板;
+                    System.IO.FileStream fs = new System.IO.FileStream(saveFileDialog1.FileName, System.IO.FileMode.Create);
+                    fs.Write(templateBytes, 0, templateBytes.Length);
+                    fs.Close();
+                    fs.Dispose();
                 }
             }
         }

@@ -63,17 +63,17 @@ ORDER BY c_Name
                 this.DataSource = CommonAll.DataDB.BizCommon.SQLSearch(strSQL).Tables[0];
                 this.grdList.DataSource = this.DataSource.DefaultView;
 
-                foreach (DataGridViewColumn style in grdList.Columns)
+                foreach (DataGridViewColumn col in grdList.Columns)
                 {
-                    style.ReadOnly = true;
-                    switch (style.Name)
+                    col.ReadOnly = true;
+                    switch (col.Name)
                     {
-                        case "c_Code": style.HeaderText = "编码"; break;
-                        case "c_Name": style.HeaderText = "项目信息"; break;
-                        case "c_HX": style.HeaderText = "房间户型"; break;
-                        case "c_CreateMan": style.HeaderText = "制单人"; break;
-                        case "CreateDate": style.HeaderText = "制单时间"; break;
-                        default: style.Visible = false; break;
+                        case "c_Code": col.HeaderText = "编码"; break;
+                        case "c_Name": col.HeaderText = "项目信息"; break;
+                        case "c_HX": col.HeaderText = "房间户型"; break;
+                        case "c_CreateMan": col.HeaderText = "制单人"; break;
+                        case "CreateDate": col.HeaderText = "制单时间"; break;
+                        default: col.Visible = false; break;
                     }
                 }
                 FunCommon.RefreshColumns(grdList);

@@ -137,74 +137,74 @@ DROP TABLE #T1
                 grdList.DataSource = DataSource.DefaultView;
 
                 //设置列
-                foreach (DataGridViewColumn olmn in grdList.Columns)
+                foreach (DataGridViewColumn col in grdList.Columns)
                 {
-                    olmn.ReadOnly = true;
-                    switch (olmn.Name)
+                    col.ReadOnly = true;
+                    switch (col.Name)
                     {
                         case "c_Code":
-                            olmn.HeaderText = "单据编号";
+                            col.HeaderText = "单据编号";
                             break;
                         case "CreateDate":
-                            olmn.HeaderText = "制单时间";
-                            olmn.Tag = "M";
+                            col.HeaderText = "制单时间";
+                            col.Tag = "M";
                             break;
                         case "c_CreateName":
-                            olmn.HeaderText = "制单人";
+                            col.HeaderText = "制单人";
                             break;
                         case "BillStatus":
-                            olmn.HeaderText = "状态";
+                            col.HeaderText = "状态";
                             break;
                         case "c_SupName":
-                            olmn.HeaderText = "供应商";
+                            col.HeaderText = "供应商";
                             break;
                         case "c_PurCode":
-                            olmn.HeaderText = "采购单号";
+                            col.HeaderText = "采购单号";
                             break;
                         case "c_CusName":
-                            olmn.HeaderText = "客户";
+                            col.HeaderText = "客户";
                             break;
                         case "c_SOCode":
-                            olmn.HeaderText = "销售单号";
+                            col.HeaderText = "销售单号";
                             break;
                         case "c_BSCName":
-                            olmn.HeaderText = "办事处";
+                            col.HeaderText = "办事处";
                             break;
                         case "c_GoodsName":
-                            olmn.HeaderText = "存货";
+                            col.HeaderText = "存货";
                             break;
                         case "c_GoodsModel":
-                            olmn.HeaderText = "型号";
+                            col.HeaderText = "型号";
                             break;
                         case "c_FB":
-                            olmn.HeaderText = "非标";
+                            col.HeaderText = "非标";
                             break;
                         case "i_MJ":
-                            olmn.HeaderText = "面积";
-                            olmn.Tag = "F3";
+                            col.HeaderText = "面积";
+                            col.Tag = "F3";
                             break;
                         case "c_BarCode":
-                            olmn.HeaderText = "条形码";
+                            col.HeaderText = "条形码";
                             break;
                         case "c_BarCode1":
-                            olmn.HeaderText = "二维码";
+                            col.HeaderText = "二维码";
                             break;
                         case "SHDate":
-                            olmn.HeaderText = "收货时间";
-                            olmn.Tag = "M";
+                            col.HeaderText = "收货时间";
+                            col.Tag = "M";
                             break;
                         case "SHName":
-                            olmn.HeaderText = "收货人";
+                            col.HeaderText = "收货人";
                             break;
                         case "FHDate":
-                            olmn.HeaderText = "发货时间";
-                            olmn.Tag = "M";
+                            col.HeaderText = "发货时间";
+                            col.Tag = "M";
                             break;
                         case "FHName":
-                            olmn.HeaderText = "发货人";
+                            col.HeaderText = "发货人";
                             break;
                         default:
-                            olmn.Visible = false;
+                            col.Visible = false;
                             break;
                     }
 
@@ -265,16 +265,16 @@ DROP TABLE #T1
             string strSQL = "EXEC P_LYFSH '{0}','{1}','{2}'";
             strSQL = string.Format(strSQL, ds.GetXml().Replace("'", "''"), Convert.ToString(CommonAll.UserSys.UserInfo.UserName).Replace("'", "''"), rowWH["c_Code"].ToString().Replace("'", "''"));
 
-            string strRunSQL = xx.SqlData.x.getstring(strSQL);
+            string strResult = xx.SqlData.x.getstring(strSQL);
 
-            if (strRunSQL == "Y")
+            if (strResult == "Y")
             {
                 System.Windows.Forms.MessageBox.Show("成功!");
                 this.DataLoad();
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(strRunSQL);
+                System.Windows.Forms.MessageBox.Show(strResult);
             }
 
         }

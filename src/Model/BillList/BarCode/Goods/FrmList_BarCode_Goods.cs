@@ -373,8 +373,8 @@ ORDER BY d_Date DESC
                 System.Windows.Forms.MessageBox.Show("数据获取失败!");
                 return;
             }
-            string isSucess = ds2.Tables[0].Rows[0][0].ToString();
-            if (isSucess == "Y")
+            string strResult = ds2.Tables[0].Rows[0][0].ToString();
+            if (strResult == "Y")
             {
                 if (ds2.Tables[1].Rows.Count != 0)
                 {

@@ -121,32 +121,32 @@ namespace Model.BillList.BarCode.Goods_3C
                 {
                     MessageBox.Show("数据导入失败!"); return;
                 }
-                DataTable newthis = new DataTable();
+                DataTable dtImport = new DataTable();
                 foreach (DataTable item in ds.Tables)
                 {
                     if (item.TableName.Contains("导入"))
                     {
-                        newthis = item.Copy();
-                        newthis.TableName = "Table1";
+                        dtImport = item.Copy();
+                        dtImport.TableName = "Table1";
                         string sql = "SELECT TOP 0 * FROM T_3C_Goods";
-                        DataSet dsDetail__ = xx.SqlData.x.getds(sql);
-                        dsDetail__.Tables[0].TableName = "T_3C_Goods";
-                        foreach (DataRow item__ in newthis.Rows)
+                        DataSet ds3C = xx.SqlData.x.getds(sql);
+                        ds3C.Tables[0].TableName = "T_3C_Goods";
+                        foreach (DataRow drImport in dtImport.Rows)
                         {
-                            DataRow r = dsDetail__.Tables[0].NewRow();
+                            DataRow r = ds3C.Tables[0].NewRow();
                             r["ID"] = 0;
-                            r["c_cpmc"] = item__["产品名称"].ToString();
-                            r["c_cpxh"] = item__["产品型号"].ToString();
-                            r["c_eddy"] = item__["额定电压"].ToString();
-                            r["c_edpl"] = item__["额定频率"].ToString();
-                            r["c_eddl"] = item__["额定电流"].ToString();
-                            r["c_fsdj"] = item__["防水等级"].ToString();
-                            r["c_glys"] = item__["功率因数"].ToString();
-                            r["c_djgl"] = item__["灯具功率"].ToString();
-                            r["c_cwgl"] = item__["除雾功率"].ToString();
-                            dsDetail__.Tables[0].Rows.Add(r);
+                            r["c_cpmc"] = drImport["产品名称"].ToString();
+                            r["c_cpxh"] = drImport["产品型号"].ToString();
+                            r["c_eddy"] = drImport["额定电压"].ToString();
+                            r["c_edpl"] = drImport["额定频率"].ToString();
+                            r["c_eddl"] = drImport["额定电流"].ToString();
+                            r["c_fsdj"] = drImport["防水等级"].ToString();
+                            r["c_glys"] = drImport["功率因数"].ToString();
+                            r["c_djgl"] = drImport["灯具功率"].ToString();
+                            r["c_cwgl"] = drImport["除雾功率"].ToString();
+                            ds3C.Tables[0].Rows.Add(r);
                         }
-                        if (xx.SqlData.x.DataSave(dsDetail__))
+                        if (xx.SqlData.x.DataSave(ds3C))
                         {
                             DataLoad();
                             MessageBox.Show("保存成功!");
@@ -157,7 +157,7 @@ namespace Model.BillList.BarCode.Goods_3C
                         break;
                     }
                 }
-                if (newthis == null || newthis.Rows.Count == 0)
+                if (dtImport == null || dtImport.Rows.Count == 0)
                 {
                     MessageBox.Show("数据导入失败!"); return;
                 }

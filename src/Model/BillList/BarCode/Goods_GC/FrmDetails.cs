@@ -54,37 +54,37 @@ namespace Model.BillList.BarCode.Goods_GC
             try
             {
                 Com_Excel comExcel = new Com_Excel();
-                DataSet dt = comExcel.Import();
-                if (dt == null || dt.Tables.Count == 0) { MessageBox.Show("数据导入失败!"); return; }
+                DataSet dsImport = comExcel.Import();
+                if (dsImport == null || dsImport.Tables.Count == 0) { MessageBox.Show("数据导入失败!"); return; }
                 DataTable data = new DataTable();
-                foreach (DataTable tb in dt.Tables)
+                foreach (DataTable tb in dsImport.Tables)
                 {
                     if (tb.TableName.Contains("导入"))
                     { data = tb.Copy(); data.TableName = "Table1"; break; }
                 }
                 if (data == null || data.Rows.Count == 0)
                 { MessageBox.Show("数据导入失败!"); return; }
-                DataTable tb1 = new DataTable();
-                tb1.Columns.Add("i_xh", typeof(int));
-                tb1.Columns.Add("i_r", typeof(int));
+                DataTable dtBoxRows = new DataTable();
+                dtBoxRows.Columns.Add("i_xh", typeof(int));
+                dtBoxRows.Columns.Add("i_r", typeof(int));
                 DataRow row = null;
                 DataRow rowTmp = null;
                 foreach (DataRow ro in data.Rows)
                 {
-                    if (tb1.Select($"i_xh={ro["箱号"].ToInt()}").Length > 0)
-                    { tb1.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"] = tb1.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"].ToInt() + 1; }
+                    if (dtBoxRows.Select($"i_xh={ro["箱号"].ToInt()}").Length > 0)
+                    { dtBoxRows.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"] = dtBoxRows.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"].ToInt() + 1; }
                     else
                     {
-                        rowTmp = tb1.NewRow();
+                        rowTmp = dtBoxRows.NewRow();
                         rowTmp["i_xh"] = ro["箱号"].ToInt();
                         rowTmp["i_r"] = 1;
-                        tb1.Rows.Add(rowTmp);
+                        dtBoxRows.Rows.Add(rowTmp);
                     }
                     row = DataSource.Tables[0].NewRow();
                     row["ID"] = 0;
                     row["c_PCode"] = BillNo;
                     row["i_XH"] = ro["箱号"].ToInt();
-                    row["i_RowNo"] = tb1.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"].ToInt();
+                    row["i_RowNo"] = dtBoxRows.Select($"i_xh={ro["箱号"].ToInt()}")[0]["i_r"].ToInt();
                     row["c_Name"] = ro["名称"].ToString();
                     row["c_Model"] = ro["规格"].ToString();
                     row["c_Qty"] = ro["数量"].ToString();

@@ -277,11 +277,11 @@ namespace Model.BillList.BarCode.Goods_GC
                 grdList.DataSource = null;
                 grdList.Rows.Clear();
 
-                string bj = "";
+                string sql = "";
                 object[] objs = null;
                 if (rbDJ.Checked == true)
                 {
-                    bj = @"
+                    sql = @"
 SELECT c_ItemName INTO #T1  FROM  B_SysItem WHERE c_Type = '01'  AND c_User = '{5}'
 SELECT c_Code
 ,d_Date
@@ -316,11 +316,11 @@ ORDER BY d_Date DESC
                             , (CommonAll.UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
                             , (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
                         };
-                    bj = string.Format(bj, objs);
+                    sql = string.Format(sql, objs);
                 }
                 else if (rbTM.Checked == true)
                 {
-                    bj = @"
+                    sql = @"
 SELECT c_ItemName INTO #T1  FROM  B_SysItem WHERE c_Type = '01'  AND c_User = '{5}'
 SELECT 
 A.c_Code
@@ -359,14 +359,14 @@ ORDER BY d_Date DESC
                             , (CommonAll.UserSys.UserInfo.UserCode ?? "").Replace("'", "''")
                             , (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"),
                         };
-                    bj = string.Format(bj, objs);
+                    sql = string.Format(sql, objs);
                 }
                 else
                 {
                     return;
                 }
 
-                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(bj).Tables[0];
+                DataSource = CommonAll.DataDB.BizCommon.SQLSearch(sql).Tables[0];
                 grdList.DataSource = DataSource.DefaultView;
                 foreach (DataGridViewColumn s in grdList.Columns)
                 {
@@ -442,9 +442,9 @@ ORDER BY d_Date DESC
             DataRow row = CommonAll.GridTools.BizCommon.GridSelectRow(grdList);
             if (row == null) return;
 
-            string bj = @"SELECT * FROM T_BarCode_Goods_Main WHERE c_Code = '{0}'";
-            bj = string.Format(bj, row["c_Code"].ToString().Replace("'", "''"));
-            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(bj);
+            string sql = @"SELECT * FROM T_BarCode_Goods_Main WHERE c_Code = '{0}'";
+            sql = string.Format(sql, row["c_Code"].ToString().Replace("'", "''"));
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0) return;
 
             FrmSet_BarCode_Goods frm = new FrmSet_BarCode_Goods();
@@ -516,9 +516,9 @@ ORDER BY d_Date DESC
                 }
             }
             #region 打印审核
-            string bj = "EXEC P_Print_BarCode_GC 'DJ','{0}'";
-            bj = string.Format(bj, ds_in.GetXml().Replace("'", "''"));
-            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(bj);
+            string sql = "EXEC P_Print_BarCode_GC 'DJ','{0}'";
+            sql = string.Format(sql, ds_in.GetXml().Replace("'", "''"));
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("获取打印数据失败!");
@@ -656,9 +656,9 @@ ORDER BY d_Date DESC
                 }
             }
             #region 打印审核
-            string bj = "EXEC P_Print_BarCode_GC 'TM','{0}'";
-            bj = string.Format(bj, ds_in.GetXml().Replace("'", "''"));
-            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(bj);
+            string sql = "EXEC P_Print_BarCode_GC 'TM','{0}'";
+            sql = string.Format(sql, ds_in.GetXml().Replace("'", "''"));
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0)
             {
                 MessageBox.Show("获取打印数据失败!");
@@ -774,16 +774,16 @@ ORDER BY d_Date DESC
         }
         private void btnPrint_DR_Click(object sender, EventArgs e)
         {
-            Com_Excel ex = new Com_Excel();
-            DataSet dt = ex.Import();
-            if (dt == null || dt.Tables.Count == 0)
+            Com_Excel excel = new Com_Excel();
+            DataSet dsImport = excel.Import();
+            if (dsImport == null || dsImport.Tables.Count == 0)
             {
                 MessageBox.Show("数据导入失败!");
                 return;
             }
 
             DataTable table = new DataTable();
-            foreach (DataTable t in dt.Tables)
+            foreach (DataTable t in dsImport.Tables)
             {
                 if (t.TableName.Contains("导入"))
                 {
@@ -802,9 +802,9 @@ ORDER BY d_Date DESC
             ds_in.Tables.Add(table);
 
             #region 导入审核
-            string bj = "EXEC P_Print_DR_Print_GC '{0}','{1}'";
-            bj = string.Format(bj, ds_in.GetXml().Replace("'", "''"), (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"));
-            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(bj);
+            string sql = "EXEC P_Print_DR_Print_GC '{0}','{1}'";
+            sql = string.Format(sql, ds_in.GetXml().Replace("'", "''"), (CommonAll.UserSys.UserInfo.UserName ?? "").Replace("'", "''"));
+            DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables.Count == 0)
             {
                 MessageBox.Show("数据获取失败!");

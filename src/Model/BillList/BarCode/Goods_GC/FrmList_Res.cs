@@ -71,16 +71,16 @@ namespace Model.BillList.BarCode.Goods_GC
             //
             //使用DotNetBar菜单
             barMain.Items.Clear();
-            DevComponents.DotNetBar.ButtonItem fb = null;
+            DevComponents.DotNetBar.ButtonItem btn = null;
 
             //
             //B1：刷新
-            fb = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Ref, grdList); 
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, CommonAll.CommonFun.ToolBarButtons.Ref, grdList); 
 
             //
             //B2：退出
-            fb = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.退出, "退出");
-            fb.Click += new EventHandler(this.btnExit_Click);
+            btn = CommonAll.CommonFun.BizToolBar.AddButton(barMain, MyRes.退出, "退出");
+            btn.Click += new EventHandler(this.btnExit_Click);
         }
         //--------------------------------------------
         /// <summary>

@@ -251,8 +251,8 @@ END
                 MessageBox.Show("获取打印数据失败!");
                 return;
             }
-            Print frmPrint = new Print();
-            frmPrint.Init();
+            Print print = new Print();
+            print.Init();
             foreach (DataRow row in ds.Tables[0].Rows)
             {
                 int qty, zs;
@@ -356,7 +356,7 @@ END
                         
                     for (int j = 0; j < row["i_ZS"].ToInt(); j++)
                     {
-                        frmPrint.PrintNowEx(row,"工程");
+                        print.PrintNowEx(row,"工程");
                     }
                 }
             }

@@ -19,9 +19,9 @@ namespace Model.BillList.BarCode.Goods_GC
 
         protected override void InitButton()
         {
-            DevComponents.DotNetBar.ButtonItem con;
-            con = BizToolBar.AddButton(barMain, MyRes.添加, "新增");
-            con.Click += new System.EventHandler(btnAdd_Click);
+            DevComponents.DotNetBar.ButtonItem btn;
+            btn = BizToolBar.AddButton(barMain, MyRes.添加, "新增");
+            btn.Click += new System.EventHandler(btnAdd_Click);
             base.InitButton();
         }
 

@@ -406,8 +406,8 @@ ORDER BY d_Date DESC
         {
             try
             {
-                Com_Excel IoFunc = new Com_Excel();
-                DataSet ds = IoFunc.Import();
+                Com_Excel excel = new Com_Excel();
+                DataSet ds = excel.Import();
                 if (ds == null || ds.Tables.Count == 0)
                 {
                     MessageBox.Show("数据导入失败!"); return;
@@ -471,31 +471,31 @@ ORDER BY d_Date DESC
 
         private void btnDown_Click(object sender, EventArgs e)
         {
-            SaveFileDialog saveEcxel = new SaveFileDialog();
+            SaveFileDialog saveExcel = new SaveFileDialog();
 
-            saveEcxel.Title = "淋浴房标签导入模板下载";
-            saveEcxel.FileName = "淋浴房标签导入模板.xlsx";
-            if (saveEcxel.ShowDialog() == DialogResult.OK)
+            saveExcel.Title = "淋浴房标签导入模板下载";
+            saveExcel.FileName = "淋浴房标签导入模板.xlsx";
+            if (saveExcel.ShowDialog() == DialogResult.OK)
             {
-                if (saveEcxel.FileName.Trim().Length > 0)
+                if (saveExcel.FileName.Trim().Length > 0)
                 {
-                    int length = saveEcxel.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
-                    if (length < 0)
+                    int sepIndex = saveExcel.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
+                    if (sepIndex < 0)
                     {
                         MessageBox.Show("路径错误。");
                     }
                     else
                     {
-                        String FilePath = saveEcxel.FileName.Substring(0, length);
-                        if (!System.IO.Directory.Exists(FilePath))
+                        String dirPath = saveExcel.FileName.Substring(0, sepIndex);
+                        if (!System.IO.Directory.Exists(dirPath))
                         {
                             MessageBox.Show("路径不存在，请检查。");
                         }
                         else
                         {
-                            byte[] hhh = MyRes.淋浴房标签导入模板;
-                            System.IO.FileStream output = new System.IO.FileStream(saveEcxel.FileName, System.IO.FileMode.Create);
-                            output.Write(hhh, 0, hhh.Length);
+                            byte[] templateBytes = MyRes.淋浴房标签导入模板;
+                            System.IO.FileStream output = new System.IO.FileStream(saveExcel.FileName, System.IO.FileMode.Create);
+                            output.Write(templateBytes, 0, templateBytes.Length);
                             output.Close();
                             output.Dispose();
                         }

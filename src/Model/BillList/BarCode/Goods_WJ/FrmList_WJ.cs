@@ -149,8 +149,8 @@ END
             int rst = 0;
             if (!BizInput.ShowInt(ref rst)) return;
             if (rst <= 0) return;
-            Print W = new Print();
-            W.Init();
+            Print print = new Print();
+            print.Init();
             foreach (DataRow row in rows)
             {
                 string pic = @"C:\WELREMEX_System\obtetix\标签打印\pic\" + row["c_GoodsCode"].ToString() + ".jpg";
@@ -175,7 +175,7 @@ END
                 {
                     for (int i = 0; i < txtQty.CtValue.ToInt(); i++)
                     {
-                        W.PrintNowEx(dr, "wjnew");
+                        print.PrintNowEx(dr, "wjnew");
                     }
                 }
             }
@@ -297,8 +297,8 @@ where a.c_code = '{0}'
 
             DataSet ds = CommonAll.DataDB.BizCommon.SQLSearch(sql);
             if (ds == null || ds.Tables[0].Rows.Count == 0) return;
-            Print W = new Print();
-            W.PrePrint(ds.Tables[0].Rows[0], "wjnew");
+            Print print = new Print();
+            print.PrePrint(ds.Tables[0].Rows[0], "wjnew");
         }
 
         /// <summary>

@@ -303,15 +303,15 @@ ORDER BY d_Date DESC
             }
             else
             {
-                Print u = new Print();
-                u.Init();
+                Print print = new Print();
+                print.Init();
                 foreach (DataRow drPrint in ds_Print.Tables[0].Rows)
                 {
                     if (drPrint["c_Class"].ToString().Contains("淋浴房"))
                     {
                         for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drPrint["i_ZS"]); i++)
                         {
-                            u.PrintNowEx(drPrint, drPrint["c_Class"].ToString());
+                            print.PrintNowEx(drPrint, drPrint["c_Class"].ToString());
                         }
                     }
                 }
@@ -355,15 +355,15 @@ ORDER BY d_Date DESC
             }
             else
             {
-                Print u = new Print();
-                u.Init();
+                Print print = new Print();
+                print.Init();
                 foreach (DataRow drPrint in ds_Print.Tables[0].Rows)
                 {
                     if (drPrint["c_Class"].ToString().Contains("淋浴房"))
                     {
                         for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drPrint["i_ZS"]); i++)
                         {
-                            u.PrintNowEx(drPrint, drPrint["c_Class"].ToString());
+                            print.PrintNowEx(drPrint, drPrint["c_Class"].ToString());
                         }
                     }
                 }
@@ -374,9 +374,9 @@ ORDER BY d_Date DESC
         {
             try
             {
-                Com_Excel ExcelDao = new Com_Excel();
+                Com_Excel excel = new Com_Excel();
 
-                DataSet ds = ExcelDao.Import();
+                DataSet ds = excel.Import();
                 if (ds == null || ds.Tables.Count == 0)
                 {
                     MessageBox.Show("数据导入失败!");
@@ -446,12 +446,12 @@ ORDER BY d_Date DESC
             {
                 if (df.FileName.Trim().Length > 0)
                 {
-                    int length = df.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
-                    if (length >= 0)
+                    int sepIndex = df.FileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1;
+                    if (sepIndex >= 0)
                     {
                         // 目标文件夹
-                        String file = df.FileName.Substring(0, length);
-                        if (System.IO.Directory.Exists(file))
+                        String dirPath = df.FileName.Substring(0, sepIndex);
+                        if (System.IO.Directory.Exists(dirPath))
                         {
                             //写文件
                             byte[] bf = MyRes.淋浴房标签导入模板;

@@ -104,25 +104,25 @@ namespace Model.BillList.BarCode.TM
             dt.Columns.Add("qty", Type.GetType("System.Int32"));
             dt.Columns.Add("xh", Type.GetType("System.String"));
 
-            DataRow dw = dt.NewRow();
-            dw["qy"] = ctMain.txtQY.CtValue;
-            dw["goodsname"] = ctMain.ctGoods.CtValue;
-            dw["goodsname"] = ctMain.ctGoods.CtText;
-            dw["num"] = x.ToInt(ctMain.txtNum.CtValue);
-            dw["gg"] = ctMain.txtModel.CtValue;
-            dw["qty"] = x.ToInt(ctMain.txtQty.CtValue);
-            dw["xh"] = "";
-            dt.Rows.Add(dw);
+            DataRow drLabel = dt.NewRow();
+            drLabel["qy"] = ctMain.txtQY.CtValue;
+            drLabel["goodsname"] = ctMain.ctGoods.CtValue;
+            drLabel["goodsname"] = ctMain.ctGoods.CtText;
+            drLabel["num"] = x.ToInt(ctMain.txtNum.CtValue);
+            drLabel["gg"] = ctMain.txtModel.CtValue;
+            drLabel["qty"] = x.ToInt(ctMain.txtQty.CtValue);
+            drLabel["xh"] = "";
+            dt.Rows.Add(drLabel);
             Print print = new Print();
             print.Init();
 
-            int ll = x.ToInt(dw["num"].ToString());
-            for (int i = 1; i <= x.ToInt(dw["qty"].ToString()); i++)
+            int pieceCount = x.ToInt(drLabel["num"].ToString());
+            for (int i = 1; i <= x.ToInt(drLabel["qty"].ToString()); i++)
             {
-                for (int j = 1; j <= ll; j++)
+                for (int j = 1; j <= pieceCount; j++)
                 {
-                    dw["xh"] = ll.ToString() + "-" + j.ToString();
-                    print.PrintNowEx(dw, "TM");
+                    drLabel["xh"] = pieceCount.ToString() + "-" + j.ToString();
+                    print.PrintNowEx(drLabel, "TM");
                 }
             }
         }

@@ -9,8 +9,8 @@ namespace Model.BillList.BarCode.TM
             InitializeComponent();
 
 
-            Frm_S_Goods Fpick_Sel = new Frm_S_Goods();
-            ctGoods.FSelect = Fpick_Sel;
+            Frm_S_Goods frmGoods = new Frm_S_Goods();
+            ctGoods.FSelect = frmGoods;
             ctGoods.u_InputFinsh += new CommonAll.MyControl.CtData.U_InputFinsh(ctGoods_u_InputFinsh);
         }
 
