@@ -511,11 +511,10 @@ ORDER BY A.CreateDate DESC
             ds1.Tables[0].TableName = "Table1";
             foreach (System.Data.DataRow drow in list)
             {
-                DataRow dr1 = drow;
-                if (ds1.Tables[0].Select("c_Code ='" + dr1["c_Code"].ToString() + "'").Length == 0)
+                if (ds1.Tables[0].Select("c_Code ='" + drow["c_Code"].ToString() + "'").Length == 0)
                 {
                     DataRow dr2 = dt1.NewRow();
-                    dr2["c_Code"] = dr1["c_Code"].ToString();
+                    dr2["c_Code"] = drow["c_Code"].ToString();
                     dt1.Rows.Add(dr2);
                 }
             }
@@ -531,10 +530,9 @@ ORDER BY A.CreateDate DESC
             printHelper.Init();
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                DataRow dr = row as DataRow;
-                for (int ix = 1; ix <= xx.O.x.ToInt((dr["i_ZS"])); ix++)
+                for (int ix = 1; ix <= xx.O.x.ToInt((row["i_ZS"])); ix++)
                 {
-                    printHelper.PrintNowEx(dr, dr["c_Class"].ToString());
+                    printHelper.PrintNowEx(row, row["c_Class"].ToString());
                 }
             }
             DataLoad();
@@ -552,12 +550,11 @@ ORDER BY A.CreateDate DESC
             ds1.Tables[0].TableName = "Table1";
             foreach (System.Data.DataRow drow in list)
             {
-                DataRow dr1 = drow;
-                if (ds1.Tables[0].Select("ID =" + dr1["ID"].ToString()).Length == 0)
+                if (ds1.Tables[0].Select("ID =" + drow["ID"].ToString()).Length == 0)
                 {
                     DataRow dr2 = dt1.NewRow();
-                    dr2["c_Code"] = dr1["c_Code"].ToString();
-                    dr2["ID"] = dr1["ID"].ToString();
+                    dr2["c_Code"] = drow["c_Code"].ToString();
+                    dr2["ID"] = drow["ID"].ToString();
                     dt1.Rows.Add(dr2);
                 }
             }
@@ -573,10 +570,9 @@ ORDER BY A.CreateDate DESC
             printHelper.Init();
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                DataRow dr = row as DataRow;
-                for (int ix = 1; ix <= xx.O.x.ToInt((dr["i_ZS"])); ix++)
+                for (int ix = 1; ix <= xx.O.x.ToInt((row["i_ZS"])); ix++)
                 {
-                    printHelper.PrintNowEx(dr, dr["c_Class"].ToString());
+                    printHelper.PrintNowEx(row, row["c_Class"].ToString());
                 }
             }
             DataLoad();

@@ -183,8 +183,7 @@ namespace Model.BillList.OBMENEX
 
                 foreach (DataRow d in drowL)
                 {
-                    DataRow dr = d;
-                    dr["c_Class"] = m_str;
+                    d["c_Class"] = m_str;
                 }
             }
             else if (m_name == "i_QtyBZ")
@@ -194,8 +193,7 @@ namespace Model.BillList.OBMENEX
                 {
                     foreach (DataRow d in drowL)
                     {
-                        DataRow dr = d;
-                        dr["i_QtyBZ"] = i;
+                        d["i_QtyBZ"] = i;
                     }
                 }
             }
@@ -206,8 +204,7 @@ namespace Model.BillList.OBMENEX
                 {
                     foreach (DataRow d in drowL)
                     {
-                        DataRow dr = d;
-                        dr["i_QtyZS"] = i;
+                        d["i_QtyZS"] = i;
                     }
                 }
             }

@@ -532,11 +532,10 @@ ORDER BY d_Date DESC
 
             foreach (DataRow dr in drList)
             {
-                DataRow drSource = dr;
-                if (dsXml.Tables[0].Select("c_Code ='" + drSource["c_Code"].ToString() + "'").Length == 0)
+                if (dsXml.Tables[0].Select("c_Code ='" + dr["c_Code"].ToString() + "'").Length == 0)
                 {
                     DataRow drAdd = dtXml.NewRow();
-                    drAdd["c_Code"] = drSource["c_Code"].ToString();
+                    drAdd["c_Code"] = dr["c_Code"].ToString();
                     dtXml.Rows.Add(drAdd);
                 }
             }
@@ -556,13 +555,12 @@ ORDER BY d_Date DESC
                 p.Init();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    DataRow drSource = dr;
 
-                    if (drSource["c_Class"].ToString().Contains("石基"))
+                    if (dr["c_Class"].ToString().Contains("石基"))
                     {
-                        for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drSource["i_ZS"]); i++)
+                        for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(dr["i_ZS"]); i++)
                         {
-                            p.PrintNowEx(drSource, drSource["c_Class"].ToString());
+                            p.PrintNowEx(dr, dr["c_Class"].ToString());
                         }
                     }
                 }
@@ -589,12 +587,11 @@ ORDER BY d_Date DESC
 
             foreach (DataRow dr in drList)
             {
-                DataRow drSource = dr;
-                if (dsXml.Tables[0].Select("ID =" + drSource["ID"].ToString()).Length == 0)
+                if (dsXml.Tables[0].Select("ID =" + dr["ID"].ToString()).Length == 0)
                 {
                     DataRow drAdd = dtXml.NewRow();
-                    drAdd["c_Code"] = drSource["c_Code"].ToString();
-                    drAdd["ID"] = drSource["ID"].ToString();
+                    drAdd["c_Code"] = dr["c_Code"].ToString();
+                    drAdd["ID"] = dr["ID"].ToString();
                     dtXml.Rows.Add(drAdd);
                 }
             }
@@ -614,13 +611,12 @@ ORDER BY d_Date DESC
                 p.Init();
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    DataRow drSource = dr;
 
-                    if (drSource["c_Class"].ToString().Contains("石基"))
+                    if (dr["c_Class"].ToString().Contains("石基"))
                     {
-                        for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(drSource["i_ZS"]); i++)
+                        for (int i = 0; i < CommonAll.CommonFun.BizDataConvert.ToInt(dr["i_ZS"]); i++)
                         {
-                            p.PrintNowEx(drSource, drSource["c_Class"].ToString());
+                            p.PrintNowEx(dr, dr["c_Class"].ToString());
                         }
                     }
                 }

@@ -501,8 +501,7 @@ ELSE '已打印' END IN ({4})
 
             foreach (DataRow row in ds.Tables[0].Rows)
             {
-                rowGrid = (DataRow)row;
-                frm.PrintNowEx(rowGrid, "package");
+                frm.PrintNowEx(row, "package");
             }
 
             this.DataLoad();
