@@ -108,10 +108,13 @@ INSERT INTO V_U9_CBO_Wh_Trl VALUES (914061, '测试仓库')");
             Assert.Equal(new[] { d2.Rows[0][1] + "-2-1", d2.Rows[0][1] + "-2-2", d2.Rows[1][1] + "-2-1", d2.Rows[1][1] + "-2-2", d2.Rows[2][1].ToString() }, packs);
             Assert.Equal("Y", Ui.Sql("SELECT c_IsTM FROM T_BarCode_OBMENEX_Main WHERE c_Code = '" + code + "'").Rows[0][0]);
 
-            // a document with barcodes is not changed any more
+            // a document with barcodes is not changed any more, nor given barcodes again
             Ui.Messages.Clear();
             Own(set, "保存");
             Assert.Contains("错误：已生成条码，不能修改!", Ui.Messages);
+            Ui.Messages.Clear();
+            Own(set, "生成条码");
+            Assert.Equal(new[] { "错误：已生成条码，不能修改!" }, Ui.Messages);
 
             // 打印: 5 package labels, 2 copies each
             string printed = Ui.Printed(() => Own(set, "打印"));

@@ -15,6 +15,7 @@ namespace Model.BillList.OBMENEX
         private ctOBMENEX_Detail_2 ctDetail2;
         public ctOBMENEX_Detail_1 ctDetail1;
         private System.ComponentModel.IContainer components = null;
+        bool isSaved;
 
         public FrmSet_OBMENEX()
         {
@@ -96,6 +97,7 @@ SELECT * FROM T_BarCode_OBMENEX_Detail3 WHERE c_PCode = '{0}'
 
         protected override void DataSave()
         {
+            isSaved = false;
             try
             {
                 string sql = @"IF EXISTS(SELECT * FROM T_BarCode_OBMENEX_Main WHERE c_Code = '{0}' AND c_IsTM = 'Y')
@@ -148,6 +150,7 @@ END
 
                 if (xx.SqlData.x.DataSave(DataSource))
                 {
+                    isSaved = true;
                 }
                 else
                 {
@@ -182,6 +185,7 @@ END
         void btnTM_Click(object sender, EventArgs e)
         {
             DataSave();
+            if (!isSaved) return;
             
             if (DataSource.Tables[1].Select("i_QtyBZ=0").Length > 0)
             {
@@ -213,6 +217,7 @@ END
                 }
             }
             DataSave();
+            if (!isSaved) return;
 
             foreach (DataRow row in DataSource.Tables[2].Rows)
             {
@@ -246,6 +251,7 @@ END
             DataSource.Tables[0].Rows[0]["c_IsTM"] = "Y";
 
             DataSave();
+            if (!isSaved) return;
 
             MessageBox.Show("生成成功!");
 
